@@ -1,0 +1,48 @@
+/// <summary>
+/// Request with msgId 201 and no fields. It is sent with an empty dictionary.
+/// </summary>
+public class C2GSGetGaySlotsAsk : IRemoteSender, IRemoteStruct
+{
+    public C2GSGetGaySlotsAsk()
+    {
+    }
+    public int msgId
+    {
+        get { return _msgId; }
+    }
+    /// <summary>
+    /// Returns early once built, so the dictionary is created only once.
+    /// </summary>
+    public void InitializeStruct()
+    {
+        if (_elementDic != null) { return; }
+        _elementDic = new System.Collections.Generic.Dictionary<string, object>();
+    }
+    public System.Collections.Generic.Dictionary<string, object> elementDic
+    {
+        get 
+        {
+            if (_elementDic == null)
+            {
+               InitializeStruct();
+            }
+            return _elementDic;
+        }
+    }
+    /// <summary>
+    /// No list fields, so always null.
+    /// </summary>
+    public IRemoteStruct CreateListValueST(int propIdx)
+    {
+        switch (propIdx)
+        {
+            default:
+                return null; 
+
+        }
+    }
+    
+    private System.Collections.Generic.Dictionary<string, object> _elementDic;
+    
+    private int _msgId = 201;
+}

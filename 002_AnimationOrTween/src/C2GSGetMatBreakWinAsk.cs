@@ -1,0 +1,58 @@
+using UnityEngine;
+using System.Collections.Generic;
+using PokeLib;
+
+/// <summary>
+/// Request 677 with no fields. The message number alone identifies it.
+/// </summary>
+public class C2GSGetMatBreakWinAsk : IRemoteSender, IRemoteStruct
+{
+    private Dictionary<string, object> _elementDic = null;
+    private int _msgId = 677;
+
+    public C2GSGetMatBreakWinAsk ()
+    {
+    }
+
+    public int msgId
+    {
+        get
+        {
+            return this._msgId;
+        }
+    }
+    
+    /// <summary>
+    /// The dictionary stays empty because there is nothing to fill in.
+    /// </summary>
+    public void InitializeStruct()
+    {
+        if (this._elementDic != null)
+        {
+            return;
+        }
+        this._elementDic = new Dictionary<string, object>();
+    }
+
+    public Dictionary<string, object> elementDic
+    {
+        get
+        {
+            if (this._elementDic == null)
+            {
+                this.InitializeStruct();
+            }
+            return this._elementDic;
+        }
+    }
+
+    /// <summary>
+    /// There are no fields, so there is never a nested struct to build and null is returned.
+    /// </summary>
+    public IRemoteStruct CreateListValueST(int propIdx)
+    {
+        int value = propIdx;
+        return null;
+    }
+
+}

@@ -1,0 +1,81 @@
+using UnityEngine;
+using System.Collections.Generic;
+using PokeLib;
+
+/// <summary>
+/// Request 448 carrying a single type selector.
+/// </summary>
+public class C2GSGetMeritBatAsk : IRemoteSender, IRemoteStruct
+{
+    private Dictionary<string, object> _elementDic = null;
+    private int _msgId = 448;
+
+    /// <summary>
+    /// The setter creates the dictionary on first use.
+    /// </summary>
+    public C2GSGetMeritBatAsk (int type) 
+    {
+        this.type = type;
+    }
+
+    public C2GSGetMeritBatAsk ()
+    {
+    }
+
+    public int msgId
+    {
+        get
+        {
+            return this._msgId;
+        }
+    }
+    
+    /// <summary>
+    /// Only the first call builds the dictionary, so an assigned type survives later calls.
+    /// </summary>
+    public void InitializeStruct()
+    {
+        if (this._elementDic != null)
+        {
+            return;
+        }
+        this._elementDic = new Dictionary<string, object>();
+        // The slot holds a type name until a value is assigned.
+        this._elementDic.Add ("type", "int");
+    }
+
+    public Dictionary<string, object> elementDic
+    {
+        get
+        {
+            if (this._elementDic == null)
+            {
+                this.InitializeStruct();
+            }
+            return this._elementDic;
+        }
+    }
+
+    /// <summary>
+    /// No struct list fields exist here, so this returns null.
+    /// </summary>
+    public IRemoteStruct CreateListValueST(int propIdx)
+    {
+        int value = propIdx;
+        return null;
+    }
+
+    public int type
+    {
+        get
+        {
+            // Assign type first, because this getter skips lazy creation.
+            return (int)this._elementDic["type"];
+        }
+        set
+        {
+            this.elementDic["type"] = value;
+        }
+    }
+
+}

@@ -1,0 +1,69 @@
+using System.Collections.Generic;
+
+ /// <summary>
+ /// Request carrying id as a string rather than an int, sent under message number 367.
+ /// </summary>
+ public class C2GSGetShareBattleRecordAsk : IRemoteSender, IRemoteStruct
+ {
+    private Dictionary<string, object> _elementDic;
+    private int _msgId = 367;
+    
+    public C2GSGetShareBattleRecordAsk(string id) {
+        this.id = id;
+        
+    }
+    
+    /// <summary>
+    /// Leaves id holding the literal "string" until it is set, and that reads back as a real id.
+    /// </summary>
+    public C2GSGetShareBattleRecordAsk() {
+        
+    }
+    
+
+    
+    public int msgId
+    {
+        get { return _msgId; }
+    }
+	
+    /// <summary>
+    /// The entry starts as its type name and is replaced by the real value when set.
+    /// </summary>
+    public void InitializeStruct()
+    {
+        if (_elementDic != null)
+            return;
+        _elementDic = new Dictionary<string, object>();
+        _elementDic.Add("id", "string");
+
+    }
+
+    public Dictionary<string, object> elementDic
+    {
+        get {
+            if (_elementDic == null) {
+                InitializeStruct();
+            }
+            return _elementDic;
+        }
+    }
+
+    public IRemoteStruct CreateListValueST(int propIdx)
+    {
+    
+        return null;
+    }
+    
+    /// <summary>
+    /// The getter needs the table built first, so assign before reading.
+    /// </summary>
+    public string id {
+        set { elementDic["id"] = value; }
+        get { return (string)_elementDic["id"]; }
+    }
+
+
+
+
+}

@@ -1,0 +1,39 @@
+using UnityEngine;
+using LitJson;
+using System.Collections.Generic;
+
+
+/// <summary>
+/// Empty reply; its arrival alone signals the deletion result, and the store stays empty.
+/// </summary>
+public class GS2CDelMailBack : IRemoteStruct {
+	private Dictionary<string, object> _elementDic;
+	
+	
+	public GS2CDelMailBack() {
+	}
+	
+	public void InitializeStruct() {
+		if(_elementDic != null) return;
+		
+		_elementDic = new Dictionary<string, object>();
+	}
+	
+	public Dictionary<string, object> elementDic
+	{
+		get {
+			if(_elementDic == null) InitializeStruct();
+			return _elementDic;
+		}
+	}
+	
+	/// <summary>
+	/// No list fields, so null for any index.
+	/// </summary>
+	public IRemoteStruct CreateListValueST(int propIdx)
+	{
+		switch(propIdx) {
+		}
+		return null;
+	}
+}

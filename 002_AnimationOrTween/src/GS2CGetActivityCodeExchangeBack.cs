@@ -1,0 +1,39 @@
+using UnityEngine;
+using LitJson;
+using System.Collections.Generic;
+
+
+/// <summary>
+/// Empty reply to a code exchange; no fields.
+/// </summary>
+public class GS2CGetActivityCodeExchangeBack : IRemoteStruct {
+	private Dictionary<string, object> _elementDic;
+	
+	
+	public GS2CGetActivityCodeExchangeBack() {
+	}
+	
+	public void InitializeStruct() {
+		if(_elementDic != null) return;
+		
+		_elementDic = new Dictionary<string, object>();
+	}
+	
+	public Dictionary<string, object> elementDic
+	{
+		get {
+			if(_elementDic == null) InitializeStruct();
+			return _elementDic;
+		}
+	}
+	
+	/// <summary>
+	/// No list fields, so null for any index.
+	/// </summary>
+	public IRemoteStruct CreateListValueST(int propIdx)
+	{
+		switch(propIdx) {
+		}
+		return null;
+	}
+}

@@ -1,0 +1,61 @@
+using System;
+using System.Collections.Generic;
+using UnityEngine;
+
+/// <summary>
+/// Holds a rune list under "runes"; the same shape as the rune reply.
+/// </summary>
+public class GS2CGetPVPRuneSaveBack : IRemoteStruct
+{
+	public GS2CGetPVPRuneSaveBack(List<StRune> runes)
+	{
+		this.runes = runes;
+	}
+	public GS2CGetPVPRuneSaveBack()
+	{
+	}
+
+	public void InitializeStruct( )
+	{
+		if (_elementDic != null)
+            return;
+
+		_elementDic = new Dictionary<string, object>( );
+		// Starts as an empty list until a decoder or setter fills it.
+		_elementDic.Add("runes", new List<StRune>( ));
+	}
+
+	private Dictionary<string, System.Object> _elementDic = null;
+    public Dictionary<string, System.Object> elementDic
+    {
+        get
+        {
+            if (_elementDic == null)
+            {
+                InitializeStruct();
+            }
+            return _elementDic;
+        }
+    }
+	
+	public IRemoteStruct CreateListValueST( int propIdx )
+	{
+		switch (propIdx)
+		{
+			// Index 0 is runes, so its elements are StRune.
+			case 0:	return new StRune( );
+		}
+		
+		return null;
+	}
+	
+	public  List<StRune> runes
+	{
+		// Reads _elementDic directly, so the table must already exist.
+		get { return ((List<StRune>)_elementDic["runes"]); }
+		set
+		{
+			elementDic["runes"] = value;
+		}
+	}
+}

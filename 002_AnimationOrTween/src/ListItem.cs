@@ -1,0 +1,44 @@
+using UnityEngine;
+using System.Collections.Generic;
+
+public class ListItem : MonoBehaviour {
+
+    private List<BetItemVO> mlist;
+    public UILabel m_s_info;
+    private string m_info = string.Empty;
+    private Color mTextColor;
+
+    public List<BetItemVO> list {
+        get { return mlist; }
+        set {
+            mlist = value;
+            // Each row is placed 30 units lower, starting at -45. The lambda captures i, so with
+            // asynchronous loads the rows' positions and labels depend on when each callback runs.
+            for (int i = 0; i < mlist.Count; i++) {
+                Common.res.AddChild(gameObject, "UI/Casino/LabelItem", true, (GameObject go) => {
+                    GameObject item = go;
+                    item.transform.localPosition = new Vector3(0, -45 - 30 * i, 0);
+                    UILabel label = item.GetComponent<UILabel>();
+                    label.text = mlist[i].name + " ×" + mlist[i].num;
+                });
+            }
+        }
+    }
+
+    public string Info {
+        get { return m_info; }
+        set { m_info = value;
+        m_s_info.text = m_info;
+        }
+    }
+
+    /// <summary>
+    /// Stored only; this class never applies it to a label.
+    /// </summary>
+    public Color textColor {
+        get { return mTextColor; }
+        set {
+            mTextColor = value;
+        }
+    }
+}

@@ -11,7 +11,7 @@ public class AbstractGameServer : MonoBehaviour
     /// <summary>
     /// 用来存储协议实例
     /// </summary>
-    Dictionary<int, IRemoteMessage> mMessageDic;
+    Dictionary<int, IRemoteMessage> mMessageDic = new Dictionary<int, IRemoteMessage>();
 
     GameServerEventHandler mGameEventHanlder;
 
@@ -28,6 +28,10 @@ public class AbstractGameServer : MonoBehaviour
     void debugCall(string msg)
     {
         Debug.Log(msg);
+    }
+    void Awake()
+    {
+        init();
     }
     void init()
     {

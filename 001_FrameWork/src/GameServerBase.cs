@@ -53,11 +53,7 @@ public class GameServerBase
 					SocketType.Stream,
 					System.Net.Sockets.ProtocolType.Tcp);
 
-            mSocket.Connect(host, port);
-
-		    // The handler is attached after Connect is called, so a completion raised before this
-		    // line would not reach onConnected.
-		    mSocket.connectedEvent.Completed += onConnected;
+            mSocket.Connect(host, port, onConnected);
 
 			// Raised as soon as the connect call returns, before onConnected fires.
 			gameEventHanlder (GameServerEvent.AddModal, null);
@@ -228,10 +224,10 @@ public class GameServerBase
 	
 	private int theHead = 0;		//需要读到消息的长度
 
-	private MemoryStream mRecivedMs = null;
+	private MemoryStream mRecivedMs = new MemoryStream();
 
-	byte[]  mTempRecvBuffA;		// 缓存
-	byte[]  mTempRecvBuffB;
+	byte[]  mTempRecvBuffA = new byte[10000];		// 缓存
+	byte[]  mTempRecvBuffB = new byte[10000];
 	bool 	mIsBuffA = true;
 
 	private byte[] recvBuffer {

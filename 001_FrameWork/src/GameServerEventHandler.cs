@@ -15,5 +15,12 @@ public enum GameServerEvent
 	/// </summary>
 	AddModal ,					//发送了消息加modal，防止用户多操作
 	RemoveModal,				//收到了返回消息，取消modal
+	// Names that GameManager handles, for the same events.
+	ConnectSucc = GSConnected,
+	Error = ConnectedFail,
+	Closed = NoConnection,
+	Received = ReceiveMsg,
+	ReConnecting = AddModal,
+	ReConnectSucc = RemoveModal,
 
 }

@@ -31,7 +31,7 @@ public class PokeSocket : Socket
     /// the outcome from connectedEvent.SocketError. IPAddress.Parse throws on a host name that
     /// isn't a literal address.
     /// </summary>
-    public bool Connect(string host, int port)
+    public bool Connect(string host, int port, System.EventHandler<SocketAsyncEventArgs> onConnected)
     {
         connectedEvent = new SocketAsyncEventArgs();
 
@@ -46,7 +46,9 @@ public class PokeSocket : Socket
 
         connectedEvent.RemoteEndPoint = ipPoint;
 
-        base.ConnectAsync(connectedEvent);
+        connectedEvent.Completed += onConnected;
+        // An operation that completes at once raises no Completed event, so its handler is called here.
+        if (!base.ConnectAsync(connectedEvent)) onConnected(this, connectedEvent);
         return base.Connected;
     }
 
@@ -66,7 +68,7 @@ public class PokeSocket : Socket
         mTempLen = offset;
         mReceivedEvent.SetBuffer(buffer, offset, length);
         mReceivedEvent.UserToken = this;
-        base.ReceiveAsync(mReceivedEvent);
+        if (!base.ReceiveAsync(mReceivedEvent)) onReceived(this, mReceivedEvent);
     }
 
     public void Send(byte[] buffer, int length)

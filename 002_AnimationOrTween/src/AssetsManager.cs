@@ -595,9 +595,3 @@ public class AssetsManager:MonoBehaviour,INoticeResponder{
 
 
 }
-
-public class ResUnit {
-	public string clearPath;
-	public int version;
-	public string type;
-}

@@ -2,6 +2,7 @@ using System;
 using UnityEngine;
 using System.Collections;
 using System.Collections.Generic;
+using Game.FrameWork.Interfaces;
 
 /// <summary>
 /// Shop for time-limited cost cards; the list is rebuilt whenever the server sends the card list or

@@ -2,6 +2,7 @@ using System;
 using UnityEngine;
 using System.Collections;
 using System.Collections.Generic;
+using Game.FrameWork.Interfaces;
 
 /// <summary>
 /// Confirm popup for exchanging honour points for a card, paid with coins or with the second

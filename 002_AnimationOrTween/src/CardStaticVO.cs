@@ -2,6 +2,8 @@ using System.Collections.Generic;
 
 public class CardStaticVO
 {
+	/// <summary>color values as SmallCardBase shows them: 1 white (the blue grade), 3 gold.</summary>
+	public enum EColour { Blue = 1, Gold = 3 }
 	public int id;
 	public string name = string.Empty;
 	public int type;

@@ -24,7 +24,7 @@ public class FansMediator : GWindow {
 	private void onTiebaClick(GameObject go)
 	{
 		//打开百度贴吧
-		JumpToIE.OpenUrlInIE(Common.url_bbs);
+		WPTool.JumpToIE(Common.url_bbs);
 	}
 
 	//腾讯微博

@@ -42,6 +42,9 @@ public class GameManager : INoticeResponder {
 		
 	}
 
+    // Read by videomanager: a = movie playing, b = a was seen.
+    public static bool a, b;
+
     public StaticDataModel staticDataModel;
     public LoginModel mLoginModel;
 	public PayMentModel mPayMentModel;
@@ -265,7 +268,7 @@ public class GameManager : INoticeResponder {
                 RemoteMessageVO msgVO = data as RemoteMessageVO;
                 // An error text is shown only for codes other than 1 that have an entry under "e_"
                 // plus the message id. The message is forwarded either way.
-                if( msgVO.ErrorCode != 1 && ErrorTxt.jdata.Contains("e_"+msgVO.MsgId) && ErrorTxt.jdata["e_"+msgVO.MsgId].Contains(msgVO.ErrorCode.ToString()) ) {
+                if( msgVO.ErrorCode != 1 && ErrorTxt.jdata.ContainsKey("e_"+msgVO.MsgId) && ErrorTxt.jdata["e_"+msgVO.MsgId].ContainsKey(msgVO.ErrorCode.ToString()) ) {
                     Common.ui.TxtWarning( ErrorTxt.jdata["e_"+msgVO.MsgId][msgVO.ErrorCode.ToString()].ToString() );
                 }
                 Common.facade.SendNotification(msgVO.NotificationType , msgVO);

@@ -4,7 +4,6 @@ using Game.FrameWork.Core;
 using Game.FrameWork.Interfaces;
 using UnityEngine;
 using Message.Map;
-using Common.Utils;
 
 /// <summary>
 /// Keeps the client's copy of world maps and their nodes, updated only from server replies and

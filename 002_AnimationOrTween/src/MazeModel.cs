@@ -3,7 +3,6 @@ using System.Collections.Generic;
 using Game.FrameWork.Core;
 using Game.FrameWork.Interfaces;
 using UnityEngine;
-using Common.Utils;
 using Message.Maze;
 
 /// <summary>

@@ -22,6 +22,14 @@ public class PushMsgModel : Model, INoticeResponder
     public const int hirecard_push = 20; // 免费招卡
     public const int wudaohui_push = 21; // 无道会战
     public const int fristchongzhi = 22; // 首冲活动
+    // Keys that MainUIMediator.SetPrompt reads (free msgType values)
+    public const int gay = 1; // ship badge
+    public const int liberateSlave = 2; // social badge
+    public const int bevolence = 3; // social badge
+    public const int loginReward = 4; // menu badge
+    public const int onLineReward = 5; // activity badge
+    public const int boring = 6; // activity badge
+    public const int optreasure = 7;
 
     private IList<string> _noticeList = new string[] {
                 "remote_notice_GetChatPushBack",

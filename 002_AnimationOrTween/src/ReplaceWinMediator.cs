@@ -171,7 +171,7 @@ public class ReplaceWinMediator : GWindow, INoticeResponder
                 ClearCD();
                 break;
             case NewsType.MV.mv_get_five_card_list_succ:
-                onUpdateCardList(note.Body as List<MyCard.StBaseCard>);
+                onUpdateCardList(note.Body as List<StBaseCard>);
                 break;
             case NewsType.MV.mv_get_card_cost_succ:
                 onGetCardCost();
@@ -239,7 +239,7 @@ public class ReplaceWinMediator : GWindow, INoticeResponder
             m_txt_cost.text += mCardReplaceModel.needList[2];
         }
     }
-    void onUpdateCardList(List<MyCard.StBaseCard> list)
+    void onUpdateCardList(List<StBaseCard> list)
     {
         // An empty server list shows the "no matching cards" tip. A non-empty list whose cards are
         // all filtered out opens nothing and shows no tip.

@@ -1,5 +1,7 @@
 public class RuneStaticVO
 {
+	/// <summary>forces values, in the order of Lang.rune_force_1..4.</summary>
+	public enum EForce { Empire = 1, Protector = 2, Balor = 3, Rebel = 4 }
 	public int id;
 	public string name = string.Empty;
 	public string triggerdesc = string.Empty;

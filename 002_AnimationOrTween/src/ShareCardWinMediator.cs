@@ -2,6 +2,7 @@ using UnityEngine;
 using System.Collections;
 using System.Collections.Generic;
 using PMacro;
+using Game.FrameWork.Interfaces;
 
 /// <summary>
 /// Share screen for high-rarity cards just won; each cancel click shows the next queued card id and

@@ -8,7 +8,7 @@ using System.Collections;
 using System.Collections.Generic;
 using Game.FrameWork.Interfaces;
 using Board;
-using MyTools;
+using static MyTools;
 using LitJson;
 using PokeLib;
 using System;

@@ -11,9 +11,9 @@ namespace Game.FrameWork.Core
     {
         #region Core
 
-        Dictionary<INoticeResponder, bool> mResponderMap;
-        Dictionary<string, IList<INoticeResponder>> mNotifyMap;
-        Dictionary<string, Model> mModelMap;
+        Dictionary<INoticeResponder, bool> mResponderMap = new Dictionary<INoticeResponder, bool>();
+        Dictionary<string, IList<INoticeResponder>> mNotifyMap = new Dictionary<string, IList<INoticeResponder>>();
+        Dictionary<string, Model> mModelMap = new Dictionary<string, Model>();
 
         public void NotifyObserver(INotification notification)
         {

@@ -8,6 +8,10 @@ namespace Game.FrameWork.Core
        
         public static string NAME = "Model";
 
+        protected AppFacade facade { get { return Common.facade; } }
+        protected GameServer gserver { get { return Common.gserver; } }
+        protected UIManager ui { get { return Common.ui; } }
+
 
     }
 }

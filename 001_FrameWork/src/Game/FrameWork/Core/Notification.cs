@@ -39,6 +39,12 @@ namespace Game.FrameWork.Core
         {
         }
 
+        public Notification(string type, object body)
+        {
+            this.m_type = type;
+            this.m_body = body;
+        }
+
         public override string ToString()
         {
             string msg = "Notification Type: " + this.Type;

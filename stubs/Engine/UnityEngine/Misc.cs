@@ -1,0 +1,45 @@
+// Stand-in for UnityEngine KeyCode, SleepTimeout, UnityException, the Android bridge classes and component attributes (Unity engine is not available here).
+using System;
+
+namespace UnityEngine
+{
+	public enum KeyCode { Escape = 27 }
+
+	public static class SleepTimeout
+	{
+		public const int NeverSleep = -1;
+	}
+
+	public class UnityException : Exception
+	{
+		public UnityException(string message) : base(message) { }
+	}
+
+	// This is not Android: making a bridge object fails, as the callers expect off the phone.
+	public class AndroidJavaObject : IDisposable
+	{
+		protected AndroidJavaObject() { throw new Exception("not Android"); }
+		public T Call<T>(string methodName, params object[] args) { throw new Exception("not Android"); }
+		public void Call(string methodName, params object[] args) { throw new Exception("not Android"); }
+		public void Dispose() { }
+	}
+
+	public class AndroidJavaClass : AndroidJavaObject
+	{
+		public AndroidJavaClass(string className) { }
+		public T GetStatic<T>(string fieldName) { throw new Exception("not Android"); }
+	}
+
+	[AttributeUsage(AttributeTargets.Class, AllowMultiple = true)]
+	public class RequireComponent : Attribute
+	{
+		public RequireComponent(Type requiredComponent) { }
+	}
+
+	public class ExecuteInEditMode : Attribute { }
+
+	public class AddComponentMenu : Attribute
+	{
+		public AddComponentMenu(string menuName) { }
+	}
+}

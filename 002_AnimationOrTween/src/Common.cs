@@ -19,7 +19,7 @@ public class Common
 	public static AudioManager audio;
 	public static GuideManager guide;
 
-	public static readonly string resHost = "http://res-cdn.example/res/";
+	public static string resHost = "http://res-cdn.example/res/";
 
 	/*---------for game server----------*/
 	public static string gHost = "192.168.1.19";

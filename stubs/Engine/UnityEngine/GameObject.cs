@@ -1,6 +1,7 @@
 // Stand-in for UnityEngine.GameObject (Unity engine is not available here).
 using System;
 using System.Collections.Generic;
+using System.Linq;
 using System.Reflection;
 
 namespace UnityEngine
@@ -72,6 +73,9 @@ namespace UnityEngine
 			Type t = Engine.FindType(type);
 			return t == null ? null : GetComponent(t);
 		}
+
+		// The components the object has (never adds one, even on a placeholder); the Player reads widgets with it.
+		public T[] GetComponents<T>() { return comps.OfType<T>().ToArray(); }
 
 		public T GetComponentInChildren<T>()
 		{

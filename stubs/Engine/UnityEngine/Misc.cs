@@ -30,7 +30,6 @@ namespace UnityEngine
 		public T GetStatic<T>(string fieldName) { throw new Exception("not Android"); }
 	}
 
-	[AttributeUsage(AttributeTargets.Class, AllowMultiple = true)]
 	public class RequireComponent : Attribute
 	{
 		public RequireComponent(Type requiredComponent) { }

@@ -5,8 +5,10 @@ using System.Collections.Generic;
 using System.Diagnostics;
 using System.IO;
 using System.Linq;
+using System.Net;
+using System.Net.Sockets;
 using System.Text;
-using System.Threading;
+using System.Text.Json.Nodes;
 
 public class GameRun : IDisposable
 {
@@ -17,15 +19,35 @@ public class GameRun : IDisposable
 	public readonly int Port;
 	public readonly string Prefs = Path.Combine(Path.GetTempPath(), "game-prefs-" + Guid.NewGuid().ToString("N"));
 
-	// replies: a file under tests/data, or null for the default stubs/GameServer/replies.json.
+	// The commands that log in from the title screen as a guest and reach the main window.
+	public const string Login = "wait 2\nclick m_btn_login_dev\nwait 2\n";
+
+	// replies: a file under tests/data whose entries (and pushes) replace those of the default
+	// stubs/GameServer/replies.json; null for the default alone.
 	public GameRun(string replies = null)
 	{
-		string file = replies == null ? Path.Combine(Root, "stubs/GameServer/replies.json") : Path.Combine(Root, "tests/data", replies);
-		server = Start("stubs/GameServer", "GameServer", "--port 0 --replies \"" + file + "\"");
-		string first = server.StandardOutput.ReadLine();
-		Port = int.Parse(first.Substring(first.LastIndexOf(':') + 1));
-		server.OutputDataReceived += (s, e) => { if (e.Data != null) lock (serverLines) serverLines.Add(e.Data); };
-		server.BeginOutputReadLine();
+		TcpListener free = new TcpListener(IPAddress.Loopback, 0);
+		free.Start();
+		Port = ((IPEndPoint)free.LocalEndpoint).Port;
+		free.Stop();
+		JsonObject all = JsonNode.Parse(File.ReadAllText(Path.Combine(Root, "stubs/GameServer/replies.json"))).AsObject();
+		if (replies != null)
+		{
+			JsonObject mine = JsonNode.Parse(File.ReadAllText(Path.Combine(Root, "tests/data", replies))).AsObject();
+			foreach (var entry in mine.ToList())
+			{
+				JsonNode value = entry.Value.DeepClone();
+				if (entry.Key == "push")
+					foreach (var push in value.AsObject().ToList()) all["push"][push.Key] = push.Value.DeepClone();
+				else all[entry.Key] = value;
+			}
+		}
+		// The login reply names the game server to reconnect to: this same stand-in.
+		if (all["3"]?[1] is JsonArray login && login.Count > 4) login[4] = Port;
+		File.WriteAllText(Prefs + ".json", all.ToJsonString());
+		server = Start("stubs/GameServer", "GameServer", "--port " + Port + " --replies \"" + Prefs + ".json\"");
+		server.StandardOutput.ReadLine();
+		new System.Threading.Thread(() => { string l; while ((l = server.StandardOutput.ReadLine()) != null) lock (serverLines) serverLines.Add(l); }) { IsBackground = true }.Start();
 	}
 
 	// Lines the server stand-in printed: "<- msgId [fields]" for requests, "-> msgId" for replies.
@@ -70,5 +92,6 @@ public class GameRun : IDisposable
 	{
 		try { server.Kill(true); } catch (InvalidOperationException) { }
 		if (Directory.Exists(Prefs)) Directory.Delete(Prefs, true);
+		File.Delete(Prefs + ".json");
 	}
 }

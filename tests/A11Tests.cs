@@ -1,0 +1,83 @@
+using Xunit;
+
+public class A11Tests
+{
+	const string Friends = GameRun.Login + "click m_btn_social\nwait 0.5\nclick btn_friends\nwait 1\n";
+
+	[Fact]
+	public void FriendListShowsRowsCountAndBadge()
+	{
+		using (GameRun run = new GameRun("A11_friends.json"))
+		{
+			string shown = run.Play(GameRun.Login + "click m_btn_social\nwait 0.5\nshow\nclick btn_friends\nwait 1\nshow");
+			Assert.Contains("m_tip_numfriend \"2\"", shown);
+			Assert.Contains("m_txt_name \"老王\"", shown);
+			Assert.Contains("m_txt_guild \"海盗帮\"", shown);
+			Assert.Contains("m_txt_num \"2/14\"", shown);
+			Assert.Contains(run.ServerLog, l => l.StartsWith("<- 300"));
+		}
+	}
+
+	[Fact]
+	public void AddFriendFromRefreshedListHidesAddForFriendsAndSelf()
+	{
+		using (GameRun run = new GameRun("A11_friends.json"))
+		{
+			string shown = run.Play(Friends + "click GayListWin(Clone)/m_btn_add\nwait 1\nshow\nclick GayAddItem(Clone)/m_btn_add\nwait 0.5");
+			Assert.Contains("m_txt_name \"阿强\"", shown);
+			Assert.Equal(1, System.Text.RegularExpressions.Regex.Matches(shown, "            m_btn_add").Count);
+			Assert.Contains("<- 304 [1,\"503\"]", run.ServerLog);
+		}
+	}
+
+	[Fact]
+	public void AcceptAndRefuseRequestsCountAndClearBadge()
+	{
+		using (GameRun run = new GameRun("A11_friends.json"))
+		{
+			string shown = run.Play(Friends + "click m_btn_apply\nwait 1\nclick m_btn_accept\nwait 0.3\nclick m_btn_refuse\nwait 0.3\nshow\nclick GayApplyInfoWin(Clone)/m_btn_back\nwait 0.5\nshow");
+			Assert.Contains("m_txt_name \"大壮\"", shown);
+			Assert.Contains("m_txt_num \"3/14\"", shown);
+			Assert.Contains("<- 305 [505]", run.ServerLog);
+			Assert.Contains("<- 306 [506]", run.ServerLog);
+			Assert.DoesNotContain("m_tip_friend", shown.Substring(shown.LastIndexOf("> show")));
+		}
+	}
+
+	[Fact]
+	public void RemoveFriendAfterConfirm()
+	{
+		using (GameRun run = new GameRun("A11_friends.json"))
+		{
+			string shown = run.Play(Friends + "click grid/GayItem(Clone)/m_btn_remove\nwait 0.5\nshow\nclick m_btn_ok\nwait 0.5\nshow");
+			Assert.Contains("m_txt_content \"真的要解除好友关系么？\"", shown);
+			shown = shown.Substring(shown.LastIndexOf("> show"));
+			Assert.Contains("m_txt_content \"好友解除成功！\"", shown);
+			Assert.Contains("m_txt_num \"1/14\"", shown);
+			Assert.DoesNotContain("老王", shown);
+			Assert.Contains("<- 307 [501]", run.ServerLog);
+		}
+	}
+
+	[Fact]
+	public void FightFriendSendsSpar()
+	{
+		using (GameRun run = new GameRun("A11_friends.json"))
+		{
+			run.Play(Friends + "click GayItem(Clone)/m_btn_fight\nwait 0.5");
+			Assert.Contains("<- 308 [1,\"501\"]", run.ServerLog);
+		}
+	}
+
+	[Fact]
+	public void FriendDeckShowsCards()
+	{
+		using (GameRun run = new GameRun("A11_friends.json"))
+		{
+			string shown = run.Play(Friends + "click GayItem(Clone)/m_card_head\nwait 0.5\nshow");
+			Assert.Contains("m_txt_name \"[ffffff]见习水手[-]\"", shown);
+			Assert.Contains("m_txt_name \"[ffffff]巨钳蟹[-]\"", shown);
+			Assert.Contains("<- 309 [1,\"501\"]", run.ServerLog);
+		}
+	}
+}

@@ -80,4 +80,31 @@ public class A11Tests
 			Assert.Contains("<- 309 [1,\"501\"]", run.ServerLog);
 		}
 	}
+
+	const string Mail = GameRun.Login + "click m_btn_menu\nwait 0.5\nclick m_btn_mail\nwait 1\n";
+
+	[Fact]
+	public void ReadMailShowsTextAndReplyOnlyWithSender()
+	{
+		using (GameRun run = new GameRun("A11_mail.json"))
+		{
+			string shown = run.Play(Mail + "show\nclick MailItem(Clone)\nwait 0.5\nshow\nclick MailOpenWin(Clone)/m_btn_back\nwait 0.5\nclick MailItem(Clone)\nwait 0.5\nshow");
+			string[] shows = shown.Split("> show");
+			Assert.Contains("m_txt_info \"你好船长\"", shows[1]);
+			Assert.Contains("m_btn_report\n        m_txt_title \"你好船长\"\n        m_txt_content \"来切磋吧\"", shows[2]);
+			Assert.Contains("m_btn_del\n        m_txt_title \"系统奖励\"", shows[3]);
+			Assert.Contains("<- 371 [72,2]", run.ServerLog);
+		}
+	}
+
+	[Fact]
+	public void DeleteMailGoesBackToList()
+	{
+		using (GameRun run = new GameRun("A11_mail.json"))
+		{
+			string shown = run.Play(Mail + "click MailItem(Clone)\nwait 0.5\nclick m_btn_del\nwait 0.5\nshow");
+			Assert.Contains("m_txt_info \"系统奖励\"", shown);
+			Assert.Contains("<- 372 [72,2]", run.ServerLog);
+		}
+	}
 }

@@ -72,6 +72,7 @@ public class Player
 		info.buildTime = "local";
 		go.AddComponent<AudioManager>();
 		go.AddComponent<EColor>();
+		go.AddComponent<ApplicationQuit>();
 		AssetsManager res = go.AddComponent<AssetsManager>();
 		res.isEditorTest = resFolder == null;
 		go.AddComponent<GameServer>();
@@ -112,8 +113,9 @@ public class Player
 	public void Command(string line)
 	{
 		string[] parts = line.Trim().Split(new[] { ' ' }, 3);
-		if (parts[0].Length == 0 || parts[0].StartsWith("#")) return;
+		if (parts[0].Length == 0) return;
 		Console.WriteLine("[player] > " + line.Trim());
+		if (parts[0].StartsWith("#")) return;
 		switch (parts[0])
 		{
 			case "click": Click(parts[1]); break;

@@ -9,6 +9,7 @@ using System.Net;
 using System.Net.Sockets;
 using System.Text;
 using System.Text.Json.Nodes;
+using System.Threading;
 
 public class GameRun : IDisposable
 {
@@ -47,7 +48,7 @@ public class GameRun : IDisposable
 		File.WriteAllText(Prefs + ".json", all.ToJsonString());
 		server = Start("stubs/GameServer", "GameServer", "--port " + Port + " --replies \"" + Prefs + ".json\"");
 		server.StandardOutput.ReadLine();
-		new System.Threading.Thread(() => { string l; while ((l = server.StandardOutput.ReadLine()) != null) lock (serverLines) serverLines.Add(l); }) { IsBackground = true }.Start();
+		new Thread(() => { string l; while ((l = server.StandardOutput.ReadLine()) != null) lock (serverLines) serverLines.Add(l); }) { IsBackground = true }.Start();
 	}
 
 	// Lines the server stand-in printed: "<- msgId [fields]" for requests, "-> msgId" for replies.
@@ -60,11 +61,20 @@ public class GameRun : IDisposable
 		StringBuilder output = new StringBuilder();
 		p.OutputDataReceived += (s, e) => { if (e.Data != null) lock (output) output.AppendLine(e.Data); };
 		p.BeginOutputReadLine();
-		p.StandardInput.Write(commands.Replace("\r", "") + "\nquit\n");
+		Func<string> text = () => { lock (output) return output.ToString(); };
+		// A line "# stop server" stops the server stand-in once the Player has come to it.
+		foreach (string line in (commands.Replace("\r", "") + "\nquit").Split('\n'))
+		{
+			p.StandardInput.WriteLine(line);
+			if (line != "# stop server") continue;
+			p.StandardInput.Flush();
+			while (!p.HasExited && !text().Contains("> # stop server")) Thread.Sleep(50);
+			server.Kill(true);
+		}
 		p.StandardInput.Close();
 		if (!p.WaitForExit(120000)) p.Kill(true);
 		p.WaitForExit();
-		lock (output) return output.ToString();
+		return text();
 	}
 
 	static Process Start(string folder, string name, string args)
@@ -93,5 +103,6 @@ public class GameRun : IDisposable
 		try { server.Kill(true); } catch (InvalidOperationException) { }
 		if (Directory.Exists(Prefs)) Directory.Delete(Prefs, true);
 		File.Delete(Prefs + ".json");
+		if (Directory.Exists(Prefs + "-res")) Directory.Delete(Prefs + "-res", true);
 	}
 }

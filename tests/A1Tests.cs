@@ -1,0 +1,105 @@
+using System.IO;
+using System.Linq;
+using System.IO.Compression;
+using Xunit;
+
+public class A1Tests
+{
+	// A patch folder as the resource host serves it: the version file, and the registry and one patch pack
+	// (zip archives whose entry names are asset paths) when withPacks.
+	static string ResFolder(GameRun run, string clientVersion, bool withPacks)
+	{
+		string dir = run.Prefs + "-res";
+		Directory.CreateDirectory(dir);
+		File.WriteAllText(Path.Combine(dir, "clientver_android_1000.txt"), "[\"" + clientVersion + "\",2,\"http://store.example/app\",0,\"127.0.0.1\"," + run.Port + ",0]");
+		if (withPacks)
+		{
+			using (ZipArchive z = ZipFile.Open(Path.Combine(dir, "registry_android_1000_2.pkg"), ZipArchiveMode.Create))
+				using (StreamWriter w = new StreamWriter(z.CreateEntry("registry").Open()))
+					w.Write("[\"1.0.0.0\",2,[[\"Assets/Resources/xmls/tip\",2,\"UnityEngine.TextAsset\"]]]");
+			using (ZipArchive z = ZipFile.Open(Path.Combine(dir, "pkg_android_2.pkg"), ZipArchiveMode.Create))
+				z.CreateEntryFromFile(Path.Combine(GameRun.Root, "Assets/Resources/xmls/tip.xml"), "Assets/Resources/xmls/tip");
+		}
+		return dir;
+	}
+
+	[Fact]
+	public void LaunchChecksPatchesThenConnectsAndShowsTitle()
+	{
+		using (GameRun run = new GameRun())
+		{
+			string shown = run.Play("wait 2\nshow", "--res " + ResFolder(run, "1.0.0.0", true));
+			Assert.Contains("m_txt_res \"res:1_2\"", shown);
+			Assert.Contains("m_btn_login_dev", shown);
+			Assert.DoesNotContain("无法获取资源: Assets/Resources/xmls/tip", shown);
+		}
+	}
+
+	[Fact]
+	public void LaunchWithOtherClientVersionAsksForUpdate_AndMissingRegistryWarns()
+	{
+		using (GameRun run = new GameRun())
+		{
+			string shown = run.Play("wait 1\nshow\nclick m_btn_ok", "--res " + ResFolder(run, "2.0.0.0", false));
+			Assert.Contains("客户版本过低，请及时更新游戏", shown);
+			Assert.Contains("[ie] http://store.example/app", shown);
+			shown = run.Play("wait 1\nshow", "--res " + ResFolder(run, "1.0.0.0", false));
+			Assert.Contains("资源比对文件更新出错,请稍后再试", shown);
+		}
+	}
+
+	[Fact]
+	public void NoticeOpensAtLaunchAndClosesWithItsButton()
+	{
+		using (GameRun run = new GameRun())
+		{
+			string shown = run.Play("wait 2\nclick m_btn_close\nshow");
+			Assert.Contains("[webview] http://res-cdn.example/res/notice.html?", shown);
+			Assert.Contains("[webview] closed", shown);
+			Assert.DoesNotContain("NoticePop(Clone)", shown.Substring(shown.LastIndexOf("> show")));
+		}
+	}
+
+	[Fact]
+	public void LogoutAsksThenRestartsToTitle()
+	{
+		using (GameRun run = new GameRun())
+		{
+			string shown = run.Play(GameRun.Login + "click m_btn_menu\nclick m_btn_sys\nclick m_btn_exit\nshow\nclick Alert(Clone)/m_btn_ok\nwait 2\nshow");
+			Assert.Contains("m_txt_content \"确定退出登录？\"", shown);
+			string after = shown.Substring(shown.LastIndexOf("> show"));
+			Assert.Contains("TitleWin(Clone)", after);
+			Assert.DoesNotContain("MainUI(Clone)", after);
+		}
+	}
+
+	[Fact]
+	public void EscapeAsksToQuit_SecondEscapeCloses_OkQuits()
+	{
+		using (GameRun run = new GameRun())
+		{
+			string shown = run.Play("wait 2\nkey Escape\nshow\nkey Escape\nshow\nkey Escape\nclick Alert(Clone)/m_btn_ok\nshow");
+			string[] shows = shown.Split("> show");
+			Assert.Contains("m_txt_content \"真的要退出游戏么？\"", shows[1]);
+			Assert.DoesNotContain("Alert(Clone)", shows[2].Split("[player] >")[0]);
+			Assert.Equal(3, shows.Length);
+		}
+	}
+
+	[Fact]
+	public void LoginElsewhereWarnsAndRetryRestarts_DisconnectWarns()
+	{
+		using (GameRun run = new GameRun("A1_kick.json"))
+		{
+			string shown = run.Play(GameRun.Login + "show\nclick NetWarning(Clone)/m_btn_ok\nwait 2\nshow");
+			Assert.Contains("账号在其他设备上登录，点击重新登录！", shown);
+			// The restart logs in again by itself (auto-login stays on outside the Tencent build).
+			Assert.Equal(2, run.ServerLog.Count(l => l.StartsWith("<- 3 ")));
+		}
+		using (GameRun run = new GameRun())
+		{
+			string shown = run.Play(GameRun.Login + "# stop server\nclick m_btn_card\nwait 0.5\nclick m_btn_card\nwait 1\nshow");
+			Assert.Contains("网络异常，连接服务器失败，请重新连接", shown);
+		}
+	}
+}

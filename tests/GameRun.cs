@@ -9,6 +9,7 @@ using System.Net;
 using System.Net.Sockets;
 using System.Text;
 using System.Text.Json.Nodes;
+using System.Text.RegularExpressions;
 using System.Threading;
 
 public class GameRun : IDisposable
@@ -43,9 +44,8 @@ public class GameRun : IDisposable
 				else all[entry.Key] = value;
 			}
 		}
-		// The login reply names the game server to reconnect to: this same stand-in.
-		if (all["3"]?[1] is JsonArray login && login.Count > 4) login[4] = Port;
-		File.WriteAllText(Prefs + ".json", all.ToJsonString());
+		// Replies that name the game server to reconnect to ("127.0.0.1", 20300) name this same stand-in.
+		File.WriteAllText(Prefs + ".json", Regex.Replace(all.ToJsonString(), "\"127\\.0\\.0\\.1\",\\s*20300", "\"127.0.0.1\"," + Port));
 		server = Start("stubs/GameServer", "GameServer", "--port " + Port + " --replies \"" + Prefs + ".json\"");
 		server.StandardOutput.ReadLine();
 		new Thread(() => { string l; while ((l = server.StandardOutput.ReadLine()) != null) lock (serverLines) serverLines.Add(l); }) { IsBackground = true }.Start();

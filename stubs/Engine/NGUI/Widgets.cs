@@ -8,8 +8,8 @@ public abstract class UIWidget : MonoBehaviour
 	public Color color = Color.white;
 	public int depth;
 	public int width = 100, height = 100;
-	// Set by a renderer once the widget is drawn; nothing draws here.
-	public UIDrawCall drawCall;
+	// Set by a renderer once the widget is drawn (not saved in a prefab); nothing draws here.
+	[NonSerialized] public UIDrawCall drawCall;
 	Material mMat;
 	public float alpha { get { return color.a; } set { color.a = value; } }
 	public Material material { get { return mMat ?? (mMat = new Material()); } }

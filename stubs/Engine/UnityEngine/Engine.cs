@@ -311,18 +311,29 @@ namespace UnityEngine
 
 		static int fillDepth;
 
-		// On a placeholder: each null public field of a script gets a blank value (see Blank); not deeper than 4 levels.
+		// On a placeholder: each null serialized field of a script or an NGUI type gets a blank value (see Blank),
+		// not deeper than 4 levels; a script-typed field first takes that script on the object or a placeholder
+		// above it (a shared controller). A GameObject field of an NGUI type (a tween's eventReceiver) stays null.
 		internal static void Fill(Component c)
 		{
 			if (fillDepth > 3) return;
 			fillDepth++;
 			try
 			{
-				for (Type t = c.GetType(); t.Assembly != typeof(Object).Assembly; t = t.BaseType)
+				for (Type t = c.GetType(); t.Namespace != "UnityEngine"; t = t.BaseType)
 					foreach (FieldInfo f in t.GetFields(BindingFlags.DeclaredOnly | BindingFlags.Instance | BindingFlags.Public))
-						if (!f.IsInitOnly && f.GetValue(c) == null) f.SetValue(c, Blank(c.go, f.Name, f.FieldType, 0));
+						if (Serialized(f) && f.GetValue(c) == null && (t.Assembly != typeof(Object).Assembly || f.FieldType != typeof(GameObject)))
+							f.SetValue(c, Up(c, f.FieldType) ?? Blank(c.go, f.Name, f.FieldType, 0));
 			}
 			finally { fillDepth--; }
+		}
+
+		static Component Up(Component me, Type t)
+		{
+			for (GameObject go = me.go; t.Assembly != typeof(Object).Assembly && go is not null && go.placeholder; go = go.transform.mParent?.go)
+				foreach (Component c in go.comps)
+					if (c != me && t.IsInstanceOfType(c)) return c;
+			return null;
 		}
 
 		// A blank value for a field: "" for a string, a blank child object (with the component) for an object

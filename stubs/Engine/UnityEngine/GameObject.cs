@@ -80,14 +80,15 @@ namespace UnityEngine
 		public T GetComponentInChildren<T>()
 		{
 			T[] all = GetComponentsInChildren<T>();
-			return all.Length > 0 ? all[0] : placeholder ? GetComponent<T>() : default(T);
+			return all.Length > 0 ? all[0] : default(T);
 		}
 
+		// On a placeholder that has none, a concrete component T is added to the object itself.
 		public T[] GetComponentsInChildren<T>(bool includeInactive = false)
 		{
 			List<T> list = new List<T>();
 			Collect(list, includeInactive || activeInHierarchy, includeInactive);
-			return list.ToArray();
+			return list.Count == 0 && placeholder && GetComponent<T>() is T t ? new[] { t } : list.ToArray();
 		}
 
 		void Collect<T>(List<T> list, bool take, bool all)

@@ -2,9 +2,10 @@
 // Reads Engine.resourcesRoot (Assets/Resources): "xmls/foo" -> TextAsset of xmls/foo.xml or .txt; a path listed
 // in prefabs.txt -> a placeholder prefab; an image (any other path) -> a blank Texture2D.
 //
-// prefabs.txt, one prefab a line (# comments): `path: Component, Component; field=value; list=N`.
+// prefabs.txt, one prefab a line (# comments): `path: Component, Component; field=value; list=N; child/Component.field=value`.
 // The prefab is a GameObject named after the last path segment with those components (found by type name)
-// and fields set (a number, bool or string; N entries for a list or array field). It is a placeholder:
+// and fields set (a number, bool or string; N entries for a list or array field; a field of a component of
+// a child, set after filling). It is a placeholder:
 // on it and its children null public object fields get blank children, transform.Find creates missing
 // children and GetComponent adds a missing component (see Engine.Fill, Transform.Find, GameObject.GetComponent).
 using System;
@@ -77,16 +78,23 @@ namespace UnityEngine
 				if (t == null) Debug.LogError("prefabs.txt: no component type " + raw.Trim() + " for " + name);
 				else comps.Add(go.Attach(t));
 			}
-			for (int i = 1; i < parts.Length; i++)
+			// Fields of the components first, then the placeholder is filled, then `child/Component.field` entries.
+			for (int pass = 0; pass < 2; pass++)
 			{
-				string[] kv = parts[i].Split('=', 2);
-				if (kv.Length < 2) continue;
-				FieldInfo f = null;
-				Component owner = comps.Find(c => (f = c.GetType().GetField(kv[0].Trim())) != null);
-				if (owner is null) Debug.LogError("prefabs.txt: no field " + kv[0].Trim() + " for " + name);
-				else f.SetValue(owner, Value(go, f, kv[1].Trim()));
+				if (pass == 1) foreach (Component c in comps) Engine.Fill(c);
+				for (int i = 1; i < parts.Length; i++)
+				{
+					string[] kv = parts[i].Split('=', 2);
+					string key = kv[0].Trim();
+					int dot = key.LastIndexOf('.'), slash = key.LastIndexOf('/');
+					if (kv.Length < 2 || (dot > 0) != (pass == 1)) continue;
+					Component owner = dot < 0 ? comps.Find(c => c.GetType().GetField(key) != null)
+						: go.transform.Find(key.Substring(0, slash)).gameObject.GetComponent(key.Substring(slash + 1, dot - slash - 1));
+					FieldInfo f = owner?.GetType().GetField(key.Substring(dot + 1));
+					if (f == null) Debug.LogError("prefabs.txt: no field " + key + " for " + name);
+					else f.SetValue(owner, Value(owner.gameObject, f, kv[1].Trim()));
+				}
 			}
-			foreach (Component c in comps) Engine.Fill(c);
 			return go;
 		}
 

@@ -107,4 +107,35 @@ public class A11Tests
 			Assert.Contains("<- 372 [72,2]", run.ServerLog);
 		}
 	}
+
+	const string Chat = GameRun.Login + "click m_s_chat\nwait 1\n";
+
+	[Fact]
+	public void ChatShowsSystemThenWorldLinesWithLinks()
+	{
+		using (GameRun run = new GameRun("A11_chat.json"))
+		{
+			string shown = run.Play(GameRun.Login + "show\nclick m_s_chat\nwait 1\nshow\nclick m_btn_worldchan\nwait 0.5\nshow");
+			string[] shows = shown.Split("> show");
+			Assert.Contains("m_tip_chat", shows[1]);
+			Assert.Contains("m_txt_free_cd \"09:5", shows[2]);
+			Assert.Contains("\"[ffffb1]【系统】[ffe931]老王[-]获得了[0d92e7]见习水手[-]\"", shows[2]);
+			Assert.Contains("\"[ffffff]【世界】船长：看我的[700000]战报[-]\"", shows[3]);
+			Assert.Contains("<- 432 []", run.ServerLog);
+		}
+	}
+
+	[Fact]
+	public void ChatLinksOpenPlayerAndReportPopups()
+	{
+		using (GameRun run = new GameRun("A11_chat.json"))
+		{
+			string shown = run.Play(Chat + "click emptyCollider(Clone)\nwait 0.5\nclick m_btn_add\nwait 0.5\nshow\nclick m_btn_worldchan\nwait 0.5\nclick emptyCollider(Clone)\nwait 0.5\nclick m_btn_record\nwait 0.5\nshow");
+			Assert.Contains("m_txt_content \"好友申请已发送，等待验证！\"", shown);
+			Assert.DoesNotContain("LookPop", shown.Substring(shown.LastIndexOf("> show")));
+			Assert.Contains("<- 310 [2,\"老王\"]", run.ServerLog);
+			Assert.Contains("<- 304 [2,\"老王\"]", run.ServerLog);
+			Assert.Contains("<- 368 [\"9\"]", run.ServerLog);
+		}
+	}
 }

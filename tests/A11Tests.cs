@@ -138,4 +138,20 @@ public class A11Tests
 			Assert.Contains("<- 368 [\"9\"]", run.ServerLog);
 		}
 	}
+
+	[Fact]
+	public void SendChatOnWorldChannelWithItsChecks()
+	{
+		using (GameRun run = new GameRun("A11_chat.json"))
+		{
+			string shown = run.Play(Chat + "click m_btn_send\nwait 0.3\nshow\nclick ShowTip(Clone)\nclick m_btn_worldchan\nclick m_btn_send\nwait 0.3\nshow\nclick ShowTip(Clone)\ntype m_input_msg 你好\nclick m_btn_send\nwait 0.5\ntype m_input_msg 再来\nclick m_btn_send\nwait 0.3\nshow");
+			string[] shows = shown.Split("> show");
+			Assert.Contains("m_txt_content \"系统频道不支持聊天哦！\"", shows[1]);
+			Assert.Contains("m_txt_content \"聊天内容不得为空！\"", shows[2]);
+			Assert.Contains("\"[ffffff]【世界】船长：出海啦\"", shows[3]);
+			Assert.Contains("m_txt_content \"聊天间隔过短不得刷屏哦！\"", shows[3]);
+			Assert.Single(run.ServerLog, l => l.StartsWith("<- 430"));
+			Assert.Contains("<- 430 [0,\"你好\",\"\"]", run.ServerLog);
+		}
+	}
 }

@@ -19,14 +19,17 @@ public class A11Tests
 	}
 
 	[Fact]
-	public void AddFriendFromRefreshedListHidesAddForFriendsAndSelf()
+	public void AddFriendFromRefreshedListHidesAddForFriendsAndSelfThenSearch()
 	{
 		using (GameRun run = new GameRun("A11_friends.json"))
 		{
-			string shown = run.Play(Friends + "click GayListWin(Clone)/m_btn_add\nwait 1\nshow\nclick GayAddItem(Clone)/m_btn_add\nwait 0.5");
+			string shown = run.Play(Friends + "click GayListWin(Clone)/m_btn_add\nwait 1\nshow\nclick GayAddItem(Clone)/m_btn_add\nwait 0.5\ntype GayAddListWin(Clone)/m_txt_name 阿珍\nclick m_btn_search\nwait 0.5\nshow");
 			Assert.Contains("m_txt_name \"阿强\"", shown);
-			Assert.Equal(1, System.Text.RegularExpressions.Regex.Matches(shown, "            m_btn_add").Count);
+			string[] shows = shown.Split("> show");
+			Assert.Single(System.Text.RegularExpressions.Regex.Matches(shows[1], "            m_btn_add"));
 			Assert.Contains("<- 304 [1,\"503\"]", run.ServerLog);
+			Assert.Contains("m_txt_name \"阿珍\"\n            m_txt_lvl \"7\"", shows[2]);
+			Assert.Contains("<- 303 [\"阿珍\"]", run.ServerLog);
 		}
 	}
 

@@ -157,4 +157,34 @@ public class A11Tests
 			Assert.Contains("<- 430 [0,\"你好\",\"\"]", run.ServerLog);
 		}
 	}
+
+	[Fact]
+	public void WriteMailNeedsTitleAndContent()
+	{
+		using (GameRun run = new GameRun("A11_mail.json"))
+		{
+			string shown = run.Play(Mail + "click m_btn_sendMail\nwait 0.5\ntype MailEditWin(Clone)/m_txt_title 建议\nclick m_btn_send\ntype m_input_content 多开活动\nclick m_btn_send\nwait 0.5\nshow\nclick ShowTip(Clone)\nwait 0.5\nshow");
+			string[] shows = shown.Split("> show");
+			Assert.Contains("m_txt_content \"邮件发送成功！\"", shows[1]);
+			Assert.Contains("MailWin(Clone)", shows[2]);
+			Assert.Single(run.ServerLog, l => l.StartsWith("<- 373"));
+			Assert.Contains("<- 373 [\"建议\",\"多开活动\"]", run.ServerLog);
+		}
+	}
+
+	[Fact]
+	public void PrivateMessageAsMailReplyAndToFriend()
+	{
+		using (GameRun run = new GameRun("A11_mail.json"))
+		{
+			string shown = run.Play(Mail + "click MailItem(Clone)\nwait 0.5\nclick m_btn_report\nwait 0.5\ntype ChatEditWin(Clone)/m_txt_content 好的\nclick m_btn_send\nwait 0.5\nshow\nclick ShowTip(Clone)\nwait 0.5\nshow\nclick MailOpenWin(Clone)/m_btn_back\nwait 0.5\nclick m_btn_sx\nwait 0.5\nclick m_btn_chat\nwait 0.5\ntype ChatEditWin(Clone)/m_txt_content 明天见\nclick m_btn_send\nwait 0.5\nshow");
+			string[] shows = shown.Split("> show");
+			Assert.Contains("m_txt_title \"回复：你好船长\"", shows[1]);
+			Assert.Contains("m_txt_content \"邮件发送成功！\"", shows[1]);
+			Assert.Contains("m_txt_title \"你好船长\"", shows[2]);
+			Assert.Contains("m_txt_title \"发送给好友[老王]\"", shows[3]);
+			Assert.Contains("<- 688 [501,\"好的\"]", run.ServerLog);
+			Assert.Contains("<- 688 [501,\"明天见\"]", run.ServerLog);
+		}
+	}
 }

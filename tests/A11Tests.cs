@@ -23,7 +23,7 @@ public class A11Tests
 	{
 		using (GameRun run = new GameRun("A11_friends.json"))
 		{
-			string shown = run.Play(Friends + "click GayListWin(Clone)/m_btn_add\nwait 1\nshow\nclick GayAddItem(Clone)/m_btn_add\nwait 0.5\ntype GayAddListWin(Clone)/m_txt_name 阿珍\nclick m_btn_search\nwait 0.5\nshow");
+			string shown = run.Play(Friends + "click GayListWin(Clone)/m_btn_add\nwait 1\nshow\nclick GayAddItem(Clone)/m_btn_add\nwait 0.5\ntype m_input_name 阿珍\nclick m_btn_search\nwait 0.5\nshow");
 			Assert.Contains("m_txt_name \"阿强\"", shown);
 			string[] shows = shown.Split("> show");
 			Assert.Single(System.Text.RegularExpressions.Regex.Matches(shows[1], "            m_btn_add"));
@@ -163,7 +163,7 @@ public class A11Tests
 	{
 		using (GameRun run = new GameRun("A11_mail.json"))
 		{
-			string shown = run.Play(Mail + "click m_btn_sendMail\nwait 0.5\ntype MailEditWin(Clone)/m_txt_title 建议\nclick m_btn_send\ntype m_input_content 多开活动\nclick m_btn_send\nwait 0.5\nshow\nclick ShowTip(Clone)\nwait 0.5\nshow");
+			string shown = run.Play(Mail + "click m_btn_sendMail\nwait 0.5\ntype m_input_title 建议\nclick m_btn_send\ntype m_input_content 多开活动\nclick m_btn_send\nwait 0.5\nshow\nclick ShowTip(Clone)\nwait 0.5\nshow");
 			string[] shows = shown.Split("> show");
 			Assert.Contains("m_txt_content \"邮件发送成功！\"", shows[1]);
 			Assert.Contains("MailWin(Clone)", shows[2]);
@@ -177,7 +177,7 @@ public class A11Tests
 	{
 		using (GameRun run = new GameRun("A11_mail.json"))
 		{
-			string shown = run.Play(Mail + "click MailItem(Clone)\nwait 0.5\nclick m_btn_report\nwait 0.5\ntype ChatEditWin(Clone)/m_txt_content 好的\nclick m_btn_send\nwait 0.5\nshow\nclick ShowTip(Clone)\nwait 0.5\nshow\nclick MailOpenWin(Clone)/m_btn_back\nwait 0.5\nclick m_btn_sx\nwait 0.5\nclick m_btn_chat\nwait 0.5\ntype ChatEditWin(Clone)/m_txt_content 明天见\nclick m_btn_send\nwait 0.5\nshow");
+			string shown = run.Play(Mail + "click MailItem(Clone)\nwait 0.5\nclick m_btn_report\nwait 0.5\ntype ChatEditWin(Clone)/m_input_content 好的\nclick m_btn_send\nwait 0.5\nshow\nclick ShowTip(Clone)\nwait 0.5\nshow\nclick MailOpenWin(Clone)/m_btn_back\nwait 0.5\nclick m_btn_sx\nwait 0.5\nclick m_btn_chat\nwait 0.5\ntype ChatEditWin(Clone)/m_input_content 明天见\nclick m_btn_send\nwait 0.5\nshow");
 			string[] shows = shown.Split("> show");
 			Assert.Contains("m_txt_title \"回复：你好船长\"", shows[1]);
 			Assert.Contains("m_txt_content \"邮件发送成功！\"", shows[1]);

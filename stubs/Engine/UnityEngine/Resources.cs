@@ -5,8 +5,8 @@
 // prefabs.txt, one prefab a line (# comments): `path: Component, Component; field=value; list=N; child/Component.field=value;
 // field=@child/path` (a link to that child, or its component, set after filling).
 // The prefab is a GameObject named after the last path segment with those components (found by type name)
-// and fields set (a number, bool or string; N entries for a list or array field; for a component field, the
-// path of its object in the prefab; a field of a component of a child, set after filling). It is a placeholder:
+// and fields set (a number, bool or string; N entries for a list or array field; a field of a component of
+// a child, set after filling). It is a placeholder:
 // on it and its children null public object fields get blank children, transform.Find creates missing
 // children and GetComponent adds a missing component (see Engine.Fill, Transform.Find, GameObject.GetComponent).
 using System;
@@ -107,7 +107,6 @@ namespace UnityEngine
 			if (t.IsArray || Engine.IsList(t)) return Engine.Blank(go, f.Name, t, int.Parse(v));
 			if (t == typeof(string)) return v.Trim('"');
 			if (t.IsEnum) return Enum.Parse(t, v);
-			if (t.IsSubclassOf(typeof(Component))) return go.transform.Root().Find(v).gameObject.GetComponent(t);
 			return Convert.ChangeType(v, t, CultureInfo.InvariantCulture);
 		}
 	}

@@ -52,4 +52,86 @@ public class A2Tests
 			Assert.Equal(2, System.Array.FindAll(run.ServerLog, l => l.StartsWith("<- 61")).Length);
 		}
 	}
+
+	[Fact]
+	public void ClaimOnlineRewardThenAllTaken()
+	{
+		using (GameRun run = new GameRun("A2_timereward.json"))
+		{
+			string shown = run.Play(GameRun.Login + "click m_btn_menu\nwait 0.5\nclick m_btn_timereward\nwait 0.5\nclick m_btn_get\nwait 0.5\nshow\nclick ShowTip(Clone)\nwait 0.5\nclick m_btn_back\nwait 0.5\nclick m_btn_timereward\nwait 0.5\nshow\nclick ShowTip(Clone)\nwait 0.5\nclick m_btn_back\nwait 0.5\nshow");
+			Assert.Contains("m_txt_name \"奖励随机4星卡牌  x1\"", shown);
+			Assert.Contains("m_txt_content \"当前在线时间奖励已领取！\"", shown);
+			Assert.Contains("m_txt_content \"今日在线得宝已领取完毕！\"", shown);
+			Assert.Contains("m_txt_zxdb_time \"领取完毕\"", shown);
+			Assert.Contains(run.ServerLog, l => l.StartsWith("<- 63"));
+		}
+	}
+
+	[Fact]
+	public void GuildTutorialRunsToItsEnd()
+	{
+		using (GameRun run = new GameRun("A2_guide.json"))
+		{
+			string shown = run.Play(GameRun.Login + "show\nclick GuideBoxEmpty(Clone)\nwait 0.5\nclick m_btn_social\nwait 0.5\nclick btn_union\nwait 0.5\nclick GuideBoxEmpty(Clone)\nwait 0.5\nclick Step_Create_Guild(Clone)\nwait 0.5\nclick GuideBoxEmpty(Clone)\nwait 0.5\nshow");
+			Assert.Contains("m_txt_msg \"【公会引导】请点击高亮处继续。\"", shown);
+			Assert.Contains(run.ServerLog, l => l.StartsWith("<- 500 [\"8-1\"]"));
+			Assert.Contains(run.ServerLog, l => l.StartsWith("<- 500 [\"8-完\"]"));
+			Assert.DoesNotContain("GuideDialogue", shown.Substring(shown.LastIndexOf("UI Root")));
+		}
+	}
+
+	[Fact]
+	public void HelpPageOpensAndCloses()
+	{
+		using (GameRun run = new GameRun())
+		{
+			string shown = run.Play(GameRun.Login + "click m_btn_menu\nwait 0.5\nclick m_btn_help\nwait 0.5\nclick m_btn_back\nwait 0.5\nshow");
+			Assert.Contains("[webview] http://res-cdn.example/res/help.html", shown);
+			Assert.Contains("[webview] closed http://res-cdn.example/res/help.html", shown);
+			Assert.Contains("MenusWin(Clone)", shown);
+		}
+	}
+
+	const string TapAlerts = "click ShowAlertWin(Clone)\nwait 0.3\nshow\n";
+
+	[Fact]
+	public void RewardLevelUpAndChapterPopups()
+	{
+		using (GameRun run = new GameRun("A2_alerts.json"))
+		{
+			string shown = run.Play(GameRun.Login + "show\n" + TapAlerts + TapAlerts + TapAlerts);
+			Assert.Contains("m_txt_title \"恭喜你提升至Lv10！\"", shown);
+			Assert.Contains("m_txt_content \"COST+3    英雄生命值+200\"", shown);
+			Assert.Contains("m_txt_content \"【巨人守卫】x2\"", shown);
+			Assert.Contains("m_txt_title \"恭喜你获得了魔晶！\"", shown);
+			Assert.Contains("m_txt_content \"【迷雾群岛】\"", shown);
+		}
+	}
+
+	[Fact]
+	public void ShareRareCardAfterPopups()
+	{
+		using (GameRun run = new GameRun("A2_alerts.json"))
+		{
+			string shown = run.Play(GameRun.Login + TapAlerts + TapAlerts + TapAlerts + TapAlerts + "click m_btn_xinlang_share\nwait 0.3\nshow\nclick ShowTip(Clone)\nwait 0.3\nclick m_btn_cancel\nwait 0.5\nshow");
+			Assert.Contains("居然获得了4星[ffe931]巨人守卫[-]", shown);
+			Assert.Contains("m_txt_content \"暂未开放尽请期待！\"", shown);
+			Assert.Contains("MainUI(Clone)", shown.Substring(shown.LastIndexOf("UI Root")));
+		}
+	}
+
+	[Fact]
+	public void SoundSwitchesAreKeptAfterRestart()
+	{
+		using (GameRun run = new GameRun())
+		{
+			const string settings = "click m_btn_menu\nwait 0.5\nclick m_btn_sys\nwait 0.5\nshow\n";
+			string shown = run.Play(GameRun.Login + settings + "click m_btn_open_music\nclick m_btn_open_effect\nwait 0.3\nshow");
+			Assert.Contains("m_s_open_music", shown);
+			Assert.DoesNotContain("m_s_open_", shown.Substring(shown.LastIndexOf("UI Root")));
+			shown = run.Play(GameRun.Login + settings);
+			Assert.Contains("m_btn_open_music", shown);
+			Assert.DoesNotContain("m_s_open_", shown);
+		}
+	}
 }

@@ -61,11 +61,12 @@ public class ShowAlertWinMediator :GWindow,INoticeResponder {
 		{
 			// Close first, then open sharing, so the share screen is not opened beneath this
 			// popup.
+			List<int> won = new List<int>(list); // OnHide clears list
 			Common.ui.ClosePopUpWin(winName);
 			//分享
-			if(list.Count > 0)
+			if(won.Count > 0)
 			{
-				Common.ui.SwitchWin("UI/Share/ShareCardWin",list,false);
+				Common.ui.SwitchWin("UI/Share/ShareCardWin",won,false);
 			}
 			
 			// Tells the guide flow the popup has closed, once the whole queue has been shown.

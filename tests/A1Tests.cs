@@ -102,4 +102,91 @@ public class A1Tests
 			Assert.Contains("网络异常，连接服务器失败，请重新连接", shown);
 		}
 	}
+
+	[Fact]
+	public void AccountLoginSendsTypedAccount_NextStartFillsItIn()
+	{
+		using (GameRun run = new GameRun())
+		{
+			string shown = run.Play("wait 2\nclick m_btn_login_acc\ntype m_input_name capt\ntype m_input_pwd pw1\nclick m_btn_login\nwait 2\nshow");
+			Assert.Contains(run.ServerLog, l => l.StartsWith("<- 3 [\"acc\",\"capt\",\"pw1\""));
+			Assert.Contains("txt_playerName \"船长\"", shown);
+			shown = run.Play("wait 2\nshow");
+			Assert.Contains("LoginWin(Clone)", shown);
+			Assert.Contains("label \"capt\"", shown);
+			run.Play("wait 2\ntype m_input_name 输入账号\nclick m_btn_login\nwait 0.5");
+			Assert.Single(run.ServerLog, l => l.StartsWith("<- 3 "));
+		}
+	}
+
+	[Fact]
+	public void RegisterChecksPasswordsThenRegistersAndLogsIn()
+	{
+		using (GameRun run = new GameRun("A1_bind.json"))
+		{
+			string shown = run.Play("wait 2\nclick m_btn_login_acc\nclick m_btn_register\ntype m_input_name neo\ntype m_input_pwd1 a\ntype m_input_pwd2 b\nclick m_btn_start\nshow\nclick ShowTip(Clone)\ntype m_input_pwd2 a\nclick m_btn_start\nwait 2\nshow");
+			Assert.Contains("m_txt_content \"密码不一致！\"", shown);
+			Assert.Contains(run.ServerLog, l => l.StartsWith("<- 4 [\"neo\",\"a\""));
+			Assert.Contains(run.ServerLog, l => l.StartsWith("<- 3 [\"acc\",\"neo\",\"a\""));
+			Assert.Contains("txt_playerName", shown);
+		}
+	}
+
+	const string NewRole = "wait 2\nclick m_btn_login_dev\nwait 1.5\nshow\nclick m_server_choose\nclick ServerItem(Clone)/m_btn_sever\nclick m_btn_enter\nwait 1.5\n";
+
+	[Fact]
+	public void AccountWithoutRoleChoosesAServer()
+	{
+		using (GameRun run = new GameRun("A1_newrole.json"))
+		{
+			string shown = run.Play(NewRole + "show");
+			Assert.Contains("m_txt_servername \"推荐  二区  切换\"", shown);
+			Assert.Contains(run.ServerLog, l => l == "<- 8 [2]");
+			Assert.Contains(run.ServerLog, l => l == "<- 8 [1]");
+			Assert.Contains(run.ServerLog, l => l == "<- 30 [\"tok-2\"]");
+		}
+	}
+
+	[Fact]
+	public void CreateRoleSendsFactionNickAndEmptyCode()
+	{
+		using (GameRun run = new GameRun("A1_newrole.json"))
+		{
+			string shown = run.Play(NewRole + "show\nclick m_btn_luoli\nclick m_btn_select\ntype m_input_code 输入【好友邀请码】得大礼\nclick m_btn_create\nwait 1\nshow");
+			Assert.Contains("m_txt_name \"阿一\"", shown);
+			Assert.Contains(run.ServerLog, l => l == "<- 24 [\"阿二\",\"\",1]");
+			Assert.Contains("ChooseCardWin(Clone)", shown);
+		}
+	}
+
+	[Fact]
+	public void StarterCardDrawnFinishesRoleAndEntersGame()
+	{
+		using (GameRun run = new GameRun("A1_newrole.json"))
+		{
+			string shown = run.Play(NewRole + "click m_btn_create\nwait 1\nclick m_btn_choose\nwait 2\nclick LotteryCard(Clone)\nwait 1\nshow\nclick BigCardAlert(Clone)\nwait 1.5\nshow");
+			Assert.Contains("txt_name \"[ffffff]火枪手[-]\"", shown);
+			Assert.Contains(run.ServerLog, l => l == "<- 23 []");
+			Assert.Contains("txt_playerName \"船长\"", shown.Substring(shown.LastIndexOf("> show")));
+		}
+	}
+
+	[Fact]
+	public void BindAccountToDevice_OrGuestDeviceToNewAccount()
+	{
+		using (GameRun run = new GameRun("A1_bind.json"))
+		{
+			string shown = run.Play(GameRun.Login + "click m_s_info\nclick m_btn_bind\nwait 0.5\nshow\nclick BindStatusWin(Clone)/m_btn_bind\nwait 0.5\nshow");
+			Assert.Contains("m_txt_title \"当前账号可与当前设备绑定\"", shown);
+			Assert.Contains("m_txt_content \"恭喜你绑定成功！\"", shown);
+			Assert.Contains(run.ServerLog, l => l == "<- 43 []");
+		}
+		using (GameRun run = new GameRun("A1_devbind.json"))
+		{
+			string shown = run.Play(GameRun.Login + "click m_s_info\nclick m_btn_bind\nwait 0.5\nclick BindStatusWin(Clone)/m_btn_bind\nwait 0.5\nclick RegisterBindWin(Clone)/m_btn_bind\nshow\nclick ShowTip(Clone)\ntype m_input_name neo\ntype m_input_pwd1 a\ntype m_input_pwd2 a\nclick RegisterBindWin(Clone)/m_btn_bind\nwait 0.5\nshow");
+			Assert.Contains("m_txt_content \"用户名不能为空！\"", shown);
+			Assert.Contains(run.ServerLog, l => l == "<- 44 [\"neo\",\"a\"]");
+			Assert.Contains("m_txt_content \"恭喜你绑定成功！\"", shown);
+		}
+	}
 }

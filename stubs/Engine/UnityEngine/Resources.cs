@@ -2,7 +2,8 @@
 // Reads Engine.resourcesRoot (Assets/Resources): "xmls/foo" -> TextAsset of xmls/foo.xml or .txt; a path listed
 // in prefabs.txt -> a placeholder prefab; an image (any other path) -> a blank Texture2D.
 //
-// prefabs.txt, one prefab a line (# comments): `path: Component, Component; field=value; list=N; child/Component.field=value`.
+// prefabs.txt, one prefab a line (# comments): `path: Component, Component; field=value; list=N; child/Component.field=value;
+// field=@child/path` (a link to that child, or its component, set after filling).
 // The prefab is a GameObject named after the last path segment with those components (found by type name)
 // and fields set (a number, bool or string; N entries for a list or array field; a field of a component of
 // a child, set after filling). It is a placeholder:
@@ -87,7 +88,7 @@ namespace UnityEngine
 					string[] kv = parts[i].Split('=', 2);
 					string key = kv[0].Trim();
 					int dot = key.LastIndexOf('.'), slash = key.LastIndexOf('/');
-					if (kv.Length < 2 || (dot > 0) != (pass == 1)) continue;
+					if (kv.Length < 2 || (dot > 0 || kv[1].Trim().StartsWith("@")) != (pass == 1)) continue;
 					Component owner = dot < 0 ? comps.Find(c => c.GetType().GetField(key) != null)
 						: go.transform.Find(key.Substring(0, slash)).gameObject.GetComponent(key.Substring(slash + 1, dot - slash - 1));
 					FieldInfo f = owner?.GetType().GetField(key.Substring(dot + 1));
@@ -101,6 +102,8 @@ namespace UnityEngine
 		static object Value(GameObject go, FieldInfo f, string v)
 		{
 			Type t = f.FieldType;
+			// `field=@child/path`: the field holds that child (or its component of the field's type), as a prefab's links do.
+			if (v.StartsWith("@")) { GameObject c = go.transform.Find(v.Substring(1)).gameObject; return t == typeof(GameObject) ? c : c.GetComponent(t); }
 			if (t.IsArray || Engine.IsList(t)) return Engine.Blank(go, f.Name, t, int.Parse(v));
 			if (t == typeof(string)) return v.Trim('"');
 			if (t.IsEnum) return Enum.Parse(t, v);

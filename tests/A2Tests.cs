@@ -134,4 +134,69 @@ public class A2Tests
 			Assert.DoesNotContain("m_s_open_", shown);
 		}
 	}
+
+	[Fact]
+	public void FanPageLeadsToActivities()
+	{
+		using (GameRun run = new GameRun())
+		{
+			string shown = run.Play(GameRun.Login + "click m_btn_menu\nwait 0.5\nclick m_btn_fan\nwait 0.5\nshow\nclick m_btn_activity\nwait 0.5\nshow");
+			Assert.Contains("FanWin(Clone)", shown);
+			Assert.Contains("ActivityWin(Clone)", shown);
+			Assert.Contains(run.ServerLog, l => l.StartsWith("<- 400"));
+		}
+	}
+
+	[Fact]
+	public void InvitationCodeAndInvitedCount()
+	{
+		using (GameRun run = new GameRun("A2_invite.json"))
+		{
+			string shown = run.Play(GameRun.Login + "click m_btn_social\nwait 0.5\nclick btn_gold\nwait 0.5\nclick m_card\nwait 0.3\nclick m_btn_free\nwait 0.3\nshow");
+			Assert.Contains("m_txt_fcode \"CAP001\"", shown);
+			Assert.Contains("m_txt_num \"已邀请3位好友\"", shown);
+			Assert.Contains("m_txt_name \"[ffffff]邀请之星[-]\"", shown);
+			Assert.Contains("m_txt_content \"暂未开放尽请期待！\"", shown);
+		}
+	}
+
+	[Fact]
+	public void ChangePortraitThenGreyOrUnchangedSendsNothing()
+	{
+		using (GameRun run = new GameRun("A2_head.json"))
+		{
+			const string pick = "click m_s_info\nwait 0.5\nclick CardHeadBase(Clone)\nclick m_btn_saveback\nwait 0.5\nshow\n";
+			string shown = run.Play(GameRun.Login + pick + "click ShowTip(Clone)\nwait 0.5\n" + pick);
+			Assert.Contains("m_txt_content \"头像更换成功！\"", shown);
+			Assert.Contains("MainUI(Clone)", shown.Substring(shown.LastIndexOf("UI Root")));
+			Assert.Equal(new[] { "<- 383 [20]" }, System.Array.FindAll(run.ServerLog, l => l.StartsWith("<- 383")));
+		}
+	}
+
+	[Fact]
+	public void ChangeNicknameRefusedThenDone()
+	{
+		using (GameRun run = new GameRun("A2_nick.json"))
+		{
+			string shown = run.Play(GameRun.Login + "click m_s_info\nwait 0.5\nclick m_btn_modify\nwait 0.5\nclick m_btn_confirm\nwait 0.3\ntype m_input_name 新船长\nclick m_btn_confirm\nwait 0.3\nshow\nclick m_btn_ok\nwait 0.5\nshow\nclick TxtWarning(Clone)\nclick m_btn_confirm\nwait 0.3\nclick m_btn_ok\nwait 0.5\nshow\nclick ShowTip(Clone)\nclick m_btn_back\nwait 0.3\nclick m_btn_saveback\nwait 0.5\nshow");
+			Assert.Contains("m_txt_cost \"需要花费 100\"", shown);
+			Assert.Contains("txt_title \"钻石不足\"", shown);
+			Assert.Contains("m_txt_content \"修改昵称成功\"", shown);
+			Assert.Contains("txt_playerName \"新船长\"", shown);
+			Assert.Equal(2, System.Array.FindAll(run.ServerLog, l => l == "<- 66 [\"新船长\"]").Length);
+		}
+	}
+
+	[Fact]
+	public void ChangeFactionRefusedThenDone()
+	{
+		using (GameRun run = new GameRun("A2_force.json"))
+		{
+			string shown = run.Play(GameRun.Login + "click m_s_info\nwait 0.5\nclick m_btn_modify\nwait 0.5\nclick m_btn_force\nwait 0.5\nclick m_t_yinv\nclick m_btn_confirm\nwait 0.3\nclick m_btn_ok\nwait 0.5\nshow\nclick TxtWarning(Clone)\nclick m_btn_confirm\nwait 0.3\nclick m_btn_ok\nwait 0.5\nshow");
+			Assert.Contains("txt_title \"钻石不足\"", shown);
+			Assert.Contains("m_txt_cforce \"乙女\"", shown);
+			Assert.Contains("m_txt_content \"修改势力成功\"", shown);
+			Assert.Contains(run.ServerLog, l => l == "<- 67 [3]");
+		}
+	}
 }

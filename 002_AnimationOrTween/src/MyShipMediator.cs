@@ -100,6 +100,7 @@ public class MyShipMediator : GWindow, Game.FrameWork.Interfaces.INoticeResponde
 				UIEventListener.Get (m_btn_card).onClick += OnCrewConfigClick;
 				UIEventListener.Get (m_btn_rune).onClick += onRuneConfigClick;
 				UIEventListener.Get (m_btn_back).onClick += onBackClick;
+				UIEventListener.Get (m_txt_cardgroup.gameObject).onClick += delegate { OnSelectGroupClick (); };
 		}
 
 	

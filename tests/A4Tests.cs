@@ -16,4 +16,16 @@ public class A4Tests
 			Assert.Contains("<- 200 [1]", run.ServerLog);
 		}
 	}
+
+	[Fact]
+	public void CrewConfigRefusesOverCostThenSavesTheGroup()
+	{
+		using (GameRun run = new GameRun("A4_crew.json"))
+		{
+			string shown = run.Play(GameRun.Login + "click m_btn_card\nwait 1\nclick MyShipWin(Clone)/m_btn_card\nwait 1\nclick m_btn_saveback\nshow\nclick SmallCard(Clone)\nclick m_btn_saveback\nwait 1");
+			Assert.Contains("m_txt_cost \"COST [ff0000]41[ffffff]/37\"", shown);
+			Assert.Contains("txt_title \"COST值超出，请重新配置\"", shown);
+			Assert.Contains("<- 202 [1,[12,13]]", run.ServerLog);
+		}
+	}
 }

@@ -28,4 +28,16 @@ public class A4Tests
 			Assert.Contains("<- 202 [1,[12,13]]", run.ServerLog);
 		}
 	}
+
+	[Fact]
+	public void RuneConfigSavesTheRunesAndIsGatedByLevel()
+	{
+		using (GameRun run = new GameRun("A4_runes.json"))
+		{
+			string shown = run.Play(GameRun.Login + "click m_btn_card\nwait 1\nclick MyShipWin(Clone)/m_btn_rune\nwait 1\nclick SmallRune(Clone)\nclick m_btn_saveback\nwait 1\nclick MyShipWin(Clone)/m_btn_rune\nwait 0.3\nshow");
+			Assert.Contains("<- 203 [1,[21,22]]", run.ServerLog);
+			Assert.Contains("m_s_force [baqidi2]", shown);
+			Assert.Contains("m_txt_content \"该功能在3级开放\"", shown);
+		}
+	}
 }

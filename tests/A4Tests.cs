@@ -12,7 +12,9 @@ public class A4Tests
 			Assert.Contains("m_txt_at \"870\"", shown);
 			Assert.Contains("m_txt_cost \"39\"", shown);
 			Assert.Contains("m_txt_cardgroup \"卡组2\"", shown);
-			Assert.Contains("m_txt_cardgroup \"卡组1\"", shown);
+			string after = shown.Substring(shown.LastIndexOf("MyShipWin"));
+			Assert.Contains("m_txt_cardgroup \"卡组1\"", after);
+			Assert.Contains("m_txt_at \"250\"", after);
 			Assert.Contains("<- 200 [1]", run.ServerLog);
 		}
 	}

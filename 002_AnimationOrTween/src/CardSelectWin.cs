@@ -158,14 +158,14 @@ public class CardSelectWinMediator : GWindow, INoticeResponder
         // Opens the shared option window. The picked key comes back through onSelectAllOpt.
         OptSelectVO vo = new OptSelectVO(onSelectAllOpt, OptSelectVO.selectStarAllDic);
         vo.isPos = mCurrentSelect;
-        Common.ui.SwitchWin("UI/OptSelect/OptSelectWin", vo);
+        Common.ui.SwitchWin("UI/OptSelect/OptSelectWin", vo, false);
     }
 
     private void onStarFilterClick(GameObject go)
     {
         OptSelectVO vo = new OptSelectVO(onStarOptSelected, OptSelectVO.starFilterDic);
         vo.isPos = (int)mCurrentSatrFilter;
-        Common.ui.SwitchWin("UI/OptSelect/OptSelectWin", vo);
+        Common.ui.SwitchWin("UI/OptSelect/OptSelectWin", vo, false);
     }
 
     /// <summary>
@@ -178,13 +178,13 @@ public class CardSelectWinMediator : GWindow, INoticeResponder
         {
             OptSelectVO vo = new OptSelectVO(onForceOptSelected, OptSelectVO.cardForceDic);
             vo.isPos = (int)mCurrentForceFilter;
-            Common.ui.SwitchWin("UI/OptSelect/OptSelectWin", vo);
+            Common.ui.SwitchWin("UI/OptSelect/OptSelectWin", vo, false);
         }
         else
         {
             OptSelectVO vo = new OptSelectVO(onForceOptSelected, OptSelectVO.runeForceDic);
             vo.isPos = (int)mCurrentForceFilter;
-            Common.ui.SwitchWin("UI/OptSelect/OptSelectWin", vo);
+            Common.ui.SwitchWin("UI/OptSelect/OptSelectWin", vo, false);
         }
     }
 

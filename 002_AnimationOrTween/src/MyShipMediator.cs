@@ -172,7 +172,7 @@ public class MyShipMediator : GWindow, Game.FrameWork.Interfaces.INoticeResponde
 			OptSelectVO vo = new OptSelectVO(OnCardGroupSelected,dic);
 			// Marks the current group as the highlighted entry in the popup.
 			vo.isPos = this.mCurrentGroupId;
-			Common.ui.SwitchWin("UI/OptSelect/OptSelectWin",vo);
+			Common.ui.SwitchWin("UI/OptSelect/OptSelectWin",vo,false);
 		}
 		
 		public void OnCardGroupSelected(int groupId)

@@ -42,4 +42,21 @@ public class A4Tests
 			Assert.Contains("m_txt_content \"该功能在3级开放\"", shown);
 		}
 	}
+
+	[Fact]
+	public void StrengthenCardAsksBeforeUsingRareFoodThenShowsTheGain()
+	{
+		using (GameRun run = new GameRun("A4_cardup.json"))
+		{
+			string shown = run.Play(GameRun.Login + "click m_btn_strengthen\nwait 0.5\nclick m_btn_cardClick\nwait 0.5\nclick m_btn_food_select\n"
+				+ "click m_btn_dog_select\nwait 0.5\nclick m_btn_in_group\nclick SmallCard(Clone)\nclick CardSelectWin(Clone)/m_btn_back\nwait 0.3\n"
+				+ "click m_btn_food_select\nwait 0.5\nclick SmallCard(Clone)\nclick CardSelectWin(Clone)/m_btn_back\nwait 0.3\nclick m_btn_strength\nwait 0.3\nshow\nclick m_btn_ok\nwait 1\nshow");
+			Assert.Contains("txt_title \"必须选择一张主卡\"", shown);
+			Assert.Contains("m_txt_preview_lvl \"1->[ff0000]2\"", shown);
+			Assert.Contains("m_txt_content \"含有高级材料,是否继续？\"", shown);
+			Assert.Contains("<- 121 [11,[13]]", run.ServerLog);
+			Assert.Contains("m_txt_change_lvl \"1>>[ff0000]5\"", shown);
+			Assert.Contains("m_txt_at \"350>>[ff0000]390\"", shown);
+		}
+	}
 }

@@ -59,4 +59,21 @@ public class A4Tests
 			Assert.Contains("m_txt_at \"350>>[ff0000]390\"", shown);
 		}
 	}
+
+	[Fact]
+	public void StrengthenRunePreviewsAndShowsTheNewLevel()
+	{
+		using (GameRun run = new GameRun("A4_runeup.json"))
+		{
+			string shown = run.Play(GameRun.Login + "click m_btn_strengthen\nwait 0.5\nclick m_btn_runeClick\nwait 0.5\nclick m_btn_strength\n"
+				+ "click m_btn_dog_select\nwait 0.5\nclick m_btn_in_group\nclick SmallRune(Clone)\nclick CardSelectWin(Clone)/m_btn_back\nwait 0.3\n"
+				+ "click m_btn_food_select\nwait 0.5\nclick SmallRune(Clone)\nclick CardSelectWin(Clone)/m_btn_back\nwait 0.3\nshow\nclick m_btn_strength\nwait 1\nshow");
+			Assert.Contains("txt_title \"没有选择强化材料\"", shown);
+			Assert.Contains("m_txt_exp \"40/160\"", shown);
+			Assert.Contains("m_txt_preview_rune_lvl \"0->[ff0000]1\"", shown);
+			Assert.Contains("<- 161 [21,[22]]", run.ServerLog);
+			Assert.Contains("m_txt_change_lvl \"0>>[ff0000]2\"", shown);
+			Assert.Contains("m_txt_change_skill \"烈焰符石2\"", shown);
+		}
+	}
 }

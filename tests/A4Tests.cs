@@ -76,4 +76,29 @@ public class A4Tests
 			Assert.Contains("m_txt_change_skill \"烈焰符石2\"", shown);
 		}
 	}
+
+	[Fact]
+	public void CardDetailsOpenFromTheDeckAndCloseOnTap()
+	{
+		using (GameRun run = new GameRun("A4_deck.json"))
+		{
+			string shown = run.Play(GameRun.Login + "click m_btn_card\nwait 1\nclick m_card_list/SmallCard(Clone)\nwait 0.3\nshow\nclick BigCardWin(Clone)\nwait 0.3\nshow");
+			Assert.Contains("m_txt_skill \"[fef53f]【重击II】[-] \\n攻击时造成额外100点伤害\\n[fef53f]【狂暴】[-] \\n攻击力提高30%\\n\"", shown);
+			Assert.Contains("m_txt_exp \"0/185\"", shown);
+			Assert.Contains("m_txt_race \"阵营：乙女\"", shown);
+			Assert.DoesNotContain("BigCardWin", shown.Substring(shown.LastIndexOf("[player] > show")));
+		}
+	}
+
+	[Fact]
+	public void RuneDetailsOpenFromTheDeck()
+	{
+		using (GameRun run = new GameRun("A4_deck.json"))
+		{
+			string shown = run.Play(GameRun.Login + "click m_btn_card\nwait 1\nclick m_rune_list/RuneSlot(Clone)\nwait 0.3\nshow");
+			Assert.Contains("m_txt_exp \"0/240\"", shown);
+			Assert.Contains("m_txt_race \"灵符：天道\"", shown);
+			Assert.Contains("【火焰2】\\n每回合对敌方英雄造成150点伤害", shown);
+		}
+	}
 }

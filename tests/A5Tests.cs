@@ -17,4 +17,35 @@ public class A5Tests
 			Assert.Contains("m_txt_type \"超进化1星\"", shown);
 		}
 	}
+
+	const string SkillWin = "click m_btn_strengthen\nwait 0.5\nclick m_btn_skillEvo\nwait 0.5\n";
+	const string PickCard = "click m_btn_select\nwait 0.5\nclick CommonSelectCardWin(Clone)/m_btn_back\nwait 0.5\n";
+
+	[Fact]
+	public void UpgradeAnEvolvedCardsSkill()
+	{
+		using (GameRun run = new GameRun("A5_skill.json"))
+		{
+			string shown = run.Play(GameRun.Login + SkillWin + PickCard + "show\nclick m_btn_skill\nwait 0.5\nshow");
+			Assert.Contains("m_txt_name2 \"重击III（需要技能点:4)\"", shown);
+			Assert.Contains("<- 684 [31,0,103]", run.ServerLog);
+			Assert.Contains("m_txt_content \"技能升级成功！\"", shown);
+			Assert.Contains("m_txt_name2 \"重击III(满级)\"", shown);
+			Assert.Contains("m_txt_point \"1\"", shown);
+		}
+	}
+
+	[Fact]
+	public void ResetACardsSkills()
+	{
+		using (GameRun run = new GameRun("A5_skill.json"))
+		{
+			string shown = run.Play(GameRun.Login + SkillWin + "click m_btn_reset\nshow\nclick ShowTip(Clone)\n" + PickCard + "click m_btn_reset\nwait 0.3\nshow\nclick m_btn_ok\nwait 0.5\nshow");
+			Assert.Contains("m_txt_content \"请先选择一张卡牌！\"", shown);
+			Assert.Contains("m_txt_cost \"需要花费50\"", shown);
+			Assert.Contains("<- 685 [31]", run.ServerLog);
+			Assert.Contains("m_txt_content \"技能重置成功！\\n卡牌的技能点额外增加了2点\"", shown);
+			Assert.Contains("m_txt_point \"7\"", shown);
+		}
+	}
 }

@@ -138,7 +138,7 @@ public class EvoSkillWinMediator : GWindow,INoticeResponder
             vo.isShowStarChoose = false;
             vo.isShowSelectAll = false;
             vo.isShowInGroup = false;
-            Common.ui.SwitchWin("UI/Common/CommonSelectCardWin", vo);
+            Common.ui.SwitchWin("UI/Common/CommonSelectCardWin", vo, false);
         }
         else
         {

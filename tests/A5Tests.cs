@@ -48,4 +48,22 @@ public class A5Tests
 			Assert.Contains("m_txt_point \"7\"", shown);
 		}
 	}
+
+	[Fact]
+	public void BreakCardsIntoEvolutionPoints()
+	{
+		using (GameRun run = new GameRun("A5_break.json"))
+		{
+			string shown = run.Play(GameRun.Login + "click m_btn_strengthen\nwait 0.5\nclick m_btn_cardEvo\nwait 0.5\nclick m_btn_purple\nwait 0.5\nclick m_btn_exchange\nwait 0.5\n"
+				+ "click MatExchangeWin(Clone)/m_btn_exchange\nwait 0.5\nclick m_btn_dmat\nshow\nclick ShowTip(Clone)\nclick m_btn_auto\nwait 0.5\nshow\nclick ShowTip(Clone)\n"
+				+ "click m_btn_select\nwait 0.5\nclick SmallCard(Clone)\nclick CommonSelectCardWin(Clone)/m_btn_back\nwait 0.5\nshow\n"
+				+ "click m_btn_auto\nwait 0.5\nclick m_btn_dmat\nwait 0.5\nshow\nclick ShowTip(Clone)\nshow");
+			Assert.Contains("m_txt_content \"至少要选择一张卡牌！\"", shown);
+			Assert.Contains("m_txt_content \"没有合适的1、2星卡牌！\"", shown);
+			Assert.Contains("m_txt_showpoint \"15\"", shown);
+			Assert.Contains("<- 678 [[11,12]]", run.ServerLog);
+			Assert.Contains("m_txt_content \"分解卡牌完成！\"", shown);
+			Assert.Contains("m_txt_point \"115\"", shown);
+		}
+	}
 }

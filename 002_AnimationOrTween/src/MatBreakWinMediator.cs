@@ -114,7 +114,7 @@ public class MatBreakWinMediator : GWindow, INoticeResponder
         vo.isShowStarChoose = true;
         vo.isShowSelectAll = true;
         vo.isShowInGroup = false;
-        Common.ui.SwitchWin("UI/Common/CommonSelectCardWin", vo);
+        Common.ui.SwitchWin("UI/Common/CommonSelectCardWin", vo, false);
     }
     private void onEvoPointBack(int point)
     {

@@ -66,4 +66,20 @@ public class A5Tests
 			Assert.Contains("m_txt_point \"115\"", shown);
 		}
 	}
+
+	[Fact]
+	public void ExchangeEvolutionPointsForAMaterial()
+	{
+		using (GameRun run = new GameRun("A5_mat.json"))
+		{
+			string shown = run.Play(GameRun.Login + "click m_btn_strengthen\nwait 0.5\nclick m_btn_cardEvo\nwait 0.5\nclick m_btn_purple\nwait 0.5\nclick m_btn_exchange\nwait 0.5\nshow\nclick m_btn_exc\nwait 0.5\nshow");
+			Assert.Contains("m_txt_title \"进化石\"", shown);
+			Assert.Contains("m_txt_point \"300\"", shown);
+			Assert.Contains("<- 681 [7]", run.ServerLog);
+			string after = shown.Substring(shown.LastIndexOf("[player] > show"));
+			Assert.Contains("m_txt_num \"2\"", after);
+			Assert.Contains("m_txt_point \"200\"", after);
+			Assert.Contains("m_txt_content \"兑换成功！\"", after);
+		}
+	}
 }

@@ -1,0 +1,19 @@
+using Xunit;
+
+public class A6Tests
+{
+	const string Casino = GameRun.Login + "click m_btn_casino\nwait 1\n";
+
+	[Fact]
+	public void CasinoBetFillsTheNextSlot()
+	{
+		using (GameRun run = new GameRun("A6_casino.json"))
+		{
+			string shown = run.Play(Casino + "click m_btn_bet\nwait 1\nshow");
+			Assert.Contains("m_txt_cost4 \"400\"", shown);
+			Assert.Contains("m_txt_name \"烈焰符石\"", shown);
+			Assert.Contains("m_txt_name \"雷霆符石\"", shown);
+			Assert.Contains(run.ServerLog, l => l.StartsWith("<- 321"));
+		}
+	}
+}

@@ -16,4 +16,16 @@ public class A6Tests
 			Assert.Contains(run.ServerLog, l => l.StartsWith("<- 321"));
 		}
 	}
+
+	[Fact]
+	public void CasinoAutoSellListsTheHaul()
+	{
+		using (GameRun run = new GameRun("A6_casino.json"))
+		{
+			string shown = run.Play(Casino + "click m_btn_auto_sell\nwait 1\nshow");
+			Assert.Contains("LabelItem(Clone) \"烈焰符石 ×2\"", shown);
+			Assert.Contains("LabelItem(Clone) \"破旧木桶 ×1\"", shown);
+			Assert.Contains("m_s_info \"共获得金币：500\"", shown);
+		}
+	}
 }

@@ -2,7 +2,7 @@
 // Reads Engine.resourcesRoot (Assets/Resources): "xmls/foo" -> TextAsset of xmls/foo.xml or .txt; a path listed
 // in prefabs.txt -> a placeholder prefab; an image (any other path) -> a blank Texture2D.
 //
-// prefabs.txt, one prefab a line (# comments): `path: Component, Component; field=value; list=N`.
+// prefabs.txt, one prefab a line (# comments): `path: Component, child/Component; field=value; list=N`.
 // The prefab is a GameObject named after the last path segment with those components (found by type name)
 // and fields set (a number, bool or string; N entries for a list or array field). It is a placeholder:
 // on it and its children null public object fields get blank children, transform.Find creates missing
@@ -70,9 +70,11 @@ namespace UnityEngine
 			string[] parts = spec.Split(';');
 			GameObject go = new GameObject(name, true) { placeholder = true };
 			List<Component> comps = new List<Component>();
+			List<string> onChildren = new List<string>();
 			foreach (string raw in parts[0].Split(','))
 			{
 				if (raw.Trim().Length == 0) continue;
+				if (raw.Contains('/')) { onChildren.Add(raw.Trim()); continue; }
 				Type t = Engine.FindType(raw.Trim());
 				if (t == null) Debug.LogError("prefabs.txt: no component type " + raw.Trim() + " for " + name);
 				else comps.Add(go.Attach(t));
@@ -87,6 +89,8 @@ namespace UnityEngine
 				else f.SetValue(owner, Value(go, f, kv[1].Trim()));
 			}
 			foreach (Component c in comps) Engine.Fill(c);
+			foreach (string cc in onChildren)
+				go.transform.Find(cc.Substring(0, cc.LastIndexOf('/'))).gameObject.AddComponent(Engine.FindType(cc.Substring(cc.LastIndexOf('/') + 1)));
 			return go;
 		}
 

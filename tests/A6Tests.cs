@@ -28,4 +28,17 @@ public class A6Tests
 			Assert.Contains("m_s_info \"共获得金币：500\"", shown);
 		}
 	}
+
+	[Fact]
+	public void CasinoExchangeUpdatesOfferings()
+	{
+		using (GameRun run = new GameRun("A6_casino.json"))
+		{
+			string shown = run.Play(Casino + "click m_btn_exchange\nwait 1\nclick btn_exchange\nwait 1\nshow");
+			Assert.Contains("m_txt_num \"需要白色祭品5个\"", shown);
+			Assert.Contains("m_txt_num_blue \"白色祭品2个\"", shown);
+			Assert.Contains("m_txt_gold \"金色祭品4个\"", shown);
+			Assert.Contains("<- 324 [1]", run.ServerLog);
+		}
+	}
 }

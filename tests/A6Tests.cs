@@ -3,6 +3,7 @@ using Xunit;
 public class A6Tests
 {
 	const string Casino = GameRun.Login + "click m_btn_casino\nwait 1\n";
+	const string Mall = GameRun.Login + "click m_btn_store\nwait 1\n";
 
 	[Fact]
 	public void CasinoBetFillsTheNextSlot()
@@ -39,6 +40,19 @@ public class A6Tests
 			Assert.Contains("m_txt_num_blue \"白色祭品2个\"", shown);
 			Assert.Contains("m_txt_gold \"金色祭品4个\"", shown);
 			Assert.Contains("<- 324 [1]", run.ServerLog);
+		}
+	}
+
+	[Fact]
+	public void MallListsItsPacks()
+	{
+		using (GameRun run = new GameRun("A6_mall.json"))
+		{
+			string shown = run.Play(Mall + "show");
+			Assert.Contains("m_txt_title \"英雄卡包\"", shown);
+			Assert.Contains("m_txt_time \"剩余1天1小时1分钟\"", shown);
+			Assert.Contains("m_txt_time \"剩余30秒\"", shown);
+			Assert.Contains("m_txt_beili_num \"520\"", shown);
 		}
 	}
 }

@@ -55,4 +55,31 @@ public class A6Tests
 			Assert.Contains("m_txt_beili_num \"520\"", shown);
 		}
 	}
+
+	[Fact]
+	public void MallPackDrawShowsTheCards()
+	{
+		using (GameRun run = new GameRun("A6_mall.json"))
+		{
+			string shown = run.Play(Mall + "click MallItem(Clone)\nwait 1\nclick m_btn_all\nwait 0.5\nshow\nclick m_btn_cancel\nclick m_btn_one\nwait 1\nshow");
+			Assert.Contains("m_txt_cost \"单抽花费 [ff0000]100魔晶[-] 连抽花费 [ff0000]2000魔晶[-]\"", shown);
+			Assert.Contains("m_txt_content \"魔晶不足，获得更多资源！\"", shown);
+			Assert.Contains("m_s_star [xing_3]", shown.Substring(shown.IndexOf("MallCardInfoWin")));
+			Assert.Contains("w_suipian", shown);
+			Assert.Contains("<- 391 [1,0]", run.ServerLog);
+		}
+	}
+
+	[Fact]
+	public void CoinExchangeGivesCoins()
+	{
+		using (GameRun run = new GameRun("A6_coin.json"))
+		{
+			string shown = run.Play(Mall + "click MallItem(Clone)\nwait 1\nclick m_btn_all\nwait 0.5\nshow\nclick m_btn_cancel\nclick m_btn_one\nwait 0.5\nshow");
+			Assert.Contains("m_txt_des \"单抽次数不限\\n每日连抽限制[ff0000]2/5次[-]\"", shown);
+			Assert.Contains("m_txt_content \"魔晶不足，获得更多资源！\"", shown);
+			Assert.Contains("m_txt_content \"恭喜你获得了1000金币\"", shown);
+			Assert.Contains("<- 391 [4,0]", run.ServerLog);
+		}
+	}
 }

@@ -82,4 +82,16 @@ public class A6Tests
 			Assert.Contains("<- 391 [4,0]", run.ServerLog);
 		}
 	}
+
+	[Fact]
+	public void VipListShowsPrivileges()
+	{
+		using (GameRun run = new GameRun("A6_vip.json"))
+		{
+			string shown = run.Play(GameRun.Login + "click m_s_vip_btn\nwait 1\nshow");
+			Assert.Contains("m_s_icon [vip_1_0]", shown);
+			Assert.Contains("m_s_icon [vip_2_1]", shown);
+			Assert.Contains("m_txt_time \"1天1小时1分钟\"", shown);
+		}
+	}
 }

@@ -94,4 +94,17 @@ public class A6Tests
 			Assert.Contains("m_txt_time \"1天1小时1分钟\"", shown);
 		}
 	}
+
+	[Fact]
+	public void MonthCardBoxOpensWithItsKey()
+	{
+		using (GameRun run = new GameRun("A6_month.json"))
+		{
+			string shown = run.Play(GameRun.Login + "click m_s_activity\nwait 1\nclick ActivityItem(Clone)\nwait 1\nshow\nclick m_btn_open\nwait 1\nshow");
+			Assert.Contains("m_txt_name \"坚固宝箱\"", shown);
+			Assert.Contains("m_txt_info \"[FF0000]没有钥匙[-]\"", shown);
+			Assert.Contains("m_txt_des \"x500\"", shown.Substring(shown.IndexOf("CommonRewardWin")));
+			Assert.Contains("<- 659 [1]", run.ServerLog);
+		}
+	}
 }

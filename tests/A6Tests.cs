@@ -107,4 +107,18 @@ public class A6Tests
 			Assert.Contains("<- 659 [1]", run.ServerLog);
 		}
 	}
+
+	[Fact]
+	public void MonthCardBoxBoughtAfterConfirm()
+	{
+		using (GameRun run = new GameRun("A6_month.json"))
+		{
+			string shown = run.Play(GameRun.Login + "click m_s_activity\nwait 1\nclick ActivityItem(Clone)\nwait 1\nclick m_btn_search\nwait 1\n" +
+				"click m_btn_buy\nclick m_btn_cancel\nwait 0.5\nclick m_btn_buy\nwait 0.5\nshow\nclick m_btn_ok\nwait 1\nshow");
+			Assert.Contains("m_text_tips \"花费魔晶直接开宝箱，每日魔晶最多购买1/5个宝箱\"", shown);
+			Assert.Contains("m_txt_cost \"需要花费 50\"", shown);
+			Assert.Contains("m_txt_des \"x2\"", shown.Substring(shown.IndexOf("CommonRewardWin")));
+			Assert.Single(run.ServerLog, l => l.StartsWith("<- 658"));
+		}
+	}
 }

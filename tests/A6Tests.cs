@@ -3,6 +3,7 @@ using Xunit;
 public class A6Tests
 {
 	const string Casino = GameRun.Login + "click m_btn_casino\nwait 1\n";
+	const string WeekCard = GameRun.Login + "click m_s_activity\nwait 1\nclick ActivityItem(Clone)\nwait 1\n";
 	const string Mall = GameRun.Login + "click m_btn_store\nwait 1\n";
 
 	[Fact]
@@ -119,6 +120,59 @@ public class A6Tests
 			Assert.Contains("m_txt_cost \"需要花费 50\"", shown);
 			Assert.Contains("m_txt_des \"x2\"", shown.Substring(shown.IndexOf("CommonRewardWin")));
 			Assert.Single(run.ServerLog, l => l.StartsWith("<- 658"));
+		}
+	}
+
+	[Fact]
+	public void WeekCardLotteryCoversThePrize()
+	{
+		using (GameRun run = new GameRun("A6_week.json"))
+		{
+			string shown = run.Play(WeekCard + "show\nclick m_btn_lottery\nwait 2.5\nshow");
+			int after = shown.LastIndexOf("VIPWeekCardWin");
+			Assert.Contains("m_txt_times \"最大抽奖  1/3\"", shown.Substring(0, after));
+			Assert.Contains("m_txt_des \"巨人守卫\"\n            m_s_get", shown.Substring(after));
+			Assert.Contains("m_txt_times \"最大抽奖  2/3\"", shown.Substring(after));
+			Assert.Contains("m_txt_points \"700\"", shown.Substring(after));
+		}
+	}
+
+	[Fact]
+	public void WeekCardPoolRefreshes()
+	{
+		using (GameRun run = new GameRun("A6_week.json"))
+		{
+			string shown = run.Play(WeekCard + "click m_btn_ref\nwait 0.5\nshow\nclick m_btn_ok\nwait 0.5\nshow");
+			Assert.Contains("m_txt_content \"每天两次免费刷新,还剩2次\"", shown);
+			Assert.Contains("m_txt_content \"刷新奖池成功！\"", shown);
+			Assert.Contains("m_txt_des \"黄金船长\"", shown);
+			Assert.Contains("m_txt_points \"790\"", shown);
+		}
+	}
+
+	[Fact]
+	public void WeekCardDrawLimitRaised()
+	{
+		using (GameRun run = new GameRun("A6_week.json"))
+		{
+			string shown = run.Play(WeekCard + "click m_btn_addnum\nwait 0.5\nshow\nclick m_btn_ok\nwait 0.5\nshow\nclick ShowTip(Clone)\nclick m_btn_addnum\nwait 0.5\nshow");
+			Assert.Contains("m_txt_cost \"需要花费 50\"", shown);
+			Assert.Contains("m_txt_content \"增加抽奖次数成功！\"", shown);
+			Assert.Contains("m_txt_times \"最大抽奖  1/4\"", shown);
+			Assert.Contains("m_txt_content \"VIP周卡抽奖次数已经达到最大值\"", shown);
+			Assert.Single(run.ServerLog, l => l.StartsWith("<- 412"));
+		}
+	}
+
+	[Fact]
+	public void WeekCardWinningsListed()
+	{
+		using (GameRun run = new GameRun("A6_week.json"))
+		{
+			string shown = run.Play(WeekCard + "click m_btn_allreward\nwait 1\nshow");
+			shown = shown.Substring(shown.IndexOf("VIPWeekCardRewardWin"));
+			Assert.Contains("m_txt_des \"黄金船长\"", shown);
+			Assert.Contains("m_txt_des \"金币x1000\"", shown);
 		}
 	}
 }

@@ -138,25 +138,28 @@ public class Player
 	}
 
 	// The first active object, in tree order, whose full path ends with the given path.
+	// A path ending in #N means the Nth such object (N from 1).
 	GameObject Find(string path, bool clickable)
 	{
+		int hash = path.LastIndexOf('#'), skip = hash > 0 ? int.Parse(path.Substring(hash + 1)) - 1 : 0;
+		if (hash > 0) path = path.Substring(0, hash);
 		foreach (GameObject root in Engine.RootObjects())
 		{
-			GameObject found = Find(root.transform, root.name, "/" + path, clickable);
+			GameObject found = Find(root.transform, root.name, "/" + path, clickable, ref skip);
 			if (found != null) return found;
 		}
 		if (!clickable) Console.WriteLine("[player] no active object " + path);
 		return null;
 	}
 
-	static GameObject Find(Transform t, string full, string path, bool clickable)
+	static GameObject Find(Transform t, string full, string path, bool clickable, ref int skip)
 	{
 		if (!t.gameObject.activeInHierarchy) return null;
-		if (("/" + full).EndsWith(path) && (!clickable || UIEventListener.HasClick(t.gameObject))) return t.gameObject;
+		if (("/" + full).EndsWith(path) && (!clickable || UIEventListener.HasClick(t.gameObject)) && skip-- == 0) return t.gameObject;
 		for (int i = 0; i < t.childCount; i++)
 		{
 			Transform c = t.GetChild(i);
-			GameObject found = Find(c, full + "/" + c.name, path, clickable);
+			GameObject found = Find(c, full + "/" + c.name, path, clickable, ref skip);
 			if (found != null) return found;
 		}
 		return null;

@@ -1,0 +1,21 @@
+using Xunit;
+
+public class A7Tests
+{
+	const string Map = GameRun.Login + "click m_btn_map\nwait 1\n";
+
+	[Fact]
+	public void MapShowsNodesPushesAndSwitchesTabs()
+	{
+		using (GameRun run = new GameRun("A7_map.json"))
+		{
+			string shown = run.Play(Map + "click m_btn_mapnum#3\nwait 0.3\nshow\nclick m_btn_mapnum#2\nwait 0.3\nshow");
+			string[] s = shown.Split("> show");
+			Assert.Contains("m_txt_starnum \"5/9\"", s[1]);
+			Assert.Contains("m_txt_name \"灯塔\"", s[1]);
+			Assert.Contains("m_txt_mapname \"新手海湾\"", s[1]);
+			Assert.Contains("m_txt_mapname \"迷雾群岛\"", s[2]);
+			Assert.Contains(run.ServerLog, l => l == "<- 240 [1]");
+		}
+	}
+}

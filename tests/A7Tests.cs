@@ -18,4 +18,17 @@ public class A7Tests
 			Assert.Contains(run.ServerLog, l => l == "<- 240 [1]");
 		}
 	}
+
+	[Fact]
+	public void NightModeIsRefusedWhileClosedThenOpensNightMap()
+	{
+		using (GameRun run = new GameRun("A7_night.json"))
+		{
+			string shown = run.Play(Map + "click m_btn_night\nwait 0.3\nshow\nclick m_btn_Cancel\nclick m_btn_map\nwait 0.5\nclick m_btn_night\nwait 0.5\nshow");
+			string[] s = shown.Split("> show");
+			Assert.Contains("m_txt_content \"不满足进入黑夜模式条件！\"", s[1]);
+			Assert.Contains("m_txt_mapname \"夜之海湾\"", s[2]);
+			Assert.Contains(run.ServerLog, l => l == "<- 240 [2]");
+		}
+	}
 }

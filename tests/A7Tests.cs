@@ -31,4 +31,18 @@ public class A7Tests
 			Assert.Contains(run.ServerLog, l => l == "<- 240 [2]");
 		}
 	}
+
+	[Fact]
+	public void NodeFightUpdatesStaminaAndStarsAndShowsServerError()
+	{
+		using (GameRun run = new GameRun("A7_fight.json"))
+		{
+			string shown = run.Play(Map + "click MapNode(Clone)\nwait 0.5\nclick m_btn_e_fight\nwait 0.5\nshow\nclick m_btn_n_fight\nwait 0.5\nshow");
+			string[] s = shown.Split("> show");
+			Assert.Contains("m_txt_mobility \"74 / 100\"", s[1]);
+			Assert.Contains("m_s_e_finished", s[1]);
+			Assert.Contains("txt_title \"体力不足\"", s[2]);
+			Assert.Contains(run.ServerLog, l => l == "<- 241 [1,1]");
+		}
+	}
 }

@@ -45,4 +45,19 @@ public class A7Tests
 			Assert.Contains(run.ServerLog, l => l == "<- 241 [1,1]");
 		}
 	}
+
+	[Fact]
+	public void InvadedNodeIsRetakenAtOnce()
+	{
+		using (GameRun run = new GameRun("A7_invade.json"))
+		{
+			string shown = run.Play(Map + "show\nclick MapNode(Clone)#2\nwait 0.5\nshow");
+			string[] s = shown.Split("> show");
+			Assert.Contains("m_s_invade", s[1]);
+			Assert.Contains("m_txt_income \"0\"", s[1]);
+			Assert.DoesNotContain("m_s_invade", s[2]);
+			Assert.Contains("m_txt_income \"120\"", s[2]);
+			Assert.Contains(run.ServerLog, l => l == "<- 241 [1,2]");
+		}
+	}
 }

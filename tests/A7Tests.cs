@@ -60,4 +60,20 @@ public class A7Tests
 			Assert.Contains(run.ServerLog, l => l == "<- 241 [1,2]");
 		}
 	}
+
+	[Fact]
+	public void LotteryNeedsAllStarsThenDrawsTheCardTheServerGives()
+	{
+		using (GameRun run = new GameRun("A7_lottery.json"))
+		{
+			string shown = run.Play(Map + "click m_btn_lottery\nwait 0.3\nshow\nclick MapWin(Clone)/m_btn_back\nwait 0.5\nclick m_btn_map\nwait 1\nclick m_btn_lottery\nwait 0.5\n"
+				+ "click LotteryCard(Clone)\nwait 0.2\nclick m_btn_choose\nwait 1.2\nclick LotteryCard(Clone)#2\nwait 0.5\nshow");
+			string[] s = shown.Split("> show");
+			Assert.Contains("m_txt_content \"当前关卡全三星后才能参与抽奖\"", s[1]);
+			Assert.Contains("m_txt_name \"卷轴x5\"", s[2]);
+			Assert.Contains("BigCardAlert(Clone)", s[2]);
+			Assert.Contains("txt_name \"[ffffff]巨钳蟹[-]\"", s[2]);
+			Assert.Contains(run.ServerLog, l => l == "<- 245 [1,[1]]");
+		}
+	}
 }

@@ -2,7 +2,8 @@
 // Reads Engine.resourcesRoot (Assets/Resources): "xmls/foo" -> TextAsset of xmls/foo.xml or .txt; a path listed
 // in prefabs.txt -> a placeholder prefab; an image (any other path) -> a blank Texture2D.
 //
-// prefabs.txt, one prefab a line (# comments): `path: Component, Component; field=value; list=N`.
+// prefabs.txt, one prefab a line (# comments): `path: Component, Component; field=value; list=N;
+// child/Component.field=value`.
 // The prefab is a GameObject named after the last path segment with those components (found by type name)
 // and fields set (a number, bool or string; N entries for a list or array field). It is a placeholder:
 // on it and its children null public object fields get blank children, transform.Find creates missing
@@ -80,13 +81,25 @@ namespace UnityEngine
 			for (int i = 1; i < parts.Length; i++)
 			{
 				string[] kv = parts[i].Split('=', 2);
-				if (kv.Length < 2) continue;
+				if (kv.Length < 2 || kv[0].Contains('.')) continue;
 				FieldInfo f = null;
 				Component owner = comps.Find(c => (f = c.GetType().GetField(kv[0].Trim())) != null);
 				if (owner is null) Debug.LogError("prefabs.txt: no field " + kv[0].Trim() + " for " + name);
 				else f.SetValue(owner, Value(go, f, kv[1].Trim()));
 			}
 			foreach (Component c in comps) Engine.Fill(c);
+			// child/Component.field=value: a field of a component on a child (found or made by Find)
+			foreach (string raw in parts)
+			{
+				string[] kv = raw.Split('=', 2);
+				string key = kv[0].Trim();
+				int dot = key.LastIndexOf('.'), slash = key.LastIndexOf('/');
+				if (kv.Length < 2 || dot < 0) continue;
+				GameObject child = slash < 0 ? go : go.transform.Find(key.Substring(0, slash)).gameObject;
+				Component comp = child.GetComponent(Engine.FindType(key.Substring(slash + 1, dot - slash - 1)));
+				FieldInfo f = comp.GetType().GetField(key.Substring(dot + 1));
+				f.SetValue(comp, Value(child, f, kv[1].Trim()));
+			}
 			return go;
 		}
 

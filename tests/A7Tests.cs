@@ -76,4 +76,35 @@ public class A7Tests
 			Assert.Contains(run.ServerLog, l => l == "<- 245 [1,[1]]");
 		}
 	}
+
+	[Fact]
+	public void AdventureDiceMarksTheTileTheServerPicked()
+	{
+		using (GameRun run = new GameRun("A7_advent.json"))
+		{
+			string shown = run.Play(Map + "click MapWin(Clone)/m_btn_advent\nwait 0.5\nshow\nclick AdventureWin(Clone)/m_btn_advent\nwait 1\nshow");
+			string[] s = shown.Split("> show");
+			Assert.Contains("m_txt_times \"5/10\"", s[1]);
+			Assert.Contains("m_txt_direction \"方向：西南\"", s[1]);
+			Assert.Contains("m_txt_times \"4/10\"", s[2]);
+			Assert.Contains("m_s_dice [7]", s[2]);
+			Assert.Contains("携带魔晶\"\n            bg\n            m_btn_fright", s[2].Replace("\r", ""));
+			Assert.Contains(run.ServerLog, l => l == "<- 636 [8]");
+		}
+	}
+
+	[Fact]
+	public void BuyingAdventureAttemptsAsksTheCostFirst()
+	{
+		using (GameRun run = new GameRun("A7_advent.json"))
+		{
+			string shown = run.Play(Map + "click MapWin(Clone)/m_btn_advent\nwait 0.5\nclick m_btn_add_all\nwait 0.5\nshow\nclick m_btn_ok\nwait 0.5\nshow");
+			string[] s = shown.Split("> show");
+			Assert.Contains("m_txt_content \"【增加十次探宝机会】\"", s[1]);
+			Assert.Contains("m_txt_cost \"需要花费 20\"", s[1]);
+			Assert.Contains("m_txt_times \"6/10\"", s[2]);
+			Assert.Contains("m_txt_content \"冒险力增加成功！\"", s[2]);
+			Assert.Contains(run.ServerLog, l => l == "<- 643 [1]");
+		}
+	}
 }

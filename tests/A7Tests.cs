@@ -3,6 +3,7 @@ using Xunit;
 public class A7Tests
 {
 	const string Map = GameRun.Login + "click m_btn_map\nwait 1\n";
+	const string Ship = Map + "click MapWin(Clone)/m_btn_advent\nwait 0.5\nclick m_btn_fright\nwait 0.5\n";
 
 	[Fact]
 	public void MapShowsNodesPushesAndSwitchesTabs()
@@ -105,6 +106,33 @@ public class A7Tests
 			Assert.Contains("m_txt_times \"6/10\"", s[2]);
 			Assert.Contains("m_txt_content \"冒险力增加成功！\"", s[2]);
 			Assert.Contains(run.ServerLog, l => l == "<- 643 [1]");
+		}
+	}
+
+	[Fact]
+	public void GhostShipFoundExploringWaitsForCooldownThenFights()
+	{
+		using (GameRun run = new GameRun("A7_ghost.json"))
+		{
+			string shown = run.Play(Ship + "click m_btn_fight\nwait 0.2\nshow\nclick MobilityWin(Clone)/m_btn_back\nwait 0.5\nclick m_btn_fright\nwait 0.5\nclick m_btn_fight\nwait 0.5");
+			Assert.Contains("m_txt_name \"幽灵船\"", shown);
+			Assert.Contains("m_txt_num \"800/800\"", shown);
+			Assert.Contains("m_txt_content \"休息中，请耐心等待！您也可以使用魔晶立即结束冷却时间！\"", shown);
+			Assert.Contains(run.ServerLog, l => l == "<- 282 [10001,\"gs1\"]");
+		}
+	}
+
+	[Fact]
+	public void GhostShipIsSentToAtMostTheAllowedFriends()
+	{
+		using (GameRun run = new GameRun("A7_ghost.json"))
+		{
+			string heads = "click GayHead1(Clone)#1\nclick GayHead1(Clone)#2\nclick GayHead1(Clone)#3\nclick GayHead1(Clone)#4\nclick GayHead1(Clone)#5\nclick GayHead1(Clone)#6\n";
+			string shown = run.Play(Ship + heads + "show\nclick MobilityWin(Clone)/m_btn_back\nwait 0.5");
+			Assert.Contains("m_txt_content \"不得超过最多可选好友数！\"", shown);
+			Assert.Contains("m_txt_cur \"3\"", shown);
+			Assert.Contains("m_txt_max \"3\"", shown);
+			Assert.Contains(run.ServerLog, l => l.StartsWith("<- 281 [\"gs1\",[1") && l.Split(',').Length == 4);
 		}
 	}
 }

@@ -2,10 +2,11 @@
 // Reads Engine.resourcesRoot (Assets/Resources): "xmls/foo" -> TextAsset of xmls/foo.xml or .txt; a path listed
 // in prefabs.txt -> a placeholder prefab; an image (any other path) -> a blank Texture2D.
 //
-// prefabs.txt, one prefab a line (# comments): `path: Component, Component; field=value; list=N;
-// child/Component.field=value`.
+// prefabs.txt, one prefab a line (# comments): `path: Component, Component; field=value; list=N; child/Component.field=value;
+// field=@child/path` (a link to that child, or its component, set after filling).
 // The prefab is a GameObject named after the last path segment with those components (found by type name)
-// and fields set (a number, bool or string; N entries for a list or array field). It is a placeholder:
+// and fields set (a number, bool or string; N entries for a list or array field; a field of a component of
+// a child, set after filling). It is a placeholder:
 // on it and its children null public object fields get blank children, transform.Find creates missing
 // children and GetComponent adds a missing component (see Engine.Fill, Transform.Find, GameObject.GetComponent).
 using System;
@@ -78,27 +79,22 @@ namespace UnityEngine
 				if (t == null) Debug.LogError("prefabs.txt: no component type " + raw.Trim() + " for " + name);
 				else comps.Add(go.Attach(t));
 			}
-			for (int i = 1; i < parts.Length; i++)
+			// Fields of the components first, then the placeholder is filled, then `child/Component.field` entries.
+			for (int pass = 0; pass < 2; pass++)
 			{
-				string[] kv = parts[i].Split('=', 2);
-				if (kv.Length < 2 || kv[0].Contains('.')) continue;
-				FieldInfo f = null;
-				Component owner = comps.Find(c => (f = c.GetType().GetField(kv[0].Trim())) != null);
-				if (owner is null) Debug.LogError("prefabs.txt: no field " + kv[0].Trim() + " for " + name);
-				else f.SetValue(owner, Value(go, f, kv[1].Trim()));
-			}
-			foreach (Component c in comps) Engine.Fill(c);
-			// child/Component.field=value: a field of a component on a child (found or made by Find)
-			foreach (string raw in parts)
-			{
-				string[] kv = raw.Split('=', 2);
-				string key = kv[0].Trim();
-				int dot = key.LastIndexOf('.'), slash = key.LastIndexOf('/');
-				if (kv.Length < 2 || dot < 0) continue;
-				GameObject child = slash < 0 ? go : go.transform.Find(key.Substring(0, slash)).gameObject;
-				Component comp = child.GetComponent(Engine.FindType(key.Substring(slash + 1, dot - slash - 1)));
-				FieldInfo f = comp.GetType().GetField(key.Substring(dot + 1));
-				f.SetValue(comp, Value(child, f, kv[1].Trim()));
+				if (pass == 1) foreach (Component c in comps) Engine.Fill(c);
+				for (int i = 1; i < parts.Length; i++)
+				{
+					string[] kv = parts[i].Split('=', 2);
+					string key = kv[0].Trim();
+					int dot = key.LastIndexOf('.'), slash = key.LastIndexOf('/');
+					if (kv.Length < 2 || (dot > 0 || kv[1].Trim().StartsWith("@")) != (pass == 1)) continue;
+					Component owner = dot < 0 ? comps.Find(c => c.GetType().GetField(key) != null)
+						: go.transform.Find(key.Substring(0, slash)).gameObject.GetComponent(key.Substring(slash + 1, dot - slash - 1));
+					FieldInfo f = owner?.GetType().GetField(key.Substring(dot + 1));
+					if (f == null) Debug.LogError("prefabs.txt: no field " + key + " for " + name);
+					else f.SetValue(owner, Value(owner.gameObject, f, kv[1].Trim()));
+				}
 			}
 			return go;
 		}
@@ -106,6 +102,8 @@ namespace UnityEngine
 		static object Value(GameObject go, FieldInfo f, string v)
 		{
 			Type t = f.FieldType;
+			// `field=@child/path`: the field holds that child (or its component of the field's type), as a prefab's links do.
+			if (v.StartsWith("@")) { GameObject c = go.transform.Find(v.Substring(1)).gameObject; return t == typeof(GameObject) ? c : c.GetComponent(t); }
 			if (t.IsArray || Engine.IsList(t)) return Engine.Blank(go, f.Name, t, int.Parse(v));
 			if (t == typeof(string)) return v.Trim('"');
 			if (t.IsEnum) return Enum.Parse(t, v);

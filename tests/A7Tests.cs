@@ -135,4 +135,32 @@ public class A7Tests
 			Assert.Contains(run.ServerLog, l => l.StartsWith("<- 281 [\"gs1\",[1") && l.Split(',').Length == 4);
 		}
 	}
+
+	[Fact]
+	public void FriendsGhostShipsAreListedFoughtAndCooledDown()
+	{
+		using (GameRun run = new GameRun("A7_hunt.json"))
+		{
+			string shown = run.Play(GameRun.Login + "click m_btn_ship\nwait 0.5\nclick m_btn_fight\nwait 0.5\nclick m_btn_fight#2\nwait 0.3\nshow\n"
+				+ "click ShowTip(Clone)\nclick GhostShipWin(Clone)/m_btn_back\nwait 0.3\nclick m_btn_ship\nwait 0.5\nshow");
+			string[] s = shown.Split("> show");
+			Assert.Contains("m_txt_power \"300/800\"", s[1]);
+			Assert.Contains("m_txt_nick \"小白\"", s[1]);
+			Assert.Contains("m_txt_cd \"09:5", s[1]);
+			Assert.Contains("m_txt_content \"休息中，请耐心等待！您也可以使用魔晶立即结束冷却时间！\"", s[1]);
+			Assert.Contains("m_txt_content \"恭喜你击败了触手，奖励在宝箱查收！\"", s[2]);
+			Assert.Contains(run.ServerLog, l => l == "<- 282 [11,\"gs1\"]");
+		}
+	}
+
+	[Fact]
+	public void GhostShipHuntOpensAtItsLevel()
+	{
+		using (GameRun run = new GameRun("A7_ghost.json"))
+		{
+			string shown = run.Play(GameRun.Login + "click m_btn_ship\nwait 0.3\nshow");
+			Assert.Contains("m_txt_content \"该功能在5级开放\"", shown);
+			Assert.DoesNotContain(run.ServerLog, l => l.StartsWith("<- 280"));
+		}
+	}
 }

@@ -163,4 +163,20 @@ public class A7Tests
 			Assert.DoesNotContain(run.ServerLog, l => l.StartsWith("<- 280"));
 		}
 	}
+
+	[Fact]
+	public void GhostShipCooldownIsClearedForItsCost()
+	{
+		using (GameRun run = new GameRun("A7_hunt.json"))
+		{
+			string shown = run.Play(GameRun.Login + "click m_btn_ship\nwait 0.5\nclick GhostShipWin(Clone)/m_btn_cd\nwait 0.3\nclick m_btn_fight\nwait 0.5\n"
+				+ "click GhostShipWin(Clone)/m_btn_cd\nwait 0.3\nshow\nclick m_btn_ok\nwait 0.3\nshow");
+			string[] s = shown.Split("> show");
+			Assert.Contains("m_txt_content \"【冷却时间清零】\"", s[1]);
+			Assert.Contains("m_txt_cost \"需要花费 30\"", s[1]);
+			Assert.Contains("m_txt_cd \"00:00\"", s[2]);
+			Assert.Single(run.ServerLog, l => l == "<- 283 []");
+			Assert.Contains(run.ServerLog, l => l == "<- 284 []");
+		}
+	}
 }

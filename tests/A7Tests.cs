@@ -179,4 +179,18 @@ public class A7Tests
 			Assert.Contains(run.ServerLog, l => l == "<- 284 []");
 		}
 	}
+
+	[Fact]
+	public void GhostShipQualityIsRefreshedForItsCost()
+	{
+		using (GameRun run = new GameRun("A7_hunt.json"))
+		{
+			string shown = run.Play(GameRun.Login + "click m_btn_ship\nwait 0.5\nclick m_btn_ref\nwait 0.3\nshow\nclick m_btn_ok\nwait 0.3\nshow");
+			string[] s = shown.Split("> show");
+			Assert.Contains("m_txt_content \"【刷新幽灵船品质】\"", s[1]);
+			Assert.Contains("m_txt_power \"900/1200\"", s[2]);
+			Assert.Contains("m_txt_content \"刷新幽灵船成功，获得威望值x1\"", s[2]);
+			Assert.Contains(run.ServerLog, l => l == "<- 285 [12,\"gs2\"]");
+		}
+	}
 }

@@ -3,6 +3,7 @@ using Xunit;
 public class A7Tests
 {
 	const string Map = GameRun.Login + "click m_btn_map\nwait 1\n";
+	const string Maze = Map + "click m_btn_mapnum#2\nwait 0.3\nclick MapNode(Clone)#2\nwait 0.5\n";
 	const string Ship = Map + "click MapWin(Clone)/m_btn_advent\nwait 0.5\nclick m_btn_fright\nwait 0.5\n";
 
 	[Fact]
@@ -191,6 +192,25 @@ public class A7Tests
 			Assert.Contains("m_txt_power \"900/1200\"", s[2]);
 			Assert.Contains("m_txt_content \"刷新幽灵船成功，获得威望值x1\"", s[2]);
 			Assert.Contains(run.ServerLog, l => l == "<- 285 [12,\"gs2\"]");
+		}
+	}
+
+	[Fact]
+	public void MazeOpensAndExploresUntilNoExploresAreLeft()
+	{
+		using (GameRun run = new GameRun("A7_maze.json"))
+		{
+			string shown = run.Play(Maze + "show\nclick m_btn_explore\nwait 0.3\nshow\nclick m_btn_escape\nwait 0.3\nclick m_btn_explore\nwait 0.3\nshow");
+			string[] s = shown.Split("> show");
+			Assert.Contains("m_txt_pos \"0/10\"", s[1]);
+			Assert.Contains("m_btn_explore", s[1]);
+			Assert.Contains("m_txt_pos \"1/10\"", s[2]);
+			Assert.Contains("m_txt_mobility \"72 / 100\"", s[2]);
+			Assert.Contains("m_t_enemy", s[2]);
+			Assert.Contains("m_txt_time \"0\"", s[3]);
+			Assert.DoesNotContain("m_btn_explore", s[3]);
+			Assert.DoesNotContain("m_btn_escape", s[3]);
+			Assert.Contains(run.ServerLog, l => l == "<- 260 [202]");
 		}
 	}
 }

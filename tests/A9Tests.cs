@@ -3,6 +3,7 @@ using Xunit;
 public class A9Tests
 {
 	const string Corsair = GameRun.Login + "click m_btn_corsair\nwait 0.5\n";
+	const string Meeting = Corsair + "click m_btn_meeting\nwait 0.5\n";
 
 	[Fact]
 	public void CorsairHubRoutesAndArenaClosedShowsTip()
@@ -22,13 +23,79 @@ public class A9Tests
 	{
 		using (GameRun run = new GameRun("A9_meeting.json"))
 		{
-			string shown = run.Play(Corsair + "click m_btn_meeting\nwait 0.5\nclick m_btn_fight\nwait 0.3\nclick m_btn_fight\nwait 0.2\nshow");
+			string shown = run.Play(Meeting + "click m_btn_fight\nwait 0.3\nclick m_btn_fight\nwait 0.2\nshow");
 			Assert.Contains("m_txt_name \"甲\"", shown);
 			Assert.Contains("m_txt_rank \"5\"", shown);
 			Assert.Contains("m_txt_lan_info \"今日还有 2 次挑战机会\"", shown);
 			Assert.Contains("m_txt_cdnum \"04:5", shown);
 			Assert.Contains("m_txt_content \"休息中，请耐心等待！", shown);
 			Assert.Single(run.ServerLog, l => l.StartsWith("<- 353 [2]"));
+		}
+	}
+
+	[Fact]
+	public void BuyFullAttemptsThenFullTip()
+	{
+		using (GameRun run = new GameRun("A9_meeting.json"))
+		{
+			string shown = run.Play(Meeting + "click m_btn_add\nwait 0.2\nshow\nclick m_btn_ok\nwait 0.3\nclick m_btn_add\nwait 0.2\nshow");
+			Assert.Contains("m_txt_cost \"需要花费 50\"", shown);
+			Assert.Contains("m_txt_lan_info \"今日还有 15 次挑战机会\"", shown);
+			Assert.Contains("m_txt_content \"今日挑战次数已满！\"", shown);
+			Assert.Single(run.ServerLog, l => l.StartsWith("<- 354"));
+		}
+	}
+
+	[Fact]
+	public void ClearRankCooldown()
+	{
+		using (GameRun run = new GameRun("A9_meeting.json"))
+		{
+			string shown = run.Play(Meeting + "click m_btn_cd\nwait 0.2\nclick m_btn_fight\nwait 0.3\nclick m_btn_cd\nwait 0.3\nshow\nclick m_btn_ok\nwait 0.3\nshow");
+			Assert.Contains("m_txt_content \"【冷却时间清零】\"", shown);
+			Assert.Contains("m_txt_cost \"需要花费 20\"", shown);
+			Assert.EndsWith("m_txt_cdnum \"00:00\"", shown.Substring(0, shown.LastIndexOf("m_txt_lan_info")).TrimEnd());
+			Assert.Single(run.ServerLog, l => l.StartsWith("<- 355"));
+			Assert.Contains(run.ServerLog, l => l.StartsWith("<- 356"));
+		}
+	}
+
+	[Fact]
+	public void MyRankAndTopTen()
+	{
+		using (GameRun run = new GameRun("A9_meeting.json"))
+		{
+			string shown = run.Play(Meeting + "click m_btn_rank\nwait 0.3\nshow\nclick m_btn_topten\nwait 0.3\nshow");
+			Assert.Contains("m_txt_name \"船长\"\n            m_txt_rank \"5\"\n            m_txt_guild\n            m_txt_time\n            m_s_rank_self", shown.Replace("\r", ""));
+			Assert.Contains("m_txt_name \"丙\"", shown);
+			Assert.Contains("RankTopTenWin(Clone)", shown);
+			Assert.Contains("m_txt_name \"王者\"", shown);
+		}
+	}
+
+	[Fact]
+	public void DailyRankRewards()
+	{
+		using (GameRun run = new GameRun("A9_meeting.json"))
+		{
+			string shown = run.Play(Meeting + "click m_btn_rank\nwait 0.3\nclick m_btn_reward\nwait 0.3\nclick m_smallCard_base1\nwait 0.3\nshow");
+			Assert.Contains("m_txt_time \"排名战奖励每天 21:00 发送\"", shown);
+			Assert.Contains("m_txt_infocard \"获得【黄金船长】角色\"", shown);
+			Assert.Contains("m_txt_num1 \"第2名：获得 × 3000\"", shown);
+			Assert.Contains("m_txt_info \"前 4名：获得 ×1000\"", shown);
+			Assert.Contains("BigCardWin(Clone)", shown);
+		}
+	}
+
+	[Fact]
+	public void RankFightHistory()
+	{
+		using (GameRun run = new GameRun("A9_meeting.json"))
+		{
+			string shown = run.Play(Meeting + "click m_btn_record\nwait 0.3\nshow");
+			Assert.Contains("m_txt_num \"4\"\n            m_txt_time \"10:20\"\n            m_s_equal [lost]\n            m_s_self [win]", shown.Replace("\r", ""));
+			Assert.Contains("m_s_equal [win]\n            m_s_self [lost]", shown.Replace("\r", ""));
+			Assert.Contains("m_txt_equal_name \"乙\"", shown);
 		}
 	}
 }

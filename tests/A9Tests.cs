@@ -98,4 +98,60 @@ public class A9Tests
 			Assert.Contains("m_txt_equal_name \"乙\"", shown);
 		}
 	}
+
+	const string Tangled = Corsair + "click m_btn_tangledfirght\nwait 0.5\n";
+
+	[Fact]
+	public void BrawlListFightResultAndCooldownTip()
+	{
+		using (GameRun run = new GameRun("A9_tangled.json"))
+		{
+			string shown = run.Play(Tangled + "show\nclick m_btn_fight\nwait 0.3\nclick m_btn_fight\nwait 0.2\nshow");
+			Assert.Contains("m_txt_winpernum \"66%\"", shown);
+			Assert.Contains("m_txt_lan_info \"无差别战金币奖励每天 22:00 发放,再胜利2场能领取[ffff00]卷轴[-]x5\"", shown);
+			Assert.Contains("m_txt_succ \"75%\"", shown);
+			Assert.Contains("m_txt_cdnum \"04:5", shown);
+			Assert.Contains("m_txt_content \"休息中，请耐心等待！", shown);
+			Assert.Single(run.ServerLog, l => l.StartsWith("<- 358 [3]"));
+		}
+	}
+
+	[Fact]
+	public void ClearBrawlCooldown()
+	{
+		using (GameRun run = new GameRun("A9_tangled.json"))
+		{
+			string shown = run.Play(Tangled + "click m_btn_cd\nwait 0.2\nclick m_btn_fight\nwait 0.3\nclick m_btn_cd\nwait 0.3\nshow\nclick m_btn_ok\nwait 0.3\nshow");
+			Assert.Contains("m_txt_cost \"需要花费 30\"", shown);
+			Assert.EndsWith("m_txt_cdnum \"00:00\"", shown.Substring(0, shown.LastIndexOf("m_txt_lan_info")).TrimEnd());
+			Assert.Single(run.ServerLog, l => l.StartsWith("<- 360"));
+			Assert.Contains(run.ServerLog, l => l.StartsWith("<- 361"));
+		}
+	}
+
+	[Fact]
+	public void ClaimBrawlScroll()
+	{
+		using (GameRun run = new GameRun("A9_tangled.json"))
+		{
+			string shown = run.Play(Tangled + "click m_btn_getReward\nwait 0.3\nshow");
+			Assert.Contains("m_txt_lan_info \"无差别战金币奖励每天 22:00 发放,可领取[ffff00]卷轴[-]x4\"", shown);
+			Assert.Contains(run.ServerLog, l => l.StartsWith("<- 374"));
+		}
+	}
+
+	[Fact]
+	public void WantedSeatAndLevelGate()
+	{
+		using (GameRun run = new GameRun("A9_wanted.json"))
+		{
+			string shown = run.Play(GameRun.Login + "show\nclick m_s_wanted\nwait 0.5\nclick m_btn_more\nwait 0.2\nshow");
+			Assert.Contains("m_txt_wantednick \"海盗王\"", shown);
+			Assert.Contains("m_txt_name \"天帝甲\"", shown);
+			Assert.Contains("m_txt_time \"1天01:01:0", shown);
+			Assert.Contains("m_txt_lv \"只有世界排名前 50 的人才可以挑战天帝\"", shown);
+			Assert.Contains("m_txt_content \"该功能在8级开放\"", shown);
+			Assert.DoesNotContain("RankTopTenWin", shown);
+		}
+	}
 }

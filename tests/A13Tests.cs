@@ -1,0 +1,22 @@
+using System.Linq;
+using Xunit;
+
+public class A13Tests
+{
+	static string After(string shown, string mark) { return shown.Substring(shown.LastIndexOf(mark)); }
+
+	[Fact]
+	public void ChestListIsClaimedAndTheMainWindowHidesTheChest()
+	{
+		using (GameRun run = new GameRun("A13_chest.json"))
+		{
+			string shown = run.Play(GameRun.Login + "click m_s_chest\nwait 1\nshow\nclick m_btn_get\nwait 1\nshow\nclick ShowTip(Clone)\nwait 1\nshow");
+			Assert.Contains("m_txt_num \"3/50\"", shown);
+			Assert.Contains("m_txt_num \"[见习水手]×1\"", shown);
+			Assert.Contains("m_txt_content \"宝箱领取成功！\"", shown);
+			Assert.Contains("MainUI(Clone)", After(shown, "> click ShowTip"));
+			Assert.DoesNotContain("m_s_chest", After(shown, "> click ShowTip"));
+			Assert.Contains(run.ServerLog, l => l.StartsWith("<- 81"));
+		}
+	}
+}

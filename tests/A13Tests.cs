@@ -19,4 +19,17 @@ public class A13Tests
 			Assert.Contains(run.ServerLog, l => l.StartsWith("<- 81"));
 		}
 	}
+
+	[Fact]
+	public void ActivityListShowsRowsAndOpensAnOfferOnlyWithAParam()
+	{
+		using (GameRun run = new GameRun("A13_activity.json"))
+		{
+			string shown = run.Play(GameRun.Login + "click m_s_activity\nwait 1\nshow\nclick ActivityItem(Clone)\nwait 1\nclick m_btn_cancel\nwait 1\nclick m_s_activity\nwait 1\nclick ActivityItem(Clone)\nwait 1\nshow");
+			Assert.Contains("m_txt_time \"剩余1天1小时\"", shown);
+			Assert.Contains("m_txt_title \"绝版卡\"", shown);
+			Assert.Single(run.ServerLog, l => l.StartsWith("<- 392 [7]"));
+			Assert.Contains("StoreItemInfoWin(Clone)", After(shown, "> show"));
+		}
+	}
 }

@@ -32,4 +32,18 @@ public class A13Tests
 			Assert.Contains("StoreItemInfoWin(Clone)", After(shown, "> show"));
 		}
 	}
+
+	[Fact]
+	public void LimitedCardActivityShowsTheCardsAndExchanges()
+	{
+		using (GameRun run = new GameRun("A13_asl.json"))
+		{
+			string shown = run.Play(GameRun.Login + "click m_s_activity\nwait 1\nclick ActivityItem(Clone)\nwait 1\nclick m_btn_exchange\nwait 1\nshow");
+			Assert.Contains("m_txt_title \"绝版卡活动\"", shown);
+			Assert.Contains("m_txt_tip \"集齐以上三张，兑换绝版[fbd834]金五星[海妖][-]\"", shown);
+			Assert.Contains("StoreLabelItem(Clone) \"集齐[0d92e7]海妖[-]可兑换\"", shown);
+			Assert.Contains("m_txt_content \"绝版卡兑换成功！\"", shown);
+			Assert.Contains(run.ServerLog, l => l.StartsWith("<- 404"));
+		}
+	}
 }

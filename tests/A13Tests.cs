@@ -46,4 +46,19 @@ public class A13Tests
 			Assert.Contains(run.ServerLog, l => l.StartsWith("<- 404"));
 		}
 	}
+
+	[Fact]
+	public void LuckyTenListsRewardsAndRemovesTheClaimedRow()
+	{
+		using (GameRun run = new GameRun("A13_vipten.json"))
+		{
+			string shown = run.Play(GameRun.Login + "click m_s_activity\nwait 1\nclick ActivityItem(Clone)\nwait 1\nshow\nclick m_btn_get\nwait 1\nshow");
+			Assert.Contains("m_txt_points \"累计幸运点：600\"", shown);
+			Assert.Contains("m_txt_status \"[ff0000]幸运点不足[-]\"", shown);
+			Assert.Contains(run.ServerLog, l => l.StartsWith("<- 416 [1]"));
+			string after = After(shown, "> show");
+			Assert.Contains("m_txt_content \"奖励领取成功！\"", after);
+			Assert.DoesNotContain("金币1000", after);
+		}
+	}
 }

@@ -61,4 +61,17 @@ public class A13Tests
 			Assert.DoesNotContain("金币1000", after);
 		}
 	}
+
+	[Fact]
+	public void VipWageIsClaimedOnceAndTheRowAsksToComeBackTomorrow()
+	{
+		using (GameRun run = new GameRun("A13_wage.json"))
+		{
+			string shown = run.Play(GameRun.Login + "click m_s_activity\nwait 1\nclick ActivityItem(Clone)\nwait 1\nshow\nclick m_btn_get\nwait 1\nshow");
+			Assert.Contains("m_txt_status \"可领取\"", shown);
+			Assert.Contains("m_txt_status \"未达到条件\"", shown);
+			Assert.Contains(run.ServerLog, l => l.StartsWith("<- 406 [1]"));
+			Assert.Contains("m_txt_status \"明天再来哦\"", After(shown, "> show"));
+		}
+	}
 }

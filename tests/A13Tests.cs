@@ -74,4 +74,15 @@ public class A13Tests
 			Assert.Contains("m_txt_status \"明天再来哦\"", After(shown, "> show"));
 		}
 	}
+
+	[Fact]
+	public void GhostShipActivityShowsProgressAndTimeLeft()
+	{
+		using (GameRun run = new GameRun("A13_ship.json"))
+		{
+			string shown = run.Play(GameRun.Login + "click m_s_activity\nwait 1\nclick ActivityItem(Clone)\nwait 1\nshow");
+			Assert.Contains("m_txt_per \"150\"", shown);
+			Assert.Contains("m_txt_time \"50分钟\"", shown);
+		}
+	}
 }

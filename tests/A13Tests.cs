@@ -85,4 +85,17 @@ public class A13Tests
 			Assert.Contains("m_txt_time \"50分钟\"", shown);
 		}
 	}
+
+	[Fact]
+	public void OfficialEventListOpensTheChosenAnnouncement()
+	{
+		using (GameRun run = new GameRun("A13_official.json"))
+		{
+			string shown = run.Play(GameRun.Login + "click m_s_activity\nwait 1\nclick ActivityItem(Clone)\nwait 1\nshow\nclick m_btn_show\nwait 1\nshow");
+			Assert.Contains("m_txt_place \"上海\"", shown);
+			Assert.Contains(run.ServerLog, l => l.StartsWith("<- 651 [4]"));
+			Assert.Contains("m_txt_place \"上海码头\"", shown);
+			Assert.Contains("m_txt_content \"欢迎各位船长\"", shown);
+		}
+	}
 }

@@ -98,4 +98,18 @@ public class A13Tests
 			Assert.Contains("m_txt_content \"欢迎各位船长\"", shown);
 		}
 	}
+
+	[Fact]
+	public void JumpBattlePassIsBoughtAndItsCountdownRuns()
+	{
+		using (GameRun run = new GameRun("A13_jump.json"))
+		{
+			string shown = run.Play(GameRun.Login + "click m_s_activity\nwait 1\nclick ActivityItem(Clone)\nwait 1\nshow\nclick m_btn_pay\nwait 1\nshow");
+			Assert.Contains("m_txt_tip \"花费100魔晶开启跳过战斗\"", shown);
+			Assert.Contains("m_txt_time \"00:00:00\"", shown);
+			Assert.Contains(run.ServerLog, l => l.StartsWith("<- 419"));
+			Assert.Contains("m_txt_time \"01:59:5", After(shown, "> show"));
+			Assert.Contains("m_txt_content \"活动开启成功！\"", shown);
+		}
+	}
 }

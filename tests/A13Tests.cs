@@ -112,4 +112,20 @@ public class A13Tests
 			Assert.Contains("m_txt_content \"活动开启成功！\"", shown);
 		}
 	}
+
+	[Fact]
+	public void FiveStarWarPointsAreExchangedAndAOneTimeRowGoes()
+	{
+		using (GameRun run = new GameRun("A13_fivestar.json"))
+		{
+			string shown = run.Play(GameRun.Login + "click m_s_activity\nwait 1\nclick ActivityItem(Clone)\nwait 1\nshow\nclick m_btn_exchange\nwait 1\nshow");
+			Assert.Contains("m_txt_des \"[00FF00]可领取[-](一次性领取)\"", shown);
+			Assert.Contains("m_txt_des \"[ff0000]魔钻不足[-](可重复领取)\"", shown);
+			Assert.Contains(run.ServerLog, l => l.StartsWith("<- 653 [1]"));
+			string after = After(shown, "> show");
+			Assert.Contains("m_text_jifen \"100\"", after);
+			Assert.DoesNotContain("海妖碎片", after);
+			Assert.Contains("m_txt_content \"兑换成功！\"", after);
+		}
+	}
 }

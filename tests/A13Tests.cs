@@ -128,4 +128,18 @@ public class A13Tests
 			Assert.Contains("m_txt_content \"兑换成功！\"", after);
 		}
 	}
+
+	[Fact]
+	public void GiftCodeIsSentOnlyOnceTypedAndRedeemed()
+	{
+		using (GameRun run = new GameRun("A13_code.json"))
+		{
+			string shown = run.Play(GameRun.Login + "click m_s_activity\nwait 1\nclick ActivityItem(Clone)\nwait 1\nclick m_s_exchange\nwait 0.5\ntype m_input_code VIP888\nclick m_s_exchange\nwait 1\nshow");
+			Assert.Contains("m_txt_info \"输入激活码领取礼包\"", shown);
+			Assert.Single(run.ServerLog, l => l.StartsWith("<- 409"));
+			Assert.Contains(run.ServerLog, l => l.StartsWith("<- 409 [\"VIP888\"]"));
+			Assert.Contains("m_txt_content \"激活码兑换成功！\"", shown);
+			Assert.Contains("label \"输入激活码\"", shown);
+		}
+	}
 }

@@ -142,4 +142,20 @@ public class A13Tests
 			Assert.Contains("label \"输入激活码\"", shown);
 		}
 	}
+
+	[Fact]
+	public void SecretSeaPointsClaimAnAffordableReward()
+	{
+		using (GameRun run = new GameRun("A13_sea.json"))
+		{
+			string shown = run.Play(GameRun.Login + "click m_s_activity\nwait 1\nclick ActivityItem(Clone)\nwait 1\nshow\nclick m_btn_exchange\nwait 1\nshow");
+			Assert.Contains("全服第一积分：9000", shown);
+			Assert.Contains("m_txt_info \"[F7CA4B]魔晶100[-]\n[FF0000]无法领取[-]（积分不足）\"", shown);
+			Assert.Contains(run.ServerLog, l => l.StartsWith("<- 655 [2]"));
+			string after = After(shown, "> show");
+			Assert.Contains("m_txt_jifen \"200\"", after);
+			Assert.DoesNotContain("金币5000", after);
+			Assert.Contains("m_txt_content \"奖励领取成功！\"", after);
+		}
+	}
 }

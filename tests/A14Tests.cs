@@ -19,4 +19,20 @@ public class A14Tests
 			Assert.Contains("m_txt_content \"您已经报名了其他比赛！\"", shown);
 		}
 	}
+
+	[Fact]
+	public void SignUpAndGiveUp1v1_ClosedSignUpIsRefused()
+	{
+		using (GameRun run = new GameRun("A14_1v1.json"))
+		{
+			string shown = run.Play(Ladder + "click m_btn_three\nclick m_btn_1v1\nwait 0.3\nshow\nclick m_btn_apply\nwait 0.3\nshow\nclick m_btn_giveup\nwait 0.3\nshow\nclick m_btn_apply\nshow");
+			string[] shows = shown.Split("> show");
+			Assert.Contains("m_txt_num \"5 人\"", shows[1]);
+			Assert.Contains("m_txt_num \"6 人\"", shows[2]);
+			Assert.Contains("m_txt_num \"5 人\"", shows[3]);
+			// The giveup reply is followed by the pushed state "match running": sign-up is closed.
+			Assert.Contains("m_txt_content \"比赛报名已经截止！\"", shows[4]);
+			Assert.Equal(new[] { "<- 606 [1]", "<- 616 [1]", "<- 618 []" }, run.ServerLog.Where(l => l.StartsWith("<- 6") && !l.StartsWith("<- 60 ") && !l.StartsWith("<- 609")));
+		}
+	}
 }

@@ -35,4 +35,20 @@ public class A14Tests
 			Assert.Equal(new[] { "<- 606 [1]", "<- 616 [1]", "<- 618 []" }, run.ServerLog.Where(l => l.StartsWith("<- 6") && !l.StartsWith("<- 60 ") && !l.StartsWith("<- 609")));
 		}
 	}
+
+	[Fact]
+	public void CreateTeamShowsCostsAndOpensTheTeam_EmptyNameSendsNothing()
+	{
+		using (GameRun run = new GameRun("A14_team.json"))
+		{
+			string shown = run.Play(Ladder + "click m_btn_three\nclick m_btn_2v2\nwait 0.3\nclick m_btn_create\nwait 0.3\nshow\nclick m_btn_beili\ntype m_input_name 新队\nclick m_btn_beili\nwait 0.5\nshow");
+			string[] shows = shown.Split("> show");
+			Assert.Contains("m_txt_beili \"100\"", shows[1]);
+			Assert.Contains("m_txt_jinbi \"20\"", shows[1]);
+			Assert.Single(run.ServerLog, l => l.StartsWith("<- 611 "));
+			Assert.Contains("<- 611 [2,0,\"新队\"]", run.ServerLog);
+			Assert.DoesNotContain("CreateTeamPopWin", shows[2]);
+			Assert.Contains("m_txt_status \"队长\"", shows[2]);
+		}
+	}
 }

@@ -51,4 +51,22 @@ public class A14Tests
 			Assert.Contains("m_txt_status \"队长\"", shows[2]);
 		}
 	}
+
+	[Fact]
+	public void SearchTeamAndJoinIt_EmptySearchSendsNothing()
+	{
+		using (GameRun run = new GameRun("A14_team.json"))
+		{
+			string shown = run.Play(Ladder + "click m_btn_three\nclick m_btn_2v2\nwait 0.3\nshow\nclick m_btn_search\ntype m_search 飞\nclick m_btn_search\nwait 0.3\nshow\nclick RankGroupItem(Clone)/m_btn_join\nwait 0.5\nshow");
+			string[] shows = shown.Split("> show");
+			Assert.Contains("m_txt_teamname \"海鹰\"", shows[1]);
+			Assert.Contains("m_txt_num \"1 / 2\"", shows[1]);
+			Assert.Single(run.ServerLog, l => l.StartsWith("<- 617 "));
+			Assert.Contains("<- 617 [2,\"飞\"]", run.ServerLog);
+			Assert.Contains("m_txt_teamname \"飞鸟\"", shows[2]);
+			Assert.DoesNotContain("海鹰", shows[2]);
+			Assert.Contains("<- 612 [33]", run.ServerLog);
+			Assert.Contains("m_txt_tname \"新队\"", shows[3]);
+		}
+	}
 }

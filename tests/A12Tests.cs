@@ -122,4 +122,57 @@ public class A12Tests
 			Assert.Contains("<- 466 []", run.ServerLog);
 		}
 	}
+
+	const string Members = Guild + "click m_btn_members\nwait 0.5\n";
+
+	[Fact]
+	public void MembersPromoteDemoteAndNote()
+	{
+		using (GameRun run = new GameRun("A12_members.json"))
+		{
+			string shown = run.Play(Members + "show\nclick btn_operate\nwait 0.5\nclick m_btn_up\nwait 0.5\nshow\nclick ShowTip(Clone)\nclick m_btn_down\nwait 0.5\nshow\nclick ShowTip(Clone)\ntype m_input_news 加油\nclick m_btn_send\nwait 0.5\nshow");
+			string[] shows = shown.Split("> show");
+			Assert.Contains("m_txt_name \"小李\"", shows[1]);
+			Assert.Equal(2, System.Text.RegularExpressions.Regex.Matches(shows[1], "  btn_operate\n").Count);
+			Assert.Contains("m_txt_nick \"老王\"", shows[2]);
+			Assert.Contains("m_txt_job \"大副\"", shows[2]);
+			Assert.Contains("m_txt_content \"提升到【大副】成功\"", shows[2]);
+			Assert.Contains("m_txt_content \"降低到【水手】成功\"", shows[3]);
+			Assert.Contains("m_txt_content \"发送留言成功！\"", shows[4]);
+			Assert.Contains("<- 488 [501]", run.ServerLog);
+			Assert.Contains("<- 489 [501]", run.ServerLog);
+			Assert.Contains("<- 484 [501,\"加油\"]", run.ServerLog);
+		}
+	}
+
+	[Fact]
+	public void KickMember()
+	{
+		using (GameRun run = new GameRun("A12_members.json"))
+		{
+			string shown = run.Play(Members + "click btn_operate\nwait 0.5\nclick m_btn_kick\nwait 0.3\nshow\nclick m_btn_ok\nwait 0.5\nshow\nclick ShowTip(Clone)\nwait 0.5\nshow");
+			string[] shows = shown.Split("> show");
+			Assert.Contains("m_txt_content \"真的要踢出公会么？\"", shows[1]);
+			Assert.Contains("m_txt_content \"踢出公会成功！\"", shows[2]);
+			Assert.Contains("m_txt_name \"小李\"", shows[3]);
+			Assert.DoesNotContain("老王", shows[3]);
+			Assert.Contains("<- 477 [501]", run.ServerLog);
+		}
+	}
+
+	[Fact]
+	public void TransferChairman()
+	{
+		using (GameRun run = new GameRun("A12_members.json"))
+		{
+			string shown = run.Play(Members + "click btn_operate\nwait 0.5\nclick m_btn_tran\nwait 0.3\nshow\nclick m_btn_ok\nwait 0.5\nshow\nclick ShowTip(Clone)\nwait 0.5\nshow");
+			string[] shows = shown.Split("> show");
+			Assert.Contains("m_txt_content \"真的要转让会长么？\"", shows[1]);
+			Assert.Contains("m_txt_content \"转让会长成功！\"", shows[2]);
+			Assert.Contains("m_txt_name \"船长\"\n                  m_txt_lv \"10\"\n                  m_txt_job \"长老\"", shows[3]);
+			Assert.DoesNotContain("m_btn_apply", shows[3]);
+			Assert.DoesNotContain("  btn_operate\n", shows[3]);
+			Assert.Contains("<- 478 [501]", run.ServerLog);
+		}
+	}
 }

@@ -175,4 +175,21 @@ public class A12Tests
 			Assert.Contains("<- 478 [501]", run.ServerLog);
 		}
 	}
+
+	[Fact]
+	public void ReviewJoinApplications()
+	{
+		using (GameRun run = new GameRun("A12_members.json"))
+		{
+			string shown = run.Play(Guild + "click m_btn_apply\nwait 0.5\nshow\nclick btn_pass\nwait 0.5\nclick btn_remove\nwait 0.5\nshow");
+			string[] shows = shown.Split("> show");
+			Assert.Contains("m_txt_name \"阿珍\"", shows[1]);
+			Assert.Contains("m_tip_guild", shows[1]);
+			Assert.Contains("m_txt_num \"13/30\"", shows[2]);
+			Assert.DoesNotContain("btn_pass\n", shows[2].Replace("m_btn_pass\n", ""));
+			Assert.DoesNotContain("m_tip_guild", shows[2]);
+			Assert.Contains("<- 481 [503]", run.ServerLog);
+			Assert.Contains("<- 480 [504]", run.ServerLog);
+		}
+	}
 }

@@ -192,4 +192,22 @@ public class A12Tests
 			Assert.Contains("<- 480 [504]", run.ServerLog);
 		}
 	}
+
+	[Fact]
+	public void DonateAndUpgradeGuild()
+	{
+		using (GameRun run = new GameRun("A12_members.json"))
+		{
+			string add = "click G_NumPop(Clone)/m_btn_add\n";
+			string shown = run.Play(Guild + "click m_btn_affairs\nwait 0.5\nclick m_btn_donate\nwait 0.3\nshow\nclick m_btn_first\nwait 0.5\nclick m_btn_up\nwait 0.3\nclick m_btn_third\nwait 0.3\n" + add + add + add + add + add + "show\nclick m_btn_sure\nwait 0.5\nshow");
+			string[] shows = shown.Split("> show");
+			Assert.Contains("m_txt_wfunds \"6000\"", shows[1]);
+			Assert.Contains("m_txt_lv2 \"+50成就\"", shows[1]);
+			Assert.Contains("m_txt_num \"5000\"", shows[2]);
+			Assert.Contains("m_txt_wfunds \"6100\"", shows[3]);
+			Assert.DoesNotContain("G_", shows[3]);
+			Assert.Contains("<- 469 [0,1,100]", run.ServerLog);
+			Assert.Contains("<- 469 [1,0,5000]", run.ServerLog);
+		}
+	}
 }

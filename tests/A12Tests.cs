@@ -210,4 +210,19 @@ public class A12Tests
 			Assert.Contains("<- 469 [1,0,5000]", run.ServerLog);
 		}
 	}
+
+	[Fact]
+	public void StartNightMode()
+	{
+		using (GameRun run = new GameRun("A12_members.json"))
+		{
+			string shown = run.Play(Guild + "click m_btn_affairs\nwait 0.5\nclick m_btn_night\nwait 0.5\nshow\nclick m_btn_zStart\nwait 1\nshow");
+			string[] shows = shown.Split("> show");
+			Assert.Contains("m_txt_costb \"100\"", shows[1]);
+			Assert.Contains("m_close", shows[1]);
+			Assert.Contains("m_txt_time \"01:59:5", shows[2]);
+			Assert.Contains("m_open", shows[2]);
+			Assert.Contains("<- 482 [1]", run.ServerLog);
+		}
+	}
 }

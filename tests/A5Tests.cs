@@ -82,4 +82,75 @@ public class A5Tests
 			Assert.Contains("m_txt_content \"兑换成功！\"", after);
 		}
 	}
+
+	const string ReplaceWin = "click m_btn_strengthen\nwait 0.5\nclick m_btn_replace\nwait 0.5\n";
+
+	static string Last(string shown) { return shown.Substring(shown.LastIndexOf("[player] > show")); }
+
+	[Fact]
+	public void SwapACardForACandidate()
+	{
+		using (GameRun run = new GameRun("A5_replace.json"))
+		{
+			string shown = run.Play(GameRun.Login + ReplaceWin + "click m_btn_change\nshow\nclick ShowTip(Clone)\nclick ReplaceItem(Clone)/m_t_head\nclick m_btn_change\nwait 0.5\nshow\n"
+				+ "click ShowTip(Clone)\nclick m_btn_change\nshow\nclick ShowTip(Clone)\nclick m_btn_choose\nwait 0.5\nclick SmallCard(Clone)\nclick CommonSelectCardWin(Clone)/m_btn_back\nwait 0.5\nshow");
+			Assert.Contains("m_txt_content \"请选择右边一张要置换的卡牌\"", shown);
+			Assert.Contains("<- 669 [41,250]", run.ServerLog);
+			Assert.Contains("m_txt_content \"卡牌置换成功！\"", shown);
+			Assert.Contains("m_txt_content \"请选择左边一张被置换的卡牌\"", shown);
+			Assert.Contains("<- 666 [41]", run.ServerLog);
+			Assert.Contains("m_txt_name \"[ffffff]巨人守卫[-]\"", Last(shown));
+			Assert.Contains("m_txt_cost \" 置换费用：3万\"", Last(shown));
+		}
+	}
+
+	[Fact]
+	public void RerollASwapSlot()
+	{
+		using (GameRun run = new GameRun("A5_replace.json"))
+		{
+			string shown = run.Play(GameRun.Login + ReplaceWin + "click m_btn_refresh\nwait 0.5\nshow");
+			Assert.Contains("<- 672 [41]", run.ServerLog);
+			Assert.Equal(2, Last(shown).Split("m_t_head").Length - 1);
+		}
+	}
+
+	[Fact]
+	public void UnlockASwapSlot()
+	{
+		using (GameRun run = new GameRun("A5_replace.json"))
+		{
+			string shown = run.Play(GameRun.Login + ReplaceWin + "show\nclick m_btn_open\nwait 0.5\nshow");
+			Assert.Contains("m_txt_cost \"5000\"", shown);
+			Assert.Contains("<- 668 [1]", run.ServerLog);
+			Assert.Contains("m_txt_content \"卡槽开启成功！\"", Last(shown));
+			Assert.DoesNotContain("m_btn_open", Last(shown));
+		}
+	}
+
+	[Fact]
+	public void ClearTheSwapCooldown()
+	{
+		using (GameRun run = new GameRun("A5_replace.json"))
+		{
+			string shown = run.Play(GameRun.Login + ReplaceWin + "show\nclick m_btn_reduce\nwait 0.5\nshow\nclick m_btn_ok\nwait 0.5\nclick m_btn_reduce\nwait 0.5\nshow");
+			Assert.Contains("m_txt_cd \"09:5", shown);
+			Assert.Contains("m_txt_cost \"需要花费 50\"", shown);
+			Assert.Contains("<- 671 []", run.ServerLog);
+			Assert.Contains("m_txt_cd \"00:00\"", Last(shown));
+			Assert.Single(run.ServerLog, l => l.StartsWith("<- 670"));
+		}
+	}
+
+	[Fact]
+	public void ListWhatACardCanBeSwappedInto()
+	{
+		using (GameRun run = new GameRun("A5_replace.json"))
+		{
+			string shown = run.Play(GameRun.Login + ReplaceWin + "click m_btn_may\nwait 0.5\nshow");
+			Assert.Contains("<- 667 [50]", run.ServerLog);
+			Assert.Contains("m_txt_name \"可置换为以下卡牌\"", shown);
+			Assert.Contains("m_txt_name \"[ffffff]邀请之星[-]\"", shown);
+		}
+	}
 }

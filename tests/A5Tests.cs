@@ -153,4 +153,33 @@ public class A5Tests
 			Assert.Contains("m_txt_name \"[ffffff]邀请之星[-]\"", shown);
 		}
 	}
+
+	const string Collections = "click m_btn_menu\nwait 0.5\nclick m_btn_ill\nwait 0.5\n";
+
+	[Fact]
+	public void BrowseTheCardCollection()
+	{
+		using (GameRun run = new GameRun("A5_ill.json"))
+		{
+			string shown = run.Play(GameRun.Login + Collections + "click m_btn_gayill\nwait 0.5\nshow\nclick m_btn_force2\nwait 0.3\nclick CardHeadStar(Clone)\nwait 0.3\nshow");
+			Assert.Contains("<- 380 []", run.ServerLog);
+			string[] heads = shown.Split("[player] > show")[1].Split("CardHeadStar(Clone)");
+			Assert.DoesNotContain("m_s_gray", heads[1]);
+			Assert.Contains("m_s_gray", heads[2]);
+			Assert.Contains("m_txt_name \"[ffffff]巨钳蟹[-]\"", Last(shown));
+		}
+	}
+
+	[Fact]
+	public void BrowseTheRuneCollection()
+	{
+		using (GameRun run = new GameRun("A5_ill.json"))
+		{
+			string shown = run.Play(GameRun.Login + Collections + "click m_btn_souill\nwait 0.5\nshow\nclick m_btn_force2\nwait 0.3\nclick RuneSlotBase(Clone)\nwait 0.3\nshow");
+			Assert.Contains("<- 381 []", run.ServerLog);
+			Assert.Contains("m_s_force [baqidi4]", shown);
+			Assert.Contains("m_txt_name \"寒冰符石\"", Last(shown));
+			Assert.Contains("m_txt_exp \"0/120\"", Last(shown));
+		}
+	}
 }

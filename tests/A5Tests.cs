@@ -182,4 +182,34 @@ public class A5Tests
 			Assert.Contains("m_txt_exp \"0/120\"", Last(shown));
 		}
 	}
+
+	const string ChipWin = "click m_btn_store\nwait 0.5\nclick m_btn_chip\nwait 0.5\n";
+
+	[Fact]
+	public void ExchangeFragmentsForACardOnce()
+	{
+		using (GameRun run = new GameRun("A5_chip.json"))
+		{
+			string shown = run.Play(GameRun.Login + ChipWin + "click ChipCard(Clone)\nwait 0.3\nshow\nclick m_btn_exchange\nwait 0.5\nshow\nclick ChipCard(Clone)\nwait 0.3\nshow");
+			Assert.Contains("m_txt_num \"30碎片起兑换\"", shown);
+			Assert.Contains("m_txt_need \"10万能碎片+5万金币\"", shown);
+			Assert.Contains("<- 562 [9250,0]", run.ServerLog);
+			string[] shows = shown.Split("[player] > show");
+			Assert.DoesNotContain("ChipExchangePop", shows[2]);
+			Assert.Contains("m_txt_content \"碎片兑换次数已满！\"", shows[3]);
+		}
+	}
+
+	[Fact]
+	public void SeeMyCardFragments()
+	{
+		using (GameRun run = new GameRun("A5_chip.json"))
+		{
+			string shown = run.Play(GameRun.Login + ChipWin + "click ChipWin(Clone)/m_btn_chip\nwait 0.5\nshow");
+			Assert.Contains("<- 560 []", run.ServerLog);
+			Assert.Contains("m_txt_num \"x12\"", shown);
+			Assert.Contains("m_txt_name \"[ffffff]珊瑚术士[-]\"", shown);
+			Assert.Contains("m_txt_num \"25\"", shown);
+		}
+	}
 }

@@ -175,4 +175,20 @@ public class A6Tests
 			Assert.Contains("m_txt_des \"金币x1000\"", shown);
 		}
 	}
+
+	[Fact]
+	public void HonorStoreExchangesACard()
+	{
+		using (GameRun run = new GameRun("A6_honor.json"))
+		{
+			string shown = run.Play(Mall + "click m_btn_honorstore\nwait 1\nclick HonorCard(Clone)\nwait 0.5\nshow\nclick m_btn_buyByCoin\nwait 1\nclick HonorCard(Clone)\nwait 0.5\nshow");
+			int after = shown.LastIndexOf("HonorStoreWin");
+			Assert.Contains("m_txt_needCoin \"3000\"", shown.Substring(0, after));
+			Assert.Contains("m_txt_num \"5000\"", shown);
+			Assert.Contains("HonorCard(Clone)\n            m_txt_collect", shown.Substring(after));
+			Assert.Contains("BigCardWin", shown.Substring(after));
+			Assert.DoesNotContain("BuyPopWin", shown.Substring(after));
+			Assert.Contains("<- 421 [7,1]", run.ServerLog);
+		}
+	}
 }

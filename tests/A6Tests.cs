@@ -191,4 +191,19 @@ public class A6Tests
 			Assert.Contains("<- 421 [7,1]", run.ServerLog);
 		}
 	}
+
+	[Fact]
+	public void PrestigeExchangeRefreshesTheTile()
+	{
+		using (GameRun run = new GameRun("A6_prestige.json"))
+		{
+			string shown = run.Play(GameRun.Login + "click m_btn_ship\nwait 1\nclick m_btn_exchange\nwait 1\nclick PrestigeCard(Clone)\nwait 0.5\nshow\nclick m_btn_exchange\nwait 1\nshow");
+			int after = shown.LastIndexOf("PrestigeWin");
+			Assert.Contains("m_txt_prestige_num \"1200\"", shown);
+			Assert.Contains("m_txt_need \"200威望+3000金币\"", shown.Substring(0, after));
+			Assert.Contains("m_txt_num \"800威望点兑换\"", shown.Substring(after));
+			Assert.DoesNotContain("PrestigePopWin", shown.Substring(after));
+			Assert.Contains("<- 641 [93,0]", run.ServerLog);
+		}
+	}
 }

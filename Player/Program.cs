@@ -136,6 +136,8 @@ public class Player
 	{
 		GameObject go = Find(path, true) ?? Find(path, false);
 		if (go == null) return;
+		// A button whose collider is switched off (UIImageButton.isEnabled = false) gets no tap.
+		if (Array.Exists(go.GetComponents<Collider>(), c => !c.enabled)) { Console.WriteLine("[player] disabled " + path); return; }
 		go.SendMessage("OnClick", SendMessageOptions.DontRequireReceiver);
 	}
 

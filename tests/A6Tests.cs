@@ -4,6 +4,7 @@ public class A6Tests
 {
 	const string Casino = GameRun.Login + "click m_btn_casino\nwait 1\n";
 	const string WeekCard = GameRun.Login + "click m_s_activity\nwait 1\nclick ActivityItem(Clone)\nwait 1\n";
+	const string Market = GameRun.Login + "click m_btn_social\nwait 1\nclick btn_union\nwait 1\nclick m_btn_affairs\nwait 1\nclick m_btn_market\nwait 1\n";
 	const string Mall = GameRun.Login + "click m_btn_store\nwait 1\n";
 
 	[Fact]
@@ -204,6 +205,49 @@ public class A6Tests
 			Assert.Contains("m_txt_num \"800威望点兑换\"", shown.Substring(after));
 			Assert.DoesNotContain("PrestigePopWin", shown.Substring(after));
 			Assert.Contains("<- 641 [93,0]", run.ServerLog);
+		}
+	}
+
+	[Fact]
+	public void MarketExchangeStartsTheCooldown()
+	{
+		using (GameRun run = new GameRun("A6_market.json"))
+		{
+			string shown = run.Play(Market + "show\nclick m_btn_exchange\nwait 1\nclick m_btn_exchange\nshow");
+			int after = shown.LastIndexOf("MartsWin");
+			Assert.Contains("m_txt_honor \"800荣誉\"", shown);
+			Assert.Contains("m_txt_honor \"1500\"", shown.Substring(0, after));
+			Assert.Contains("m_txt_honor \"700\"", shown.Substring(after));
+			Assert.Contains("m_txt_ctime \"00:09:5", shown.Substring(after));
+			Assert.Contains("[player] disabled m_btn_exchange", shown);
+			Assert.Single(run.ServerLog, l => l == "<- 471 [93]");
+		}
+	}
+
+	[Fact]
+	public void MarketCooldownClearedAfterConfirm()
+	{
+		using (GameRun run = new GameRun("A6_market.json"))
+		{
+			string shown = run.Play(Market + "click m_btn_exchange\nwait 0.5\nclick m_btn_cd\nwait 0.5\nshow\nclick m_btn_ok\nwait 0.5\nshow\nclick m_btn_exchange\nwait 0.5");
+			Assert.Contains("m_txt_cost \"需要花费 30\"", shown);
+			Assert.Contains("m_txt_ctime \"00:00:00\"", shown.Substring(shown.LastIndexOf("MartsWin")));
+			Assert.Contains("<- 472 []", run.ServerLog);
+			Assert.Equal(2, System.Array.FindAll(run.ServerLog, l => l == "<- 471 [93]").Length);
+		}
+	}
+
+	[Fact]
+	public void MarketBribeBringsNewCards()
+	{
+		using (GameRun run = new GameRun("A6_market.json"))
+		{
+			string shown = run.Play(Market + "click m_btn_bribe\nwait 0.5\nclick m_btn_sure\nwait 1\nshow");
+			shown = shown.Substring(shown.LastIndexOf("MartsWin"));
+			Assert.Contains("m_txt_honor \"2000荣誉\"", shown);
+			Assert.DoesNotContain("800荣誉", shown);
+			Assert.Contains("m_txt_rtime \"01:59:5", shown);
+			Assert.DoesNotContain("G_BribePop", shown);
 		}
 	}
 }

@@ -4,6 +4,7 @@ public class A6Tests
 {
 	const string Casino = GameRun.Login + "click m_btn_casino\nwait 1\n";
 	const string WeekCard = GameRun.Login + "click m_s_activity\nwait 1\nclick ActivityItem(Clone)\nwait 1\n";
+	const string Market = GameRun.Login + "click m_btn_social\nwait 1\nclick btn_union\nwait 1\nclick m_btn_affairs\nwait 1\nclick m_btn_market\nwait 1\n";
 	const string Mall = GameRun.Login + "click m_btn_store\nwait 1\n";
 
 	[Fact]
@@ -173,6 +174,80 @@ public class A6Tests
 			shown = shown.Substring(shown.IndexOf("VIPWeekCardRewardWin"));
 			Assert.Contains("m_txt_des \"黄金船长\"", shown);
 			Assert.Contains("m_txt_des \"金币x1000\"", shown);
+		}
+	}
+
+	[Fact]
+	public void HonorStoreExchangesACard()
+	{
+		using (GameRun run = new GameRun("A6_honor.json"))
+		{
+			string shown = run.Play(Mall + "click m_btn_honorstore\nwait 1\nclick HonorCard(Clone)\nwait 0.5\nshow\nclick m_btn_buyByCoin\nwait 1\nclick HonorCard(Clone)\nwait 0.5\nshow");
+			int after = shown.LastIndexOf("HonorStoreWin");
+			Assert.Contains("m_txt_needCoin \"3000\"", shown.Substring(0, after));
+			Assert.Contains("m_txt_num \"5000\"", shown);
+			Assert.Contains("HonorCard(Clone)\n            m_txt_collect", shown.Substring(after));
+			Assert.Contains("BigCardWin", shown.Substring(after));
+			Assert.DoesNotContain("BuyPopWin", shown.Substring(after));
+			Assert.Contains("<- 421 [7,1]", run.ServerLog);
+		}
+	}
+
+	[Fact]
+	public void PrestigeExchangeRefreshesTheTile()
+	{
+		using (GameRun run = new GameRun("A6_prestige.json"))
+		{
+			string shown = run.Play(GameRun.Login + "click m_btn_ship\nwait 1\nclick m_btn_exchange\nwait 1\nclick PrestigeCard(Clone)\nwait 0.5\nshow\nclick m_btn_exchange\nwait 1\nshow");
+			int after = shown.LastIndexOf("PrestigeWin");
+			Assert.Contains("m_txt_prestige_num \"1200\"", shown);
+			Assert.Contains("m_txt_need \"200威望+3000金币\"", shown.Substring(0, after));
+			Assert.Contains("m_txt_num \"800威望点兑换\"", shown.Substring(after));
+			Assert.DoesNotContain("PrestigePopWin", shown.Substring(after));
+			Assert.Contains("<- 641 [93,0]", run.ServerLog);
+		}
+	}
+
+	[Fact]
+	public void MarketExchangeStartsTheCooldown()
+	{
+		using (GameRun run = new GameRun("A6_market.json"))
+		{
+			string shown = run.Play(Market + "show\nclick m_btn_exchange\nwait 1\nclick m_btn_exchange\nshow");
+			int after = shown.LastIndexOf("MartsWin");
+			Assert.Contains("m_txt_honor \"800荣誉\"", shown);
+			Assert.Contains("m_txt_honor \"1500\"", shown.Substring(0, after));
+			Assert.Contains("m_txt_honor \"700\"", shown.Substring(after));
+			Assert.Contains("m_txt_ctime \"00:09:5", shown.Substring(after));
+			Assert.Contains("[player] disabled m_btn_exchange", shown);
+			Assert.Single(run.ServerLog, l => l == "<- 471 [93]");
+		}
+	}
+
+	[Fact]
+	public void MarketCooldownClearedAfterConfirm()
+	{
+		using (GameRun run = new GameRun("A6_market.json"))
+		{
+			string shown = run.Play(Market + "click m_btn_exchange\nwait 0.5\nclick m_btn_cd\nwait 0.5\nshow\nclick m_btn_ok\nwait 0.5\nshow\nclick m_btn_exchange\nwait 0.5");
+			Assert.Contains("m_txt_cost \"需要花费 30\"", shown);
+			Assert.Contains("m_txt_ctime \"00:00:00\"", shown.Substring(shown.LastIndexOf("MartsWin")));
+			Assert.Contains("<- 472 []", run.ServerLog);
+			Assert.Equal(2, System.Array.FindAll(run.ServerLog, l => l == "<- 471 [93]").Length);
+		}
+	}
+
+	[Fact]
+	public void MarketBribeBringsNewCards()
+	{
+		using (GameRun run = new GameRun("A6_market.json"))
+		{
+			string shown = run.Play(Market + "click m_btn_bribe\nwait 0.5\nclick m_btn_sure\nwait 1\nshow");
+			shown = shown.Substring(shown.LastIndexOf("MartsWin"));
+			Assert.Contains("m_txt_honor \"2000荣誉\"", shown);
+			Assert.DoesNotContain("800荣誉", shown);
+			Assert.Contains("m_txt_rtime \"01:59:5", shown);
+			Assert.DoesNotContain("G_BribePop", shown);
 		}
 	}
 }

@@ -213,4 +213,20 @@ public class A7Tests
 			Assert.Contains(run.ServerLog, l => l == "<- 260 [202]");
 		}
 	}
+
+	[Fact]
+	public void MazeRunIsResetForItsCost()
+	{
+		using (GameRun run = new GameRun("A7_maze.json"))
+		{
+			string shown = run.Play(Maze + "click m_btn_explore\nwait 0.3\nclick m_btn_reset\nwait 0.3\nshow\nclick m_btn_ok\nwait 0.3\nshow\nclick ShowTip(Clone)\nwait 0.3\nshow");
+			string[] s = shown.Split("> show");
+			Assert.Contains("m_txt_cost \"需要花费 50\"", s[1]);
+			Assert.Contains("m_txt_content \"魔界探险重置成功！通关次数越多奖励也越丰厚！\"", s[2]);
+			Assert.Contains("m_txt_pos \"0/10\"", s[3]);
+			Assert.Contains("m_txt_time \"3\"", s[3]);
+			Assert.Contains("m_btn_freereset", s[3]);
+			Assert.Contains(run.ServerLog, l => l == "<- 261 [202]");
+		}
+	}
 }

@@ -229,4 +229,16 @@ public class A7Tests
 			Assert.Contains(run.ServerLog, l => l == "<- 261 [202]");
 		}
 	}
+
+	[Fact]
+	public void MazeEncounterIsFoughtAndTheNextAreaOpens()
+	{
+		using (GameRun run = new GameRun("A7_maze.json"))
+		{
+			string shown = run.Play(Maze + "click m_btn_explore\nwait 0.3\nclick m_t_enemy\nwait 0.5\nshow");
+			Assert.Contains("m_txt_content \"进入新区域！\"", shown);
+			Assert.Contains("m_txt_pos \"0/10\"", shown);
+			Assert.Contains(run.ServerLog, l => l == "<- 264 [202]");
+		}
+	}
 }

@@ -71,7 +71,16 @@ namespace UnityEngine
 		public string lastPlayed;
 		public bool isPlaying { get { return false; } }
 		public bool Play() { lastPlayed = clip.name; return true; }
-		public bool Play(string animation) { lastPlayed = animation; return true; }
+		// The clips' animation events, "clip:Function,…" (the clip assets are not in the source): a clip ends
+		// at once, so Play sends its events to this object straight away.
+		public string events = "";
+		public bool Play(string animation)
+		{
+			lastPlayed = animation;
+			foreach (string e in events.Split(','))
+				if (e.StartsWith(animation + ":")) gameObject.SendMessage(e.Substring(animation.Length + 1), SendMessageOptions.DontRequireReceiver);
+			return true;
+		}
 		public void Stop() { }
 	}
 

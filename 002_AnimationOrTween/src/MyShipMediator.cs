@@ -100,6 +100,7 @@ public class MyShipMediator : GWindow, Game.FrameWork.Interfaces.INoticeResponde
 				UIEventListener.Get (m_btn_card).onClick += OnCrewConfigClick;
 				UIEventListener.Get (m_btn_rune).onClick += onRuneConfigClick;
 				UIEventListener.Get (m_btn_back).onClick += onBackClick;
+				UIEventListener.Get (m_txt_cardgroup.gameObject).onClick += delegate { OnSelectGroupClick (); };
 		}
 
 	
@@ -171,7 +172,7 @@ public class MyShipMediator : GWindow, Game.FrameWork.Interfaces.INoticeResponde
 			OptSelectVO vo = new OptSelectVO(OnCardGroupSelected,dic);
 			// Marks the current group as the highlighted entry in the popup.
 			vo.isPos = this.mCurrentGroupId;
-			Common.ui.SwitchWin("UI/OptSelect/OptSelectWin",vo);
+			Common.ui.SwitchWin("UI/OptSelect/OptSelectWin",vo,false);
 		}
 		
 		public void OnCardGroupSelected(int groupId)

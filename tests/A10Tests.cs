@@ -91,4 +91,81 @@ public class A10Tests
 			Assert.Contains("BigCardWin(Clone)", shown);
 		}
 	}
+
+	const string Merit = Schedule + "click m_btn_exchange\nwait 0.5\n";
+
+	[Fact]
+	public void ExchangeMeritForStones()
+	{
+		using (GameRun run = new GameRun("A10_merit.json"))
+		{
+			string shown = run.Play(Schedule + "click m_btn_stone\nwait 0.5\nshow\nclick m_btn_ok\nwait 0.3\nshow");
+			Assert.Contains("m_txt_stone_count \"3\"\n        m_txt_honor_value \"800\"", shown.Replace("\r", ""));
+			Assert.Contains("m_txt_costValue \"500功勋值\"", shown);
+			Assert.Contains("m_txt_count \"6妹晶\"", shown);
+			Assert.Contains("m_txt_stone_count \"4\"\n        m_txt_honor_value \"700\"", shown.Replace("\r", ""));
+			Assert.Contains("m_txt_content \"妹晶兑换成功！\"", shown);
+			Assert.Contains(run.ServerLog, l => l.StartsWith("<- 455 [1]"));
+		}
+	}
+
+	[Fact]
+	public void ClaimDailyMeritReward()
+	{
+		using (GameRun run = new GameRun("A10_merit.json"))
+		{
+			string shown = run.Play(Merit + "show\nclick m_btn_exchange\nwait 0.3\nshow");
+			Assert.Contains("m_txt_today_merit \"500\"", shown);
+			Assert.Contains("m_txt_des \"[00FF00]今日功勋达到300领取[-]\"", shown);
+			Assert.Contains("m_txt_des \"[FF0000]今日功勋达到800领取[-]\"", shown);
+			Assert.Contains("m_txt_content \"领取奖励成功！\"", shown);
+			Assert.Single(System.Text.RegularExpressions.Regex.Matches(shown.Substring(shown.LastIndexOf("MeritRewardListWin")), "m_txt_name \"金币x1000\"|m_txt_name \"海妖卡\""));
+			Assert.Contains(run.ServerLog, l => l.StartsWith("<- 693 [1]"));
+		}
+	}
+
+	[Fact]
+	public void ExchangeTotalMeritPrize()
+	{
+		using (GameRun run = new GameRun("A10_merit.json"))
+		{
+			string shown = run.Play(Merit + "click m_btn_merit\nwait 0.5\nshow\nclick m_btn_exchange\nwait 0.3\nshow");
+			Assert.Contains("m_txt_ref_times \"1/5\"", shown);
+			Assert.Contains("m_txt_des \"[FF0000]消耗总功勋5000领取[-](一次性兑换)\"", shown);
+			Assert.Contains("m_txt_total_merit \"1000\"", shown);
+			Assert.Contains("m_btn_name \"已兑换\"", shown);
+			Assert.Contains("m_txt_content \"兑换奖励成功！\"", shown);
+			Assert.Contains(run.ServerLog, l => l.StartsWith("<- 695 [1]"));
+		}
+	}
+
+	[Fact]
+	public void RefreshTotalMeritPrizes()
+	{
+		using (GameRun run = new GameRun("A10_merit.json"))
+		{
+			string shown = run.Play(Merit + "click m_btn_merit\nwait 0.5\nclick m_btn_ref\nwait 0.3\nshow\nclick m_btn_ok\nwait 0.5\nclick m_btn_ref\nwait 0.3\nshow\nclick m_btn_ok\nwait 0.5\nclick m_btn_ref\nwait 0.3");
+			Assert.Contains("m_txt_cost \"需要花费50\"", shown);
+			Assert.Contains("m_txt_ref_times \"2/5\"", shown);
+			Assert.Contains("m_txt_name \"魔晶x100\"", shown);
+			Assert.Contains("m_txt_content \"【总功勋奖励列表刷新】需要消耗200总功勋值\"", shown);
+			Assert.Equal(3, System.Array.FindAll(run.ServerLog, l => l.StartsWith("<- 696")).Length);
+			Assert.Equal(2, System.Array.FindAll(run.ServerLog, l => l.StartsWith("<- 697")).Length);
+		}
+	}
+
+	[Fact]
+	public void DrawMeritLottery()
+	{
+		using (GameRun run = new GameRun("A10_merit.json"))
+		{
+			string shown = run.Play(Merit + "click m_btn_lottery\nwait 0.5\nshow\nclick m_btn_lot1\nwait 0.3\nclick m_btn_lot2\nwait 0.3\nshow");
+			Assert.Contains("m_txt_times2 \"4\"", shown);
+			Assert.Contains("m_txt_cost2 \"300\"", shown);
+			Assert.Contains("m_txt_name \"金币x2000\"", shown);
+			Assert.Contains("m_txt_name \"[fbd834]黄金船长[-]\"", shown);
+			Assert.Contains("m_txt_times2 \"2\"", shown);
+			Assert.Contains("m_txt_total_merit \"2700\"", shown);
+		}
+	}
 }

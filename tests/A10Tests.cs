@@ -168,4 +168,94 @@ public class A10Tests
 			Assert.Contains("m_txt_total_merit \"2700\"", shown);
 		}
 	}
+
+	const string Treasure = GameRun.Login + "click m_s_optreasure\nwait 0.5\n";
+
+	[Fact]
+	public void BrowseTreasureBosses()
+	{
+		using (GameRun run = new GameRun("A10_treasure.json"))
+		{
+			string shown = run.Play(Treasure + "show");
+			Assert.Contains("m_tip_notice\n        m_txt_reward_info \"下次奖励积分达到2000\"", shown.Replace("\r", ""));
+			Assert.Contains("m_txt_rank_info \"我的排名：3  我的积分：1200\"", shown);
+			Assert.Contains("m_txt_boss_name \"黄金海盗\"", shown);
+			Assert.Contains("m_txt_time_info \"09:59后逃跑\"", shown);
+			Assert.Contains("m_txt_time_info \"[00FF00]已击破[-]\"", shown);
+			Assert.Contains("m_txt_attack \"500/500\"", shown);
+		}
+	}
+
+	[Fact]
+	public void AttackTreasureBoss()
+	{
+		using (GameRun run = new GameRun("A10_treasure.json"))
+		{
+			string shown = run.Play(Treasure + "click TreasureItem(Clone)\nwait 0.5\nshow\nclick m_s_right\nclick m_btn_fight\nwait 0.3\nshow\nclick OpBattleResultWin(Clone)\nclick m_btn_fight\nwait 0.2\nshow\nclick ShowTip(Clone)\nclick m_btn_back\nwait 0.5\nclick TreasureItem(Clone)\nwait 0.5\nclick m_btn_fight\nwait 0.2\nshow");
+			Assert.Contains("m_txt_energy \"300/1000\"", shown);
+			Assert.Contains("m_txt_mvp_name \"甲\"", shown);
+			Assert.Contains("m_txt_mvp_head \"第2名：\"", shown);
+			Assert.Contains("m_txt_cd \"04:5", shown);
+			Assert.Contains("m_txt_point_2 \"30\"", shown);
+			Assert.Contains("m_txt_point_6 \"150\"", shown);
+			Assert.Contains("m_txt_content \"休息中，请耐心等待！", shown);
+			Assert.Contains("m_txt_content \"BOSS已被击败！\"", shown);
+			Assert.Single(run.ServerLog, l => l.StartsWith("<- 807 [11]"));
+		}
+	}
+
+	[Fact]
+	public void ClearTreasureBossCooldown()
+	{
+		using (GameRun run = new GameRun("A10_treasure.json"))
+		{
+			string shown = run.Play(Treasure + "click TreasureItem(Clone)\nwait 0.5\nclick m_btn_cd\nwait 0.2\nclick m_btn_fight\nwait 0.3\nclick OpBattleResultWin(Clone)\nclick m_btn_cd\nwait 0.3\nshow\nclick m_btn_ok\nwait 0.3\nshow");
+			Assert.Contains("m_txt_cost \"需要花费 40\"", shown);
+			Assert.EndsWith("m_txt_cd \"00:00\"", shown.Substring(0, shown.LastIndexOf("m_btn_fight")).TrimEnd());
+			Assert.Single(run.ServerLog, l => l.StartsWith("<- 802 [11]"));
+			Assert.Contains(run.ServerLog, l => l.StartsWith("<- 808 [11]"));
+		}
+	}
+
+	[Fact]
+	public void CollectFriendAssistPoints()
+	{
+		using (GameRun run = new GameRun("A10_treasure.json"))
+		{
+			string shown = run.Play(Treasure + "click m_btn_friends\nwait 0.5\nshow\nclick m_btn_get_point\nwait 0.3\nshow");
+			Assert.Contains("m_txt_num \"3/34\"", shown);
+			Assert.Contains("m_txt_point2 \"30\"\n            m_s_vip0\n            m_s_vip1\n            m_s_vip2\n            m_s_vip3\n            m_head\n            m_btn_get_point", shown.Replace("\r", ""));
+			Assert.Single(System.Text.RegularExpressions.Regex.Matches(shown, "  m_btn_get_point"));
+			Assert.Contains("m_txt_content \"您已领取30点积分！\"", shown);
+			Assert.Contains(run.ServerLog, l => l.StartsWith("<- 810 [1]"));
+		}
+	}
+
+	[Fact]
+	public void TreasureRankingAndRankRewards()
+	{
+		using (GameRun run = new GameRun("A10_treasure.json"))
+		{
+			string shown = run.Play(Treasure + "click m_btn_rank\nwait 0.5\nshow\nclick m_btn_rewards\nwait 0.5\nshow\nclick m_btn_back\nwait 0.3\nclick m_btn_back\nwait 0.5\nclick m_btn_rank\nwait 0.5\nclick m_btn_rank\nwait 0.2\nshow");
+			Assert.Contains("m_txt_name \"王者\"", shown);
+			Assert.Contains("m_txt_points \"3\"", shown);
+			Assert.Contains("m_txt_info \"获得[黄金船长]x1\\n获得魔晶x100\\n获得金币x5000\\n获得卷轴x2\"", shown);
+			Assert.Contains("m_txt_info \"获得碎片[海妖]x3\\n获得魔晶x50\\n获得金币x2000\"", shown);
+			Assert.Contains("m_txt_content \"您当前没有排名！\"", shown);
+		}
+	}
+
+	[Fact]
+	public void ClaimTreasurePointsReward()
+	{
+		using (GameRun run = new GameRun("A10_treasure.json"))
+		{
+			string shown = run.Play(Treasure + "click m_btn_reward\nwait 0.5\nshow\nclick m_btn_exchange\nwait 0.3\nshow");
+			Assert.Contains("m_txt_points \"1200\"", shown);
+			Assert.Contains("m_txt_des \"[FF0000]累计积分达到5000领取[-]\"", shown);
+			Assert.Contains("m_txt_content \"奖励领取成功！\"", shown);
+			Assert.Equal(3, System.Text.RegularExpressions.Regex.Matches(shown, "m_name_btn \"已领取\"").Count);
+			Assert.Contains(run.ServerLog, l => l.StartsWith("<- 805 [1]"));
+		}
+	}
 }

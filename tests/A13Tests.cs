@@ -150,7 +150,7 @@ public class A13Tests
 		{
 			string shown = run.Play(GameRun.Login + "click m_s_activity\nwait 1\nclick ActivityItem(Clone)\nwait 1\nshow\nclick m_btn_exchange\nwait 1\nshow");
 			Assert.Contains("全服第一积分：9000", shown);
-			Assert.Contains("m_txt_info \"[F7CA4B]魔晶100[-]\n[FF0000]无法领取[-]（积分不足）\"", shown);
+			Assert.Contains("m_txt_info \"[F7CA4B]魔晶100[-]\\n[FF0000]无法领取[-]（积分不足）\"", shown);
 			Assert.Contains(run.ServerLog, l => l.StartsWith("<- 655 [2]"));
 			string after = After(shown, "> show");
 			Assert.Contains("m_txt_jifen \"200\"", after);

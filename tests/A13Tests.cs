@@ -158,4 +158,19 @@ public class A13Tests
 			Assert.Contains("m_txt_content \"奖励领取成功！\"", after);
 		}
 	}
+
+	[Fact]
+	public void SeaTreasurePackIsBoughtAfterConfirm()
+	{
+		using (GameRun run = new GameRun("A13_treasure.json"))
+		{
+			string shown = run.Play(GameRun.Login + "click m_s_activity\nwait 1\nclick ActivityItem(Clone)\nwait 1\nclick m_btn_buy\nwait 0.5\nshow\nclick m_btn_ok\nwait 1\nshow");
+			Assert.Contains("m_txt_lv \"20级开放\"", shown);
+			Assert.Contains("m_txt_cost \"需要花费100\"", shown);
+			Assert.Contains(run.ServerLog, l => l.StartsWith("<- 661 [102]"));
+			string after = After(shown, "> show");
+			Assert.Contains("m_txt_times \"活动时间最多购买2/2\"", after);
+			Assert.Contains("m_txt_content \"奖励购买成功，查看宝箱领取\"", after);
+		}
+	}
 }

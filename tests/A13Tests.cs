@@ -173,4 +173,19 @@ public class A13Tests
 			Assert.Contains("m_txt_content \"奖励购买成功，查看宝箱领取\"", after);
 		}
 	}
+
+	[Fact]
+	public void GodsendDrawIsFreeThenPaidWhileCoolingDown()
+	{
+		using (GameRun run = new GameRun("A13_godsend.json"))
+		{
+			string shown = run.Play(GameRun.Login + "click m_s_activity\nwait 1\nclick ActivityItem(Clone)\nwait 1\nshow\nclick m_btn_lotty\nwait 1\nclick m_btn_lotty\nwait 0.5\nshow\nclick m_btn_ok\nwait 1");
+			Assert.Contains("m_txt_time \"可以免费抽奖！\"", shown);
+			Assert.Contains("m_txt_time \"免费倒计时 1小时\"", shown);
+			Assert.Contains("m_txt_content \"【强制抽奖】\"", shown);
+			Assert.Contains("m_txt_cost \"需要花费50\"", shown);
+			Assert.Contains(run.ServerLog, l => l.StartsWith("<- 663 [6,0]"));
+			Assert.Contains(run.ServerLog, l => l.StartsWith("<- 663 [6,1]"));
+		}
+	}
 }

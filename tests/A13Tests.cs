@@ -188,4 +188,19 @@ public class A13Tests
 			Assert.Contains(run.ServerLog, l => l.StartsWith("<- 663 [6,1]"));
 		}
 	}
+
+	[Fact]
+	public void RevelIslandBoxNeedsABoxAndAKeyToOpen()
+	{
+		using (GameRun run = new GameRun("A13_revel.json"))
+		{
+			string shown = run.Play(GameRun.Login + "click m_s_activity\nwait 1\nclick ActivityItem(Clone)\nwait 1\nclick m_s_box\nwait 0.5\nshow\nclick ShowTip(Clone)\nclick m_btn_buy_box\nwait 0.5\nclick ShowTip(Clone)\nclick m_btn_buy_key\nwait 0.5\nshow\nclick ShowTip(Clone)\nclick m_s_box\nwait 1\nshow");
+			Assert.Contains("m_txt_content \"您没有宝箱或者没有钥匙！\"", shown);
+			Assert.Contains("m_txt_name \"坚固宝箱x1\"", shown);
+			Assert.Contains("m_text_kb \"20\"", shown);
+			Assert.Contains("m_txt_content \"购买钥匙成功\"", shown);
+			Assert.Single(run.ServerLog, l => l.StartsWith("<- 754 [1,1]"));
+			Assert.Contains("m_txt_des \"x5000\"", After(shown, "> show"));
+		}
+	}
 }

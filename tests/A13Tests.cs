@@ -203,4 +203,18 @@ public class A13Tests
 			Assert.Contains("m_txt_des \"x5000\"", After(shown, "> show"));
 		}
 	}
+
+	[Fact]
+	public void RevelIslandRewardBoxIsBoughtAfterConfirm()
+	{
+		using (GameRun run = new GameRun("A13_revelreward.json"))
+		{
+			string shown = run.Play(GameRun.Login + "click m_s_activity\nwait 1\nclick ActivityItem(Clone)\nwait 1\nclick m_btn_rewards\nwait 1\nshow\nclick m_btn_buy\nwait 0.5\nshow\nclick m_btn_ok\nwait 1\nshow");
+			Assert.Contains("m_text_tips \"花费魔晶直接开宝箱，每日魔晶最多购买1/5个宝箱\"", shown);
+			Assert.Contains("m_txt_des \"x800\"", shown);
+			Assert.Contains("m_txt_cost \"需要花费 300\"", shown);
+			Assert.Contains(run.ServerLog, l => l.StartsWith("<- 754 [2,2]"));
+			Assert.Contains("m_txt_des \"x20\"", After(shown, "> show"));
+		}
+	}
 }

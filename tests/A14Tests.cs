@@ -1,0 +1,72 @@
+using System.Linq;
+using Xunit;
+
+public class A14Tests
+{
+	// From the main window to the ranked ladder's tier list.
+	const string Ladder = GameRun.Login + "click m_btn_corsair\nclick m_btn_rank\nwait 0.5\n";
+
+	[Fact]
+	public void LadderListShowsTierStates_SignedUpElsewhereIsRefused()
+	{
+		using (GameRun run = new GameRun("A14_list.json"))
+		{
+			string shown = run.Play(Ladder + "click m_btn_three\nshow");
+			Assert.Contains(run.ServerLog, l => l.StartsWith("<- 609 "));
+			Assert.Contains("m_txt_three \"报名中\"", shown);
+			Assert.Contains("m_txt_five \"结果公示\"", shown);
+			Assert.Contains("m_txt_record \"12\"", shown);
+			Assert.Contains("m_txt_content \"您已经报名了其他比赛！\"", shown);
+		}
+	}
+
+	[Fact]
+	public void SignUpAndGiveUp1v1_ClosedSignUpIsRefused()
+	{
+		using (GameRun run = new GameRun("A14_1v1.json"))
+		{
+			string shown = run.Play(Ladder + "click m_btn_three\nclick m_btn_1v1\nwait 0.3\nshow\nclick m_btn_apply\nwait 0.3\nshow\nclick m_btn_giveup\nwait 0.3\nshow\nclick m_btn_apply\nshow");
+			string[] shows = shown.Split("> show");
+			Assert.Contains("m_txt_num \"5 人\"", shows[1]);
+			Assert.Contains("m_txt_num \"6 人\"", shows[2]);
+			Assert.Contains("m_txt_num \"5 人\"", shows[3]);
+			// The giveup reply is followed by the pushed state "match running": sign-up is closed.
+			Assert.Contains("m_txt_content \"比赛报名已经截止！\"", shows[4]);
+			Assert.Equal(new[] { "<- 606 [1]", "<- 616 [1]", "<- 618 []" }, run.ServerLog.Where(l => l.StartsWith("<- 6") && !l.StartsWith("<- 60 ") && !l.StartsWith("<- 609")));
+		}
+	}
+
+	[Fact]
+	public void CreateTeamShowsCostsAndOpensTheTeam_EmptyNameSendsNothing()
+	{
+		using (GameRun run = new GameRun("A14_team.json"))
+		{
+			string shown = run.Play(Ladder + "click m_btn_three\nclick m_btn_2v2\nwait 0.3\nclick m_btn_create\nwait 0.3\nshow\nclick m_btn_beili\ntype m_input_name 新队\nclick m_btn_beili\nwait 0.5\nshow");
+			string[] shows = shown.Split("> show");
+			Assert.Contains("m_txt_beili \"100\"", shows[1]);
+			Assert.Contains("m_txt_jinbi \"20\"", shows[1]);
+			Assert.Single(run.ServerLog, l => l.StartsWith("<- 611 "));
+			Assert.Contains("<- 611 [2,0,\"新队\"]", run.ServerLog);
+			Assert.DoesNotContain("CreateTeamPopWin", shows[2]);
+			Assert.Contains("m_txt_status \"队长\"", shows[2]);
+		}
+	}
+
+	[Fact]
+	public void SearchTeamAndJoinIt_EmptySearchSendsNothing()
+	{
+		using (GameRun run = new GameRun("A14_team.json"))
+		{
+			string shown = run.Play(Ladder + "click m_btn_three\nclick m_btn_2v2\nwait 0.3\nshow\nclick m_btn_search\ntype m_search 飞\nclick m_btn_search\nwait 0.3\nshow\nclick RankGroupItem(Clone)/m_btn_join\nwait 0.5\nshow");
+			string[] shows = shown.Split("> show");
+			Assert.Contains("m_txt_teamname \"海鹰\"", shows[1]);
+			Assert.Contains("m_txt_num \"1 / 2\"", shows[1]);
+			Assert.Single(run.ServerLog, l => l.StartsWith("<- 617 "));
+			Assert.Contains("<- 617 [2,\"飞\"]", run.ServerLog);
+			Assert.Contains("m_txt_teamname \"飞鸟\"", shows[2]);
+			Assert.DoesNotContain("海鹰", shows[2]);
+			Assert.Contains("<- 612 [33]", run.ServerLog);
+			Assert.Contains("m_txt_tname \"新队\"", shows[3]);
+		}
+	}
+}

@@ -217,4 +217,19 @@ public class A13Tests
 			Assert.Contains("m_txt_des \"x20\"", After(shown, "> show"));
 		}
 	}
+
+	[Fact]
+	public void LevelWelfareRewardIsClaimedOnce()
+	{
+		using (GameRun run = new GameRun("A13_welfare.json"))
+		{
+			string shown = run.Play(GameRun.Login + "click m_s_activity\nwait 1\nclick m_btn_welfare\nwait 1\nclick m_btn_welfareRewaed\nwait 1\nshow\nclick m_s_status\nwait 1\nclick m_s_status\nwait 1\nshow");
+			Assert.Contains("m_txt_condition \"5级奖励\"", shown);
+			Assert.Contains("label \"领取\"", shown);
+			Assert.Contains("m_txt_name \"见习水手\"", shown);
+			Assert.DoesNotContain("label \"领取\"", After(shown, "> show"));
+			Assert.Single(run.ServerLog, l => l.StartsWith("<- 551"));
+			Assert.Contains(run.ServerLog, l => l.StartsWith("<- 551 [\"lv_5\"]"));
+		}
+	}
 }

@@ -232,4 +232,16 @@ public class A13Tests
 			Assert.Contains(run.ServerLog, l => l.StartsWith("<- 551 [\"lv_5\"]"));
 		}
 	}
+
+	[Fact]
+	public void MonthlySignInShowsDaysWithTheClaimedOnesMarked()
+	{
+		using (GameRun run = new GameRun("A13_award.json"))
+		{
+			string shown = run.Play(GameRun.Login + "click m_s_activity\nwait 1\nclick m_btn_award\nwait 1\nshow");
+			Assert.Contains("m_txt_month \"6月\"", shown);
+			Assert.Contains("m_txt_num \"×500\"\n            m_s_bg\n            m_txt_day \"1\"", shown.Replace("\r", ""));
+			Assert.Contains("m_txt_day \"3\"\n            m_card_head", shown.Replace("\r", ""));
+		}
+	}
 }

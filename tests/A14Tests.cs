@@ -69,4 +69,27 @@ public class A14Tests
 			Assert.Contains("m_txt_tname \"新队\"", shows[3]);
 		}
 	}
+
+	[Fact]
+	public void CaptainKicksAndGivesUp_MemberQuits()
+	{
+		using (GameRun run = new GameRun("A14_myteam.json"))
+		{
+			const string Team = Ladder + "click m_btn_three\nclick m_btn_2v2\nwait 0.3\n";
+			string shown = run.Play(Team + "show\nclick m_btn_kick\nclick Alert(Clone)/m_btn_ok\nwait 0.3\nshow\nclick m_btn_giveup\nclick m_btn_confirm\nwait 0.3\nshow\nclick ShowTip(Clone)\nwait 0.3\nshow");
+			string[] shows = shown.Split("> show");
+			Assert.Contains("m_txt_status \"队长\"", shows[1]);
+			Assert.Contains("m_txt_name \"队友\"", shows[1]);
+			Assert.Contains("<- 614 [10002]", run.ServerLog);
+			Assert.DoesNotContain("队友", shows[2]);
+			Assert.Contains("<- 618 []", run.ServerLog);
+			Assert.Contains("m_txt_content \"队伍已经解散了！\"", shows[3]);
+			Assert.Contains("RankGroupList(Clone)", shows[4]);
+			shown = run.Play(Team + "show\nclick m_btn_quit\nclick Alert(Clone)/m_btn_ok\nwait 0.3\nshow");
+			shows = shown.Split("> show");
+			Assert.Contains("m_txt_status \"成员\"", shows[1]);
+			Assert.Contains("<- 613 []", run.ServerLog);
+			Assert.Contains("RankGroupList(Clone)", shows[2]);
+		}
+	}
 }

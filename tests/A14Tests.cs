@@ -92,4 +92,18 @@ public class A14Tests
 			Assert.Contains("RankGroupList(Clone)", shows[2]);
 		}
 	}
+
+	[Fact]
+	public void ViewTeammateDeckShowsCardsAndRunes()
+	{
+		using (GameRun run = new GameRun("A14_myteam.json"))
+		{
+			string shown = run.Play(Ladder + "click m_btn_three\nclick m_btn_2v2\nwait 0.3\nclick m_btn_cards\nwait 0.3\nclick SmallCardBase(Clone)\nshow");
+			Assert.Contains("<- 623 [10002]", run.ServerLog);
+			Assert.Contains("m_txt_name \"[ffffff]巨钳蟹[-]\"", shown);
+			Assert.Contains("m_s_force [baqidi1]", shown);
+			Assert.Contains("BigCardWin(Clone)", shown);
+			Assert.Contains("txt_name \"[ffffff]见习水手[-]\"", shown);
+		}
+	}
 }

@@ -106,4 +106,23 @@ public class A14Tests
 			Assert.Contains("txt_name \"[ffffff]见习水手[-]\"", shown);
 		}
 	}
+
+	[Fact]
+	public void ConfigureLadderDeck_CostGoldAndEmptyChecks()
+	{
+		using (GameRun run = new GameRun("A14_deck.json"))
+		{
+			string shown = run.Play(Ladder + "click m_btn_three\nclick m_btn_2v2\nwait 0.3\nclick m_btn_config\nwait 0.5\nclick m_btn_saveback\nshow\nclick SmallCardHire(Clone)\nclick m_btn_saveback\nshow\n"
+				+ "click m_btn_config\nwait 0.5\nclick m_btn_saveback\nshow\nclick CardHead(Clone)CardHead0/m_btn_close\nclick m_btn_saveback\nwait 0.3\nshow");
+			string[] shows = shown.Split("> show");
+			Assert.Contains("<- 120 [0,0,0,13,6,2,0]", run.ServerLog);
+			Assert.Contains("m_txt_cost \"COST [ff0000]5[ffffff]/4\"", shows[1]);
+			Assert.Contains("txt_title \"COST值超出，请重新配置\"", shows[1]);
+			Assert.Contains("txt_title \"至少配置一张卡牌到这个卡组上去\"", shows[2]);
+			Assert.Contains("txt_title \"同一卡组不能配置同名金卡\"", shows[3]);
+			Assert.Single(run.ServerLog, l => l.StartsWith("<- 621 "));
+			Assert.Contains("<- 621 [[5]]", run.ServerLog);
+			Assert.Contains("RankTeamWin(Clone)", shows[4]);
+		}
+	}
 }

@@ -125,4 +125,20 @@ public class A14Tests
 			Assert.Contains("RankTeamWin(Clone)", shows[4]);
 		}
 	}
+
+	[Fact]
+	public void ConfigureLadderRunes_SavesDeckFirstThenRunes()
+	{
+		using (GameRun run = new GameRun("A14_rune.json"))
+		{
+			string shown = run.Play(Ladder + "click m_btn_three\nclick m_btn_2v2\nwait 0.3\nclick m_btn_config\nwait 0.5\nclick m_btn_rune_config\nshow\nclick Alert(Clone)/m_btn_ok\nwait 0.5\nshow\nclick SmallRune(Clone)\nclick ConfigRuneWin(Clone)/m_btn_saveback\nwait 0.3\nshow");
+			string[] shows = shown.Split("> show");
+			Assert.Contains("m_txt_content \"需要保存卡牌设置吗？\"", shows[1]);
+			Assert.Contains("<- 621 [[1]]", run.ServerLog);
+			Assert.Contains("m_txt_name \"寒冰符石\"", shows[2]);
+			Assert.Contains("m_s_force [baqidi2]", shows[2]);
+			Assert.Contains("<- 622 [[2,1]]", run.ServerLog);
+			Assert.Contains("RankTeamWin(Clone)", shows[3]);
+		}
+	}
 }

@@ -141,4 +141,35 @@ public class A14Tests
 			Assert.Contains("RankTeamWin(Clone)", shows[3]);
 		}
 	}
+
+	[Fact]
+	public void HireCardUpdatesPriceAndWeeklySpend_RefreshReplacesRows()
+	{
+		using (GameRun run = new GameRun("A14_hire.json"))
+		{
+			string shown = run.Play(Ladder + "click m_btn_three\nclick m_btn_2v2\nwait 0.3\nclick m_btn_config\nwait 0.5\nclick m_btn_hire_card\nwait 0.3\nshow\nclick m_btn_hire\nclick m_btn_ok\nwait 0.3\nshow\nclick m_btn_refresh\nwait 0.3\nshow");
+			string[] shows = shown.Split("> show");
+			Assert.Contains("<- 621 [[1]]", run.ServerLog);
+			Assert.Contains("m_txt_freehire \"本周免费租用\\n英雄\"", shows[1]);
+			Assert.Contains("m_txt_name \"[ffffff]海妖[-]\"", shows[1]);
+			Assert.Contains("<- 626 [11]", run.ServerLog);
+			Assert.Contains("m_txt_weekcost \"本周消耗金币\\n150\"", shows[2]);
+			Assert.Contains("m_txt_cost \"260\"", shows[2]);
+			Assert.Contains("m_txt_content \"租卡成功！\"", shows[2]);
+			Assert.Contains("<- 625 [0]", run.ServerLog);
+			Assert.Contains("m_txt_name \"[ffffff]巨人守卫[-]\"", shows[3]);
+			Assert.DoesNotContain("海妖", shows[3]);
+		}
+	}
+
+	[Fact]
+	public void HiringIsRefusedIn1v1()
+	{
+		using (GameRun run = new GameRun("A14_1v1.json"))
+		{
+			string shown = run.Play(Ladder + "click m_btn_three\nclick m_btn_1v1\nwait 0.3\nclick m_btn_apply\nwait 0.3\nclick m_btn_config\nwait 0.3\nclick m_btn_hire_card\nshow\nclick m_btn_hire_reward\nshow");
+			Assert.Equal(2, shown.Split("txt_title \"当前比赛禁止租卡！\"").Length - 1);
+			Assert.DoesNotContain(run.ServerLog, l => l.StartsWith("<- 624 ") || l.StartsWith("<- 633 "));
+		}
+	}
 }

@@ -69,4 +69,107 @@ public class A14Tests
 			Assert.Contains("m_txt_tname \"新队\"", shows[3]);
 		}
 	}
+
+	[Fact]
+	public void CaptainKicksAndGivesUp_MemberQuits()
+	{
+		using (GameRun run = new GameRun("A14_myteam.json"))
+		{
+			const string Team = Ladder + "click m_btn_three\nclick m_btn_2v2\nwait 0.3\n";
+			string shown = run.Play(Team + "show\nclick m_btn_kick\nclick Alert(Clone)/m_btn_ok\nwait 0.3\nshow\nclick m_btn_giveup\nclick m_btn_confirm\nwait 0.3\nshow\nclick ShowTip(Clone)\nwait 0.3\nshow");
+			string[] shows = shown.Split("> show");
+			Assert.Contains("m_txt_status \"队长\"", shows[1]);
+			Assert.Contains("m_txt_name \"队友\"", shows[1]);
+			Assert.Contains("<- 614 [10002]", run.ServerLog);
+			Assert.DoesNotContain("队友", shows[2]);
+			Assert.Contains("<- 618 []", run.ServerLog);
+			Assert.Contains("m_txt_content \"队伍已经解散了！\"", shows[3]);
+			Assert.Contains("RankGroupList(Clone)", shows[4]);
+			shown = run.Play(Team + "show\nclick m_btn_quit\nclick Alert(Clone)/m_btn_ok\nwait 0.3\nshow");
+			shows = shown.Split("> show");
+			Assert.Contains("m_txt_status \"成员\"", shows[1]);
+			Assert.Contains("<- 613 []", run.ServerLog);
+			Assert.Contains("RankGroupList(Clone)", shows[2]);
+		}
+	}
+
+	[Fact]
+	public void ViewTeammateDeckShowsCardsAndRunes()
+	{
+		using (GameRun run = new GameRun("A14_myteam.json"))
+		{
+			string shown = run.Play(Ladder + "click m_btn_three\nclick m_btn_2v2\nwait 0.3\nclick m_btn_cards\nwait 0.3\nclick SmallCardBase(Clone)\nshow");
+			Assert.Contains("<- 623 [10002]", run.ServerLog);
+			Assert.Contains("m_txt_name \"[ffffff]巨钳蟹[-]\"", shown);
+			Assert.Contains("m_s_force [baqidi1]", shown);
+			Assert.Contains("BigCardWin(Clone)", shown);
+			Assert.Contains("txt_name \"[ffffff]见习水手[-]\"", shown);
+		}
+	}
+
+	[Fact]
+	public void ConfigureLadderDeck_CostGoldAndEmptyChecks()
+	{
+		using (GameRun run = new GameRun("A14_deck.json"))
+		{
+			string shown = run.Play(Ladder + "click m_btn_three\nclick m_btn_2v2\nwait 0.3\nclick m_btn_config\nwait 0.5\nclick m_btn_saveback\nshow\nclick SmallCardHire(Clone)\nclick m_btn_saveback\nshow\n"
+				+ "click m_btn_config\nwait 0.5\nclick m_btn_saveback\nshow\nclick CardHead(Clone)CardHead0/m_btn_close\nclick m_btn_saveback\nwait 0.3\nshow");
+			string[] shows = shown.Split("> show");
+			Assert.Contains("<- 120 [0,0,0,13,6,2,0]", run.ServerLog);
+			Assert.Contains("m_txt_cost \"COST [ff0000]5[ffffff]/4\"", shows[1]);
+			Assert.Contains("txt_title \"COST值超出，请重新配置\"", shows[1]);
+			Assert.Contains("txt_title \"至少配置一张卡牌到这个卡组上去\"", shows[2]);
+			Assert.Contains("txt_title \"同一卡组不能配置同名金卡\"", shows[3]);
+			Assert.Single(run.ServerLog, l => l.StartsWith("<- 621 "));
+			Assert.Contains("<- 621 [[5]]", run.ServerLog);
+			Assert.Contains("RankTeamWin(Clone)", shows[4]);
+		}
+	}
+
+	[Fact]
+	public void ConfigureLadderRunes_SavesDeckFirstThenRunes()
+	{
+		using (GameRun run = new GameRun("A14_rune.json"))
+		{
+			string shown = run.Play(Ladder + "click m_btn_three\nclick m_btn_2v2\nwait 0.3\nclick m_btn_config\nwait 0.5\nclick m_btn_rune_config\nshow\nclick Alert(Clone)/m_btn_ok\nwait 0.5\nshow\nclick SmallRune(Clone)\nclick ConfigRuneWin(Clone)/m_btn_saveback\nwait 0.3\nshow");
+			string[] shows = shown.Split("> show");
+			Assert.Contains("m_txt_content \"需要保存卡牌设置吗？\"", shows[1]);
+			Assert.Contains("<- 621 [[1]]", run.ServerLog);
+			Assert.Contains("m_txt_name \"寒冰符石\"", shows[2]);
+			Assert.Contains("m_s_force [baqidi2]", shows[2]);
+			Assert.Contains("<- 622 [[2,1]]", run.ServerLog);
+			Assert.Contains("RankTeamWin(Clone)", shows[3]);
+		}
+	}
+
+	[Fact]
+	public void HireCardUpdatesPriceAndWeeklySpend_RefreshReplacesRows()
+	{
+		using (GameRun run = new GameRun("A14_hire.json"))
+		{
+			string shown = run.Play(Ladder + "click m_btn_three\nclick m_btn_2v2\nwait 0.3\nclick m_btn_config\nwait 0.5\nclick m_btn_hire_card\nwait 0.3\nshow\nclick m_btn_hire\nclick m_btn_ok\nwait 0.3\nshow\nclick m_btn_refresh\nwait 0.3\nshow");
+			string[] shows = shown.Split("> show");
+			Assert.Contains("<- 621 [[1]]", run.ServerLog);
+			Assert.Contains("m_txt_freehire \"本周免费租用\\n英雄\"", shows[1]);
+			Assert.Contains("m_txt_name \"[ffffff]海妖[-]\"", shows[1]);
+			Assert.Contains("<- 626 [11]", run.ServerLog);
+			Assert.Contains("m_txt_weekcost \"本周消耗金币\\n150\"", shows[2]);
+			Assert.Contains("m_txt_cost \"260\"", shows[2]);
+			Assert.Contains("m_txt_content \"租卡成功！\"", shows[2]);
+			Assert.Contains("<- 625 [0]", run.ServerLog);
+			Assert.Contains("m_txt_name \"[ffffff]巨人守卫[-]\"", shows[3]);
+			Assert.DoesNotContain("海妖", shows[3]);
+		}
+	}
+
+	[Fact]
+	public void HiringIsRefusedIn1v1()
+	{
+		using (GameRun run = new GameRun("A14_1v1.json"))
+		{
+			string shown = run.Play(Ladder + "click m_btn_three\nclick m_btn_1v1\nwait 0.3\nclick m_btn_apply\nwait 0.3\nclick m_btn_config\nwait 0.3\nclick m_btn_hire_card\nshow\nclick m_btn_hire_reward\nshow");
+			Assert.Equal(2, shown.Split("txt_title \"当前比赛禁止租卡！\"").Length - 1);
+			Assert.DoesNotContain(run.ServerLog, l => l.StartsWith("<- 624 ") || l.StartsWith("<- 633 "));
+		}
+	}
 }

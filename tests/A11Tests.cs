@@ -133,12 +133,13 @@ public class A11Tests
 	{
 		using (GameRun run = new GameRun("A11_chat.json"))
 		{
-			string shown = run.Play(Chat + "click emptyCollider(Clone)\nwait 0.5\nclick m_btn_add\nwait 0.5\nshow\nclick m_btn_worldchan\nwait 0.5\nclick emptyCollider(Clone)\nwait 0.5\nclick m_btn_record\nwait 0.5\nshow");
+			string shown = run.Play(Chat + "click emptyCollider(Clone)\nwait 0.5\nclick m_btn_add\nwait 0.5\nshow\nclick ShowTip(Clone)\nclick emptyCollider(Clone)\nwait 0.5\nclick m_btn_fight\nwait 0.3\nclick m_btn_worldchan\nwait 0.5\nclick emptyCollider(Clone)\nwait 0.5\nclick m_btn_record\nwait 0.5\nshow");
 			Assert.Contains("m_txt_content \"好友申请已发送，等待验证！\"", shown);
 			Assert.DoesNotContain("LookPop", shown.Substring(shown.LastIndexOf("> show")));
 			Assert.Contains("<- 310 [2,\"老王\"]", run.ServerLog);
 			Assert.Contains("<- 304 [2,\"老王\"]", run.ServerLog);
 			Assert.Contains("<- 368 [\"9\"]", run.ServerLog);
+			Assert.Contains("<- 308 [2,\"老王\"]", run.ServerLog);
 		}
 	}
 

@@ -27,4 +27,19 @@ public class A8Tests
 			Assert.Contains(run.ServerLog, l => l == "<- 367 [\"r2\"]");
 		}
 	}
+
+	[Fact]
+	public void BuiltInTestBattlePlaysFromItsFixedReport()
+	{
+		using (GameRun run = new GameRun())
+		{
+			string shown = run.Play("wait 6\nshow", "--battle-test");
+			Assert.Contains("m_txt_name \"毒牙诺兹\"", shown);
+			Assert.Contains("m_txt_name \"[ffffff]巨人守卫[-]\"", shown);
+			Assert.Contains("m_txt_hp_max \"/24040\"", shown);
+			Assert.Matches("m_txt_round \"([5-9]|1[0-5])\"", shown);
+			Assert.DoesNotContain("[error]", shown);
+			Assert.DoesNotContain(run.ServerLog, l => l.StartsWith("<-"));
+		}
+	}
 }

@@ -150,12 +150,98 @@ public class A13Tests
 		{
 			string shown = run.Play(GameRun.Login + "click m_s_activity\nwait 1\nclick ActivityItem(Clone)\nwait 1\nshow\nclick m_btn_exchange\nwait 1\nshow");
 			Assert.Contains("全服第一积分：9000", shown);
-			Assert.Contains("m_txt_info \"[F7CA4B]魔晶100[-]\n[FF0000]无法领取[-]（积分不足）\"", shown);
+			Assert.Contains("m_txt_info \"[F7CA4B]魔晶100[-]\\n[FF0000]无法领取[-]（积分不足）\"", shown);
 			Assert.Contains(run.ServerLog, l => l.StartsWith("<- 655 [2]"));
 			string after = After(shown, "> show");
 			Assert.Contains("m_txt_jifen \"200\"", after);
 			Assert.DoesNotContain("金币5000", after);
 			Assert.Contains("m_txt_content \"奖励领取成功！\"", after);
+		}
+	}
+
+	[Fact]
+	public void SeaTreasurePackIsBoughtAfterConfirm()
+	{
+		using (GameRun run = new GameRun("A13_treasure.json"))
+		{
+			string shown = run.Play(GameRun.Login + "click m_s_activity\nwait 1\nclick ActivityItem(Clone)\nwait 1\nclick m_btn_buy\nwait 0.5\nshow\nclick m_btn_ok\nwait 1\nshow");
+			Assert.Contains("m_txt_lv \"20级开放\"", shown);
+			Assert.Contains("m_txt_cost \"需要花费100\"", shown);
+			Assert.Contains(run.ServerLog, l => l.StartsWith("<- 661 [102]"));
+			string after = After(shown, "> show");
+			Assert.Contains("m_txt_times \"活动时间最多购买2/2\"", after);
+			Assert.Contains("m_txt_content \"奖励购买成功，查看宝箱领取\"", after);
+		}
+	}
+
+	[Fact]
+	public void GodsendDrawIsFreeThenPaidWhileCoolingDown()
+	{
+		using (GameRun run = new GameRun("A13_godsend.json"))
+		{
+			string shown = run.Play(GameRun.Login + "click m_s_activity\nwait 1\nclick ActivityItem(Clone)\nwait 1\nshow\nclick m_btn_lotty\nwait 1\nclick m_btn_lotty\nwait 0.5\nshow\nclick m_btn_ok\nwait 1");
+			Assert.Contains("m_txt_time \"可以免费抽奖！\"", shown);
+			Assert.Contains("m_txt_time \"免费倒计时 1小时\"", shown);
+			Assert.Contains("m_txt_content \"【强制抽奖】\"", shown);
+			Assert.Contains("m_txt_cost \"需要花费50\"", shown);
+			Assert.Contains(run.ServerLog, l => l.StartsWith("<- 663 [6,0]"));
+			Assert.Contains(run.ServerLog, l => l.StartsWith("<- 663 [6,1]"));
+		}
+	}
+
+	[Fact]
+	public void RevelIslandBoxNeedsABoxAndAKeyToOpen()
+	{
+		using (GameRun run = new GameRun("A13_revel.json"))
+		{
+			string shown = run.Play(GameRun.Login + "click m_s_activity\nwait 1\nclick ActivityItem(Clone)\nwait 1\nclick m_s_box\nwait 0.5\nshow\nclick ShowTip(Clone)\nclick m_btn_buy_box\nwait 0.5\nclick ShowTip(Clone)\nclick m_btn_buy_key\nwait 0.5\nshow\nclick ShowTip(Clone)\nclick m_s_box\nwait 1\nshow");
+			Assert.Contains("m_txt_content \"您没有宝箱或者没有钥匙！\"", shown);
+			Assert.Contains("m_txt_name \"坚固宝箱x1\"", shown);
+			Assert.Contains("m_text_kb \"20\"", shown);
+			Assert.Contains("m_txt_content \"购买钥匙成功\"", shown);
+			Assert.Single(run.ServerLog, l => l.StartsWith("<- 754 [1,1]"));
+			Assert.Contains("m_txt_des \"x5000\"", After(shown, "> show"));
+		}
+	}
+
+	[Fact]
+	public void RevelIslandRewardBoxIsBoughtAfterConfirm()
+	{
+		using (GameRun run = new GameRun("A13_revelreward.json"))
+		{
+			string shown = run.Play(GameRun.Login + "click m_s_activity\nwait 1\nclick ActivityItem(Clone)\nwait 1\nclick m_btn_rewards\nwait 1\nshow\nclick m_btn_buy\nwait 0.5\nshow\nclick m_btn_ok\nwait 1\nshow");
+			Assert.Contains("m_text_tips \"花费魔晶直接开宝箱，每日魔晶最多购买1/5个宝箱\"", shown);
+			Assert.Contains("m_txt_des \"x800\"", shown);
+			Assert.Contains("m_txt_cost \"需要花费 300\"", shown);
+			Assert.Contains(run.ServerLog, l => l.StartsWith("<- 754 [2,2]"));
+			Assert.Contains("m_txt_des \"x20\"", After(shown, "> show"));
+		}
+	}
+
+	[Fact]
+	public void LevelWelfareRewardIsClaimedOnce()
+	{
+		using (GameRun run = new GameRun("A13_welfare.json"))
+		{
+			string shown = run.Play(GameRun.Login + "click m_s_activity\nwait 1\nclick m_btn_welfare\nwait 1\nclick m_btn_welfareRewaed\nwait 1\nshow\nclick m_s_status\nwait 1\nclick m_s_status\nwait 1\nshow");
+			Assert.Contains("m_txt_condition \"5级奖励\"", shown);
+			Assert.Contains("label \"领取\"", shown);
+			Assert.Contains("m_txt_name \"见习水手\"", shown);
+			Assert.DoesNotContain("label \"领取\"", After(shown, "> show"));
+			Assert.Single(run.ServerLog, l => l.StartsWith("<- 551"));
+			Assert.Contains(run.ServerLog, l => l.StartsWith("<- 551 [\"lv_5\"]"));
+		}
+	}
+
+	[Fact]
+	public void MonthlySignInShowsDaysWithTheClaimedOnesMarked()
+	{
+		using (GameRun run = new GameRun("A13_award.json"))
+		{
+			string shown = run.Play(GameRun.Login + "click m_s_activity\nwait 1\nclick m_btn_award\nwait 1\nshow");
+			Assert.Contains("m_txt_month \"6月\"", shown);
+			Assert.Contains("m_txt_num \"×500\"\n            m_s_bg\n            m_txt_day \"1\"", shown.Replace("\r", ""));
+			Assert.Contains("m_txt_day \"3\"\n            m_card_head", shown.Replace("\r", ""));
 		}
 	}
 }

@@ -65,6 +65,21 @@ public class A8Tests
 	}
 
 	[Fact]
+	public void BattleRecordIsReplayed()
+	{
+		using (GameRun run = new GameRun("A8_records.json"))
+		{
+			string shown = run.Play(Records + "click btn_open\nwait 1\nshow\nwait 3\nshow");
+			string[] s = shown.Split("> show");
+			Assert.Contains("m_txt_name \"海盗王\"", s[1]);
+			Assert.Contains("m_txt_name \"[ffffff]见习水手[-]\"", s[1]);
+			Assert.DoesNotContain("BattleGround", s[2]);
+			Assert.Contains("FightingWin(Clone)", s[2]);
+			Assert.Contains(run.ServerLog, l => l == "<- 368 [\"r1\"]");
+		}
+	}
+
+	[Fact]
 	public void BattleRecordIsSharedToChat()
 	{
 		using (GameRun run = new GameRun("A8_records.json"))

@@ -19,17 +19,20 @@ public class A9Tests
 	}
 
 	[Fact]
-	public void RankFightListChallengeAndCooldownTip()
+	public void RankFightBattleRefreshAndCooldownTip()
 	{
 		using (GameRun run = new GameRun("A9_meeting.json"))
 		{
-			string shown = run.Play(Meeting + "click m_btn_fight\nwait 0.3\nclick m_btn_fight\nwait 0.2\nshow");
+			string shown = run.Play(Meeting + "show\nclick m_btn_fight\nwait 0.5\nshow\nclick BattleResultWin(Clone)\nwait 0.5\nclick m_btn_fight\nwait 0.2\nshow");
 			Assert.Contains("m_txt_name \"甲\"", shown);
-			Assert.Contains("m_txt_rank \"5\"", shown);
+			Assert.Contains("BattleGround(Clone)", shown);
+			Assert.Contains("m_txt_coin \"200\"\n        m_txt_exp \"30\"", shown.Replace("\r", ""));
+			Assert.Contains("m_txt_name \"王者\"", shown);
 			Assert.Contains("m_txt_lan_info \"今日还有 2 次挑战机会\"", shown);
 			Assert.Contains("m_txt_cdnum \"04:5", shown);
 			Assert.Contains("m_txt_content \"休息中，请耐心等待！", shown);
 			Assert.Single(run.ServerLog, l => l.StartsWith("<- 353 [2]"));
+			Assert.True(System.Array.FindAll(run.ServerLog, l => l.StartsWith("<- 350")).Length >= 2);
 		}
 	}
 
@@ -51,7 +54,7 @@ public class A9Tests
 	{
 		using (GameRun run = new GameRun("A9_meeting.json"))
 		{
-			string shown = run.Play(Meeting + "click m_btn_cd\nwait 0.2\nclick m_btn_fight\nwait 0.3\nclick m_btn_cd\nwait 0.3\nshow\nclick m_btn_ok\nwait 0.3\nshow");
+			string shown = run.Play(Meeting + "click m_btn_cd\nwait 0.2\nclick m_btn_fight\nwait 0.5\nclick BattleResultWin(Clone)\nwait 0.5\nclick m_btn_cd\nwait 0.3\nshow\nclick m_btn_ok\nwait 0.3\nshow");
 			Assert.Contains("m_txt_content \"【冷却时间清零】\"", shown);
 			Assert.Contains("m_txt_cost \"需要花费 20\"", shown);
 			Assert.EndsWith("m_txt_cdnum \"00:00\"", shown.Substring(0, shown.LastIndexOf("m_txt_lan_info")).TrimEnd());
@@ -102,13 +105,14 @@ public class A9Tests
 	const string Tangled = Corsair + "click m_btn_tangledfirght\nwait 0.5\n";
 
 	[Fact]
-	public void BrawlListFightResultAndCooldownTip()
+	public void BrawlBattleResultAndCooldownTip()
 	{
 		using (GameRun run = new GameRun("A9_tangled.json"))
 		{
-			string shown = run.Play(Tangled + "show\nclick m_btn_fight\nwait 0.3\nclick m_btn_fight\nwait 0.2\nshow");
+			string shown = run.Play(Tangled + "show\nclick m_btn_fight\nwait 0.5\nshow\nclick BattleResultWin(Clone)\nwait 0.5\nclick m_btn_fight\nwait 0.2\nshow");
 			Assert.Contains("m_txt_winpernum \"66%\"", shown);
 			Assert.Contains("m_txt_lan_info \"无差别战金币奖励每天 22:00 发放,再胜利2场能领取[ffff00]卷轴[-]x5\"", shown);
+			Assert.Contains("m_txt_coin \"100\"\n        m_txt_exp \"20\"", shown.Replace("\r", ""));
 			Assert.Contains("m_txt_succ \"75%\"", shown);
 			Assert.Contains("m_txt_cdnum \"04:5", shown);
 			Assert.Contains("m_txt_content \"休息中，请耐心等待！", shown);
@@ -121,7 +125,7 @@ public class A9Tests
 	{
 		using (GameRun run = new GameRun("A9_tangled.json"))
 		{
-			string shown = run.Play(Tangled + "click m_btn_cd\nwait 0.2\nclick m_btn_fight\nwait 0.3\nclick m_btn_cd\nwait 0.3\nshow\nclick m_btn_ok\nwait 0.3\nshow");
+			string shown = run.Play(Tangled + "click m_btn_cd\nwait 0.2\nclick m_btn_fight\nwait 0.5\nclick BattleResultWin(Clone)\nwait 0.5\nclick m_btn_cd\nwait 0.3\nshow\nclick m_btn_ok\nwait 0.3\nshow");
 			Assert.Contains("m_txt_cost \"需要花费 30\"", shown);
 			Assert.EndsWith("m_txt_cdnum \"00:00\"", shown.Substring(0, shown.LastIndexOf("m_txt_lan_info")).TrimEnd());
 			Assert.Single(run.ServerLog, l => l.StartsWith("<- 360"));

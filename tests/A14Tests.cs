@@ -172,4 +172,23 @@ public class A14Tests
 			Assert.DoesNotContain(run.ServerLog, l => l.StartsWith("<- 624 ") || l.StartsWith("<- 633 "));
 		}
 	}
+
+	[Fact]
+	public void ClaimHireReward_UnreachedIsIgnored_LeavingClearsBadge()
+	{
+		using (GameRun run = new GameRun("A14_hire.json"))
+		{
+			string shown = run.Play(Ladder + "click m_btn_three\nclick m_btn_2v2\nwait 0.3\nclick m_btn_config\nwait 0.5\nshow\nclick m_btn_hire_reward\nwait 0.3\nshow\nclick m_s_state\nwait 0.3\nshow\nclick ShowTip(Clone)\nclick m_s_state\nwait 0.3\nclick m_btn_back\nshow");
+			string[] shows = shown.Split("> show");
+			Assert.Contains("m_tip_reward", shows[1]);
+			Assert.Contains("m_s_state [btn_35_1]", shows[2]);
+			Assert.Contains("m_s_state [anhui]", shows[2]);
+			Assert.Single(run.ServerLog, l => l.StartsWith("<- 634 "));
+			Assert.Contains("<- 634 [1]", run.ServerLog);
+			Assert.Contains("m_txt_content \"领取成功\"", shows[3]);
+			Assert.DoesNotContain("金币x100", shows[3]);
+			Assert.Contains("ConfigCardWin(Clone)", shows[4]);
+			Assert.DoesNotContain("m_tip_reward", shows[4]);
+		}
+	}
 }

@@ -191,4 +191,22 @@ public class A14Tests
 			Assert.DoesNotContain("m_tip_reward", shows[4]);
 		}
 	}
+
+	[Fact]
+	public void BattleReportsListRoundsAndShare_NotSignedUpIsRefused()
+	{
+		using (GameRun run = new GameRun("A14_report.json"))
+		{
+			string shown = run.Play(Ladder + "click m_btn_three\nshow\nclick ShowTip(Clone)\nclick m_btn_back\nclick m_btn_rank\nwait 0.5\nclick m_btn_three\nwait 0.5\nshow\nclick btn_push\nwait 0.3\nshow");
+			string[] shows = shown.Split("> show");
+			Assert.Contains("m_txt_content \"您未报名，无法进入！\"", shows[1]);
+			Assert.Contains("<- 628 [\"2\"]", run.ServerLog);
+			Assert.Contains("m_txt_win \"2\"", shows[2]);
+			Assert.Contains("m_txt_lave \"5\"", shows[2]);
+			Assert.Contains("m_equal [lost]", shows[2]);
+			Assert.Contains("m_txt_info \"本轮轮空 直接晋级\"", shows[2]);
+			Assert.Contains("<- 367 [\"r1\"]", run.ServerLog);
+			Assert.Contains("m_txt_content \"战报分享成功！\"", shows[3]);
+		}
+	}
 }

@@ -209,4 +209,20 @@ public class A14Tests
 			Assert.Contains("m_txt_content \"战报分享成功！\"", shows[3]);
 		}
 	}
+
+	[Fact]
+	public void LastSeasonRankingShowsMyRowAndTopTen_NoSeasonIsTold()
+	{
+		using (GameRun run = new GameRun("A14_prerank.json"))
+		{
+			string shown = run.Play(Ladder + "click m_btn_rank\nshow\nclick ShowTip(Clone)\nclick m_btn_back\nclick m_btn_rank\nwait 0.5\nclick m_btn_rank\nshow\nclick item\nwait 0.5\nshow");
+			string[] shows = shown.Split("> show");
+			Assert.Contains("m_txt_content \"暂无上期排名！\"", shows[1]);
+			Assert.Contains("m_txt_rank \"排名：3\"", shows[2]);
+			Assert.Contains("m_txt_win \"5\"", shows[2]);
+			Assert.Contains("<- 608 [1]", run.ServerLog);
+			Assert.Contains("m_txt_name \"剑圣\"", shows[3]);
+			Assert.Contains("m_txt_guild \"无\"", shows[3]);
+		}
+	}
 }

@@ -225,4 +225,24 @@ public class A14Tests
 			Assert.Contains("m_txt_guild \"无\"", shows[3]);
 		}
 	}
+
+	[Fact]
+	public void ExchangeRecordForScrollsAndForACard()
+	{
+		using (GameRun run = new GameRun("A14_exchange.json"))
+		{
+			string shown = run.Play(Ladder + "click m_btn_reward\nclick m_btn_lifecard\nwait 0.3\nshow\nclick m_btn_confirm\nwait 0.3\nshow\nclick ShowTip(Clone)\nclick RankExchangeWin(Clone)/m_btn_back\nclick m_btn_card\nwait 0.3\nclick m_btn_exchange1\nshow\nclick m_btn_buy\nwait 0.3\nshow");
+			string[] shows = shown.Split("> show");
+			Assert.Contains("<- 629 [2]", run.ServerLog);
+			Assert.Contains("m_txt_rank \"120\"", shows[1]);
+			Assert.Contains("m_txt_money2 \"1000\"", shows[1]);
+			Assert.Contains("<- 630 [5]", run.ServerLog);
+			Assert.Contains("m_txt_rank \"90\"", shows[2]);
+			Assert.Contains("m_txt_content \"卷轴兑换成功！\"", shows[2]);
+			Assert.Contains("m_txt_needStone \"10\"", shows[3]);
+			Assert.Contains("<- 630 [7]", run.ServerLog);
+			Assert.Contains("m_txt_zhanji \"60\"", shows[4]);
+			Assert.DoesNotContain("RankPopWin", shows[4]);
+		}
+	}
 }

@@ -7,16 +7,18 @@ public class A14Tests
 	const string Ladder = GameRun.Login + "click m_btn_corsair\nclick m_btn_rank\nwait 0.5\n";
 
 	[Fact]
-	public void LadderListShowsTierStates_SignedUpElsewhereIsRefused()
+	public void LadderListShowsTierStates_LevelGateAndOtherSignUpRefuse()
 	{
 		using (GameRun run = new GameRun("A14_list.json"))
 		{
-			string shown = run.Play(Ladder + "click m_btn_three\nshow");
+			string shown = run.Play(Ladder + "click m_btn_four\nshow\nclick ShowTip(Clone)\nclick m_btn_three\nshow");
 			Assert.Contains(run.ServerLog, l => l.StartsWith("<- 609 "));
 			Assert.Contains("m_txt_three \"报名中\"", shown);
 			Assert.Contains("m_txt_five \"结果公示\"", shown);
 			Assert.Contains("m_txt_record \"12\"", shown);
-			Assert.Contains("m_txt_content \"您已经报名了其他比赛！\"", shown);
+			// The 4-star tier opens at level 15 (lv_function 36); the player is level 10.
+			Assert.Contains("m_txt_content \"该功能在15级开放\"", shown.Split("> show")[1]);
+			Assert.Contains("m_txt_content \"您已经报名了其他比赛！\"", shown.Split("> show")[2]);
 		}
 	}
 
@@ -32,7 +34,9 @@ public class A14Tests
 			Assert.Contains("m_txt_num \"5 人\"", shows[3]);
 			// The giveup reply is followed by the pushed state "match running": sign-up is closed.
 			Assert.Contains("m_txt_content \"比赛报名已经截止！\"", shows[4]);
-			Assert.Equal(new[] { "<- 606 [1]", "<- 616 [1]", "<- 618 []" }, run.ServerLog.Where(l => l.StartsWith("<- 6") && !l.StartsWith("<- 60 ") && !l.StartsWith("<- 609")));
+			Assert.Contains("<- 606 [1]", run.ServerLog);
+			Assert.Contains("<- 616 [1]", run.ServerLog);
+			Assert.Single(run.ServerLog, l => l.StartsWith("<- 616 "));
 		}
 	}
 

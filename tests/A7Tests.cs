@@ -238,8 +238,10 @@ public class A7Tests
 	{
 		using (GameRun run = new GameRun("A7_maze.json"))
 		{
-			string shown = run.Play(Maze + "click m_btn_explore\nwait 0.3\nclick m_t_enemy\nwait 0.5\nshow");
+			string shown = run.Play(Maze + "click m_btn_explore\nwait 0.3\nclick m_t_enemy\nwait 2\nshow");
 			Assert.Contains("m_txt_content \"进入新区域！\"", shown);
+			Assert.Contains("MazeWin(Clone)", shown);
+			Assert.DoesNotContain("BattleGround", shown.Substring(shown.LastIndexOf("> show")));
 			Assert.Contains("m_txt_pos \"0/10\"", shown);
 			Assert.Contains(run.ServerLog, l => l == "<- 264 [202]");
 		}

@@ -36,7 +36,8 @@ public class A10Tests
 	{
 		using (GameRun run = new GameRun("A10_hegemony.json"))
 		{
-			string shown = run.Play(Boss + "show\nclick m_btn_fight\nwait 0.3\nclick m_btn_fight\nwait 0.2\nshow");
+			string shown = run.Play(Boss + "show\nclick m_btn_fight\nwait 0.5\nshow\nclick BattleResultWin(Clone)\nwait 0.5\nclick m_btn_fight\nwait 0.2\nshow");
+			Assert.Contains("m_txt_coin \"100\"\n        m_txt_exp \"20\"\n        m_txt_zj \"30\"", shown.Replace("\r", ""));
 			Assert.Contains("m_txt_energy \"600/1000\"", shown);
 			Assert.Contains("m_txt_name \"海妖王\"", shown);
 			Assert.Contains("m_txt_force2 \"萝莉\"", shown);
@@ -54,7 +55,7 @@ public class A10Tests
 	{
 		using (GameRun run = new GameRun("A10_hegemony.json"))
 		{
-			string shown = run.Play(Boss + "click m_btn_cd\nwait 0.2\nclick m_btn_fight\nwait 0.3\nclick m_btn_cd\nwait 0.3\nshow\nclick m_btn_ok\nwait 0.3\nshow");
+			string shown = run.Play(Boss + "click m_btn_cd\nwait 0.2\nclick m_btn_fight\nwait 0.5\nclick BattleResultWin(Clone)\nwait 0.5\nclick m_btn_cd\nwait 0.3\nshow\nclick m_btn_ok\nwait 0.3\nshow");
 			Assert.Contains("m_txt_cost \"需要花费 25\"", shown);
 			Assert.EndsWith("m_txt_cd \"00:00\"", shown.Substring(0, shown.LastIndexOf("m_txt_energy")).TrimEnd());
 			Assert.Single(run.ServerLog, l => l.StartsWith("<- 443 [1]"));
@@ -191,13 +192,15 @@ public class A10Tests
 	{
 		using (GameRun run = new GameRun("A10_treasure.json"))
 		{
-			string shown = run.Play(Treasure + "click TreasureItem(Clone)\nwait 0.5\nshow\nclick m_s_right\nclick m_btn_fight\nwait 0.3\nshow\nclick OpBattleResultWin(Clone)\nclick m_btn_fight\nwait 0.2\nshow\nclick ShowTip(Clone)\nclick m_btn_back\nwait 0.5\nclick TreasureItem(Clone)\nwait 0.5\nclick m_btn_fight\nwait 0.2\nshow");
+			string shown = run.Play(Treasure + "click TreasureItem(Clone)\nwait 0.5\nclick m_s_right\nshow\nclick m_btn_fight\nwait 0.5\nshow\nclick BattleResultWin(Clone)\nwait 0.5\nclick OpBattleResultWin(Clone)\nclick m_btn_fight\nwait 0.2\nshow\nclick ShowTip(Clone)\nclick m_btn_back\nwait 0.5\nclick TreasureItem(Clone)\nwait 0.5\nclick m_btn_fight\nwait 0.2\nshow");
 			Assert.Contains("m_txt_energy \"300/1000\"", shown);
-			Assert.Contains("m_txt_mvp_name \"甲\"", shown);
+			Assert.Contains("m_txt_mvp_name \"乙\"", shown);
 			Assert.Contains("m_txt_mvp_head \"第2名：\"", shown);
-			Assert.Contains("m_txt_cd \"04:5", shown);
 			Assert.Contains("m_txt_point_2 \"30\"", shown);
 			Assert.Contains("m_txt_point_6 \"150\"", shown);
+			Assert.Contains("m_txt_coin \"100\"", shown);
+			Assert.Contains("m_txt_energy \"450/1000\"", shown);
+			Assert.Contains("m_txt_cd \"04:5", shown);
 			Assert.Contains("m_txt_content \"休息中，请耐心等待！", shown);
 			Assert.Contains("m_txt_content \"BOSS已被击败！\"", shown);
 			Assert.Single(run.ServerLog, l => l.StartsWith("<- 807 [11]"));
@@ -209,7 +212,7 @@ public class A10Tests
 	{
 		using (GameRun run = new GameRun("A10_treasure.json"))
 		{
-			string shown = run.Play(Treasure + "click TreasureItem(Clone)\nwait 0.5\nclick m_btn_cd\nwait 0.2\nclick m_btn_fight\nwait 0.3\nclick OpBattleResultWin(Clone)\nclick m_btn_cd\nwait 0.3\nshow\nclick m_btn_ok\nwait 0.3\nshow");
+			string shown = run.Play(Treasure + "click TreasureItem(Clone)\nwait 0.5\nclick m_btn_cd\nwait 0.2\nclick m_btn_fight\nwait 0.5\nclick BattleResultWin(Clone)\nwait 0.5\nclick OpBattleResultWin(Clone)\nclick m_btn_cd\nwait 0.3\nshow\nclick m_btn_ok\nwait 0.3\nshow");
 			Assert.Contains("m_txt_cost \"需要花费 40\"", shown);
 			Assert.EndsWith("m_txt_cd \"00:00\"", shown.Substring(0, shown.LastIndexOf("m_btn_fight")).TrimEnd());
 			Assert.Single(run.ServerLog, l => l.StartsWith("<- 802 [11]"));

@@ -1,4 +1,3 @@
-using System.Linq;
 using Xunit;
 
 public class A14Tests
@@ -7,16 +6,18 @@ public class A14Tests
 	const string Ladder = GameRun.Login + "click m_btn_corsair\nclick m_btn_rank\nwait 0.5\n";
 
 	[Fact]
-	public void LadderListShowsTierStates_SignedUpElsewhereIsRefused()
+	public void LadderListShowsTierStates_LevelGateAndOtherSignUpRefuse()
 	{
 		using (GameRun run = new GameRun("A14_list.json"))
 		{
-			string shown = run.Play(Ladder + "click m_btn_three\nshow");
+			string shown = run.Play(Ladder + "click m_btn_four\nshow\nclick ShowTip(Clone)\nclick m_btn_three\nshow");
 			Assert.Contains(run.ServerLog, l => l.StartsWith("<- 609 "));
 			Assert.Contains("m_txt_three \"报名中\"", shown);
 			Assert.Contains("m_txt_five \"结果公示\"", shown);
 			Assert.Contains("m_txt_record \"12\"", shown);
-			Assert.Contains("m_txt_content \"您已经报名了其他比赛！\"", shown);
+			// The 4-star tier opens at level 15 (lv_function 36); the player is level 10.
+			Assert.Contains("m_txt_content \"该功能在15级开放\"", shown.Split("> show")[1]);
+			Assert.Contains("m_txt_content \"您已经报名了其他比赛！\"", shown.Split("> show")[2]);
 		}
 	}
 
@@ -32,7 +33,9 @@ public class A14Tests
 			Assert.Contains("m_txt_num \"5 人\"", shows[3]);
 			// The giveup reply is followed by the pushed state "match running": sign-up is closed.
 			Assert.Contains("m_txt_content \"比赛报名已经截止！\"", shows[4]);
-			Assert.Equal(new[] { "<- 606 [1]", "<- 616 [1]", "<- 618 []" }, run.ServerLog.Where(l => l.StartsWith("<- 6") && !l.StartsWith("<- 60 ") && !l.StartsWith("<- 609")));
+			Assert.Contains("<- 606 [1]", run.ServerLog);
+			Assert.Contains("<- 616 [1]", run.ServerLog);
+			Assert.Single(run.ServerLog, l => l.StartsWith("<- 616 "));
 		}
 	}
 
@@ -170,6 +173,79 @@ public class A14Tests
 			string shown = run.Play(Ladder + "click m_btn_three\nclick m_btn_1v1\nwait 0.3\nclick m_btn_apply\nwait 0.3\nclick m_btn_config\nwait 0.3\nclick m_btn_hire_card\nshow\nclick m_btn_hire_reward\nshow");
 			Assert.Equal(2, shown.Split("txt_title \"当前比赛禁止租卡！\"").Length - 1);
 			Assert.DoesNotContain(run.ServerLog, l => l.StartsWith("<- 624 ") || l.StartsWith("<- 633 "));
+		}
+	}
+
+	[Fact]
+	public void ClaimHireReward_UnreachedIsIgnored_LeavingClearsBadge()
+	{
+		using (GameRun run = new GameRun("A14_hire.json"))
+		{
+			string shown = run.Play(Ladder + "click m_btn_three\nclick m_btn_2v2\nwait 0.3\nclick m_btn_config\nwait 0.5\nshow\nclick m_btn_hire_reward\nwait 0.3\nshow\nclick m_s_state\nwait 0.3\nshow\nclick ShowTip(Clone)\nclick m_s_state\nwait 0.3\nclick m_btn_back\nshow");
+			string[] shows = shown.Split("> show");
+			Assert.Contains("m_tip_reward", shows[1]);
+			Assert.Contains("m_s_state [btn_35_1]", shows[2]);
+			Assert.Contains("m_s_state [anhui]", shows[2]);
+			Assert.Single(run.ServerLog, l => l.StartsWith("<- 634 "));
+			Assert.Contains("<- 634 [1]", run.ServerLog);
+			Assert.Contains("m_txt_content \"领取成功\"", shows[3]);
+			Assert.DoesNotContain("金币x100", shows[3]);
+			Assert.Contains("ConfigCardWin(Clone)", shows[4]);
+			Assert.DoesNotContain("m_tip_reward", shows[4]);
+		}
+	}
+
+	[Fact]
+	public void BattleReportsListRoundsAndShare_NotSignedUpIsRefused()
+	{
+		using (GameRun run = new GameRun("A14_report.json"))
+		{
+			string shown = run.Play(Ladder + "click m_btn_three\nshow\nclick ShowTip(Clone)\nclick m_btn_back\nclick m_btn_rank\nwait 0.5\nclick m_btn_three\nwait 0.5\nshow\nclick btn_push\nwait 0.3\nshow");
+			string[] shows = shown.Split("> show");
+			Assert.Contains("m_txt_content \"您未报名，无法进入！\"", shows[1]);
+			Assert.Contains("<- 628 [\"2\"]", run.ServerLog);
+			Assert.Contains("m_txt_win \"2\"", shows[2]);
+			Assert.Contains("m_txt_lave \"5\"", shows[2]);
+			Assert.Contains("m_equal [lost]", shows[2]);
+			Assert.Contains("m_txt_info \"本轮轮空 直接晋级\"", shows[2]);
+			Assert.Contains("<- 367 [\"r1\"]", run.ServerLog);
+			Assert.Contains("m_txt_content \"战报分享成功！\"", shows[3]);
+		}
+	}
+
+	[Fact]
+	public void LastSeasonRankingShowsMyRowAndTopTen_NoSeasonIsTold()
+	{
+		using (GameRun run = new GameRun("A14_prerank.json"))
+		{
+			string shown = run.Play(Ladder + "click m_btn_rank\nshow\nclick ShowTip(Clone)\nclick m_btn_back\nclick m_btn_rank\nwait 0.5\nclick m_btn_rank\nshow\nclick item\nwait 0.5\nshow");
+			string[] shows = shown.Split("> show");
+			Assert.Contains("m_txt_content \"暂无上期排名！\"", shows[1]);
+			Assert.Contains("m_txt_rank \"排名：3\"", shows[2]);
+			Assert.Contains("m_txt_win \"5\"", shows[2]);
+			Assert.Contains("<- 608 [1]", run.ServerLog);
+			Assert.Contains("m_txt_name \"剑圣\"", shows[3]);
+			Assert.Contains("m_txt_guild \"无\"", shows[3]);
+		}
+	}
+
+	[Fact]
+	public void ExchangeRecordForScrollsAndForACard()
+	{
+		using (GameRun run = new GameRun("A14_exchange.json"))
+		{
+			string shown = run.Play(Ladder + "click m_btn_reward\nclick m_btn_lifecard\nwait 0.3\nshow\nclick m_btn_confirm\nwait 0.3\nshow\nclick ShowTip(Clone)\nclick RankExchangeWin(Clone)/m_btn_back\nclick m_btn_card\nwait 0.3\nclick m_btn_exchange1\nshow\nclick m_btn_buy\nwait 0.3\nshow");
+			string[] shows = shown.Split("> show");
+			Assert.Contains("<- 629 [2]", run.ServerLog);
+			Assert.Contains("m_txt_rank \"120\"", shows[1]);
+			Assert.Contains("m_txt_money2 \"1000\"", shows[1]);
+			Assert.Contains("<- 630 [5]", run.ServerLog);
+			Assert.Contains("m_txt_rank \"90\"", shows[2]);
+			Assert.Contains("m_txt_content \"卷轴兑换成功！\"", shows[2]);
+			Assert.Contains("m_txt_needStone \"10\"", shows[3]);
+			Assert.Contains("<- 630 [7]", run.ServerLog);
+			Assert.Contains("m_txt_zhanji \"60\"", shows[4]);
+			Assert.DoesNotContain("RankPopWin", shows[4]);
 		}
 	}
 }

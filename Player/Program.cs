@@ -36,6 +36,7 @@ public class Player
 
 	public Player(string[] args)
 	{
+		Common.gHost = "127.0.0.1";
 		for (int i = 0; i < args.Length; i++)
 		{
 			switch (args[i])

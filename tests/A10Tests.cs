@@ -40,7 +40,7 @@ public class A10Tests
 			Assert.Contains("m_txt_coin \"100\"\n        m_txt_exp \"20\"\n        m_txt_zj \"30\"", shown.Replace("\r", ""));
 			Assert.Contains("m_txt_energy \"600/1000\"", shown);
 			Assert.Contains("m_txt_name \"海妖王\"", shown);
-			Assert.Contains("m_txt_force2 \"萝莉\"", shown);
+			Assert.Contains("m_txt_force2 \"御兄\"", shown);
 			Assert.Contains("m_txt_honor \"150\"", shown);
 			Assert.Contains("m_txt_energy \"500/1000\"", shown);
 			Assert.Contains("m_txt_rank \"3\"", shown);
@@ -86,6 +86,8 @@ public class A10Tests
 		{
 			string shown = run.Play(Boss + "click m_btn_rank\nwait 0.3\nclick m_smallCard_base\nwait 0.3\nshow");
 			Assert.Contains("m_txt_infocard \"获得【黄金船长】角色\"", shown);
+			Assert.Contains("m_txt_fcoin \"×3000\"", shown);
+			Assert.Contains("m_txt_fbeili \"×100\"", shown);
 			Assert.Contains("m_txt_rank \"第二名击败BOSS奖励\"", shown);
 			Assert.Contains("RankAwardsLabel(Clone) \"×5000\" [jinbi]", shown);
 			Assert.Contains("m_txt_rank \"功勋值奖励4-10\"", shown);
@@ -100,7 +102,8 @@ public class A10Tests
 	{
 		using (GameRun run = new GameRun("A10_merit.json"))
 		{
-			string shown = run.Play(Schedule + "click m_btn_stone\nwait 0.5\nshow\nclick m_btn_ok\nwait 0.3\nshow");
+			string shown = run.Play(Schedule + "click m_btn_stone\nwait 0.5\nshow\nclick m_btn_ok\nwait 0.3\nshow\nclick StoneExchangeWin(Clone)/m_btn_back\nwait 0.3\nclick m_btn_stone\nwait 0.5\nshow");
+			Assert.Equal(2, System.Text.RegularExpressions.Regex.Matches(shown.Substring(shown.LastIndexOf("> show")), "StoneItem\\(Clone\\)").Count);
 			Assert.Contains("m_txt_stone_count \"3\"\n        m_txt_honor_value \"800\"", shown.Replace("\r", ""));
 			Assert.Contains("m_txt_costValue \"500功勋值\"", shown);
 			Assert.Contains("m_txt_count \"6妹晶\"", shown);
@@ -130,13 +133,15 @@ public class A10Tests
 	{
 		using (GameRun run = new GameRun("A10_merit.json"))
 		{
-			string shown = run.Play(Merit + "click m_btn_merit\nwait 0.5\nshow\nclick m_btn_exchange\nwait 0.3\nshow");
+			string shown = run.Play(Merit + "click m_btn_merit\nwait 0.5\nshow\nclick m_btn_exchange\nwait 0.3\nshow\nclick MeritRewardItem(Clone)/m_btn_exchange#3\nwait 0.3\nshow");
 			Assert.Contains("m_txt_ref_times \"1/5\"", shown);
 			Assert.Contains("m_txt_des \"[FF0000]消耗总功勋5000领取[-](一次性兑换)\"", shown);
 			Assert.Contains("m_txt_total_merit \"1000\"", shown);
 			Assert.Contains("m_btn_name \"已兑换\"", shown);
 			Assert.Contains("m_txt_content \"兑换奖励成功！\"", shown);
 			Assert.Contains(run.ServerLog, l => l.StartsWith("<- 695 [1]"));
+			Assert.Contains("m_txt_total_merit \"500\"", shown);
+			Assert.Contains(run.ServerLog, l => l.StartsWith("<- 695 [5]"));
 		}
 	}
 
@@ -196,7 +201,8 @@ public class A10Tests
 			Assert.Contains("m_txt_energy \"300/1000\"", shown);
 			Assert.Contains("m_txt_mvp_name \"乙\"", shown);
 			Assert.Contains("m_txt_mvp_head \"第2名：\"", shown);
-			Assert.Contains("m_txt_point_2 \"30\"", shown);
+			Assert.Contains("m_txt_point_2 \"20\"", shown);
+			Assert.Contains("m_txt_point_3 \"30\"", shown);
 			Assert.Contains("m_txt_point_6 \"150\"", shown);
 			Assert.Contains("m_txt_coin \"100\"", shown);
 			Assert.Contains("m_txt_energy \"450/1000\"", shown);

@@ -70,6 +70,7 @@ public class A13Tests
 			string shown = run.Play(GameRun.Login + "click m_s_activity\nwait 1\nclick ActivityItem(Clone)\nwait 1\nshow\nclick m_btn_get\nwait 1\nshow");
 			Assert.Contains("m_txt_status \"可领取\"", shown);
 			Assert.Contains("m_txt_status \"未达到条件\"", shown);
+			Assert.Contains("m_s_vip_4 [vip_icon_4_0]", shown);
 			Assert.Contains(run.ServerLog, l => l.StartsWith("<- 406 [1]"));
 			Assert.Contains("m_txt_status \"明天再来哦\"", After(shown, "> show"));
 		}

@@ -166,10 +166,10 @@ public class A2Tests
 		using (GameRun run = new GameRun("A2_head.json"))
 		{
 			const string pick = "click m_s_info\nwait 0.5\nclick CardHeadBase(Clone)\nclick m_btn_saveback\nwait 0.5\nshow\n";
-			string shown = run.Play(GameRun.Login + pick + "click ShowTip(Clone)\nwait 0.5\n" + pick);
+			string shown = run.Play(GameRun.Login + "click m_s_info\nwait 0.5\nclick m_btn_force3\nclick CardHeadBase(Clone)\nclick m_btn_saveback\nwait 0.5\nshow\n" + "click ShowTip(Clone)\nwait 0.5\n" + pick);
 			Assert.Contains("m_txt_content \"头像更换成功！\"", shown);
 			Assert.Contains("MainUI(Clone)", shown.Substring(shown.LastIndexOf("UI Root")));
-			Assert.Equal(new[] { "<- 383 [20]" }, System.Array.FindAll(run.ServerLog, l => l.StartsWith("<- 383")));
+			Assert.Equal(new[] { "<- 383 [47]" }, System.Array.FindAll(run.ServerLog, l => l.StartsWith("<- 383")));
 		}
 	}
 

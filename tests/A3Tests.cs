@@ -72,9 +72,11 @@ public class A3Tests
 	{
 		using (GameRun run = new GameRun("A3_welfare.json"))
 		{
-			string shown = run.Play(GameRun.Login + "click m_s_activity\nwait 0.5\nclick m_btn_welfare\nwait 0.5\nshow\nclick m_s_status\nwait 0.5\nclick m_s_status\nwait 0.5\nshow");
+			string shown = run.Play(GameRun.Login + "click m_s_activity\nwait 0.5\nclick m_btn_welfare\nwait 0.5\nshow\nclick m_s_status\nwait 0.5\nclick m_s_status\nwait 0.5\nshow\nclick WelfareWin(Clone)/m_btn_cancel\nwait 0.5\nshow");
 			Assert.Contains("label \"领取\"", shown);
-			Assert.DoesNotContain("label \"领取\"", shown.Substring(shown.LastIndexOf("UI Root")));
+			Assert.DoesNotContain("label \"领取\"", shown.Substring(shown.LastIndexOf("WelfareWin(Clone)")));
+			Assert.Contains("ActivityWin(Clone)", shown.Substring(shown.LastIndexOf("UI Root")));
+			Assert.DoesNotContain("m_tip_fl", shown.Substring(shown.LastIndexOf("UI Root")));
 			Assert.Contains("m_txt_name \"巨人守卫\"", shown);
 			Assert.Equal(new[] { "<- 551 [\"pay_1\"]" }, Array.FindAll(run.ServerLog, l => l.StartsWith("<- 551")));
 		}

@@ -229,6 +229,7 @@ public class A7Tests
 			Assert.Contains("m_txt_pos \"0/10\"", s[3]);
 			Assert.Contains("m_txt_time \"3\"", s[3]);
 			Assert.Contains("m_btn_freereset", s[3]);
+			Assert.DoesNotContain("m_btn_escape", s[3]);
 			Assert.Contains(run.ServerLog, l => l == "<- 261 [202]");
 		}
 	}

@@ -84,6 +84,7 @@ public class A9Tests
 			string shown = run.Play(Meeting + "click m_btn_rank\nwait 0.3\nclick m_btn_reward\nwait 0.3\nclick m_smallCard_base1\nwait 0.3\nshow");
 			Assert.Contains("m_txt_time \"排名战奖励每天 21:00 发送\"", shown);
 			Assert.Contains("m_txt_infocard \"获得【黄金船长】角色\"", shown);
+			Assert.Contains("m_txt_infocard1 \"获得【海妖】角色\"", shown);
 			Assert.Contains("m_txt_num1 \"第2名：获得 × 3000\"", shown);
 			Assert.Contains("m_txt_info \"前 4名：获得 ×1000\"", shown);
 			Assert.Contains("BigCardWin(Clone)", shown);

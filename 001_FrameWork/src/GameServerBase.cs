@@ -353,9 +353,9 @@ public class GameServerBase
 
 				output = Ionic.Zlib.ZlibStream.UncompressString (bytes);
 					
-				// Rewinding makes the next frame overwrite from the start, but Length is not
-				// reset, so a shorter later frame would still read stale trailing bytes.
+				// Rewound and cut, so the next frame is read without this one's trailing bytes.
 				mRecivedMs.Position = 0;
+				mRecivedMs.SetLength (0);
 
 				mRecivedMs.Flush ();
 

@@ -79,9 +79,8 @@ public class BattleModel : Model, INoticeResponder
 		// A pass id of -1 shows a random tip instead of a pass condition.
 		if (g.passId == -1) {
 			Random random = new Random();
-			// Next's upper bound is exclusive, so with tips keyed 1..N only keys 1..N-1 are
-			// picked; for N = 5 the range is 1 to 4.
-			int num = random.Next(1, mStaticDataModel.tipDic.Count);
+			// Tips are keyed 1..N; Next's upper bound is exclusive.
+			int num = random.Next(1, mStaticDataModel.tipDic.Count + 1);
 			vo.passContent = mStaticDataModel.tipDic[num];
 		} else {
 			vo.passContent = "过关条件：" + mStaticDataModel.conditionsDic[g.passId].condDisc;

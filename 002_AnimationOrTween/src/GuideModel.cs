@@ -1074,8 +1074,8 @@ public class GuideModel : Model, INoticeResponder
         step.dialogueId = "10_1_3";
         step.finishEvent = EGuideEvent.GhostShipExplore;
         step.girlPos = 1;
-        // Only the GuideStep built from here on is added to the list. The step assigned just above
-        // is replaced before any Add.
+        guideSteps.Add(step);
+
         step = new GuideStep();
         step.boxPrefab = "Step_Close_Dice";
         step.dialogueId = "10_1_3";

@@ -116,13 +116,11 @@ public class HeadChangeMediator : GWindow , INoticeResponder
 
 	void initTabGroup ()
 	{
-		// Here m_btn_force1 carries force 5 and m_btn_force3 carries force 1, unlike the card
-		// screen, where each button's number matches its force.
-		m_btn_tabgroup.AppendTabButton (m_btn_force1,5);
+		m_btn_tabgroup.AppendTabButton (m_btn_force1,1);
 		m_btn_tabgroup.AppendTabButton (m_btn_force2,2);
-		m_btn_tabgroup.AppendTabButton (m_btn_force3,1);
+		m_btn_tabgroup.AppendTabButton (m_btn_force3,3);
 		m_btn_tabgroup.AppendTabButton (m_btn_force4,4);
-		m_btn_tabgroup.AppendTabButton (m_btn_force5,3);
+		m_btn_tabgroup.AppendTabButton (m_btn_force5,5);
 	}
 
 	void onTabChange (object value)

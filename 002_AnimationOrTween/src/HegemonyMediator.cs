@@ -381,8 +381,6 @@ public class HegemonyMediator : GWindow, INoticeResponder
                 this.m_txt_force1.text = "御兄";
                 break;
         }
-        // Here force2 uses a different code-to-label table than force1 and onBuffFreeSucc, so
-        // codes 4 and 5 show different labels depending on which notice arrived last.
         switch (vo.force2)
         {
             case 1:
@@ -395,10 +393,10 @@ public class HegemonyMediator : GWindow, INoticeResponder
                 this.m_txt_force2.text = "萌幼";
                 break;
             case 4:
-                this.m_txt_force2.text = "御兄";
+                this.m_txt_force2.text = "乙女";
                 break;
             case 5:
-                this.m_txt_force2.text = "隐藏势力";
+                this.m_txt_force2.text = "御兄";
                 break;
         }
     }

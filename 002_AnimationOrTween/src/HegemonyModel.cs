@@ -305,8 +305,7 @@ public class HegemonyModel : Model, INoticeResponder
         if (data.ErrorCode == 1)
         {
             StoneExchangeVO vo = new StoneExchangeVO();
-            // Parsed entries are appended to mStoneList, which is only emptied when the model is
-            // created.
+            mStoneList.Clear();
             for (int i = 0; i < msgData.stoneList.Count; i++)
             {
                 vo = StoneExchangeVO.Parse(msgData.stoneList[i]);

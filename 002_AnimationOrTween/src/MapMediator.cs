@@ -191,10 +191,9 @@ public class MapMediator : GWindow, INoticeResponder {
 				MapNode item = myy.GetComponent<MapNode>();
 				item.vo = vo;
 				// Static node coordinates are offsets from the map's top-left corner: x = -512 +
-				// nodeX and y = ymax - nodeY, e.g. nodeX 100 and nodeY 45 give (-412, 200). This
-				// uses ymax 245, while SetNode uses 265.
+				// nodeX and y = ymax - nodeY, e.g. nodeX 100 and nodeY 45 give (-412, 220), as in SetNode.
 				int _mapxmin = -512;
-				int _mapymax = 245;
+				int _mapymax = 265;
 				item.gameObject.transform.localPosition = new Vector3(_mapxmin + mStaticDataModel.mapStaticDic[vo.mapId].nodeStaticVO[vo.nodeId].nodeX,_mapymax - mStaticDataModel.mapStaticDic[vo.mapId].nodeStaticVO[vo.nodeId].nodeY,0);
 				UIEventListener.Get(myy).onClick += onMapNodeClick;
 				mMapNodeDic.Add(vo.mapId + "_" + vo.nodeId,item);

@@ -96,13 +96,17 @@ public class MazeModel : Model, INoticeResponder
 			mvo.curpos = mess.curpos;
 			mvo.lookoutnum = mess.lookoutnum;
 			mvo.isPass = 0;
-			// Enemy fields are cleared only when the reply has no enemy. When it has one, the
-			// previous values stay.
 			if (mess.enemy == null)
 			{
 				mvo.enemyavatar = -1;
 				mvo.type = -1;
 				mvo.icon = -1;
+			}
+			else
+			{
+				mvo.enemyavatar = mess.enemy.avatar;
+				mvo.type = mess.enemy.type;
+				mvo.icon = mess.enemy.icon;
 			}
 			mvo.bg = mess.bg;
 			

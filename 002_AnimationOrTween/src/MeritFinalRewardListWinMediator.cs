@@ -164,9 +164,8 @@ public class MeritFinalRewardListWinMediator : GWindow, INoticeResponder
         {
             if (it.vo.id == itemId)
             {
-                // Reads the model total, not the label, so two exchanges without a reload each
-                // subtract from the same base.
-                m_txt_total_merit.text = (mHegemonyModel.totalMerit - it.vo.costMerit).ToString();
+                mHegemonyModel.totalMerit -= it.vo.costMerit;
+                m_txt_total_merit.text = mHegemonyModel.totalMerit.ToString();
                 if (++it.vo.excTimes == 1)
                 {
                     isFinish = true;

@@ -43,11 +43,10 @@ public class OpBattleResultWinMediator : GWindow {
 				m_txt_name.color = Common.color.ghost_gold;
 				break;
 			}
-			// The list is read from index 1 to 5, so it needs at least six entries. Labels 2 and 3
-			// take indices 3 and 2, in that crossed order.
+			// The list is read from index 1 to 5, so it needs at least six entries.
 			m_txt_point_1.text = mTreasureModel.pointList[1].ToString();
-			m_txt_point_2.text = mTreasureModel.pointList[3].ToString();
-			m_txt_point_3.text = mTreasureModel.pointList[2].ToString();
+			m_txt_point_2.text = mTreasureModel.pointList[2].ToString();
+			m_txt_point_3.text = mTreasureModel.pointList[3].ToString();
 			m_txt_point_4.text = mTreasureModel.pointList[4].ToString();
 			m_txt_point_5.text = mTreasureModel.pointList[5].ToString();
 			// The total label is the sum of indices 1 to 5. Index 0 is never shown.

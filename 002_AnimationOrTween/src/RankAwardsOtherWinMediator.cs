@@ -78,9 +78,7 @@ public class RankAwardsOtherWinMediator : GWindow, INoticeResponder {
 		SmallCardBase script_num1 = m_smallCard_base1.GetComponent<SmallCardBase> ();
 		CardVO cardvo1 = mStaticDataModel.InitCardVoById (mMeetingModel.rankrewardcardId1);
 		script_num1.vo = cardvo1;
-		// The second slot's card is described as fragments, the first and third as whole
-		// characters.
-		m_txt_infocard1.text = "获得【" + cardvo1.localVO.name + "】碎片";
+		m_txt_infocard1.text = "获得【" + cardvo1.localVO.name + "】角色";
 		
 		m_txt_num2.text =  "第" + mMeetingModel.rankcoinList [2].rank + "名：获得 × " + mMeetingModel.rankcoinList [2].coin;
 		SmallCardBase script_num2 = m_smallCard_base2.GetComponent<SmallCardBase> ();

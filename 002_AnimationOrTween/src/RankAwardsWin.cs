@@ -78,10 +78,8 @@ public class RankAwardsWin : GWindow, INoticeResponder
                 CardVO cvo = mStaticDataModel.InitCardVoById(vo.cardId);
                 base1.vo = cvo;
                 m_txt_infocard.text = "获得【" +cvo.localVO.name +"】角色";
-                // The coin label shows beili and the beili label shows lifecard, so the field
-                // order here is not the label names.
-                m_txt_fcoin.text = "×"+vo.beili;
-                m_txt_fbeili.text = "×"+vo.lifecard;
+                m_txt_fcoin.text = "×"+vo.coin;
+                m_txt_fbeili.text = "×"+vo.beili;
             }
             else if (vo.rank <= 3)
             {

@@ -102,9 +102,8 @@ public class VIPWageWinMediator : GWindow, INoticeResponder
         m_s_vip_1.spriteName = ("vip_icon_1_" + playerModel.playerVO.vipExperienceCard);
         m_s_vip_2.spriteName = ("vip_icon_2_" + playerModel.playerVO.vipWeekCard);
         m_s_vip_3.spriteName = ("vip_icon_3_" + playerModel.playerVO.vipMonthCard);
-        // The & yields 1 only when both flags are 1, assuming flags are 0 or 1; unlike the wage
-        // row it ignores the week card.
-        m_s_vip_4.spriteName = ("vip_icon_4_" + (playerModel.playerVO.vipMonthCard & playerModel.playerVO.vipExperienceCard));
+        // The & yields 1 only when all three flags are 1, assuming flags are 0 or 1, as the wage row needs.
+        m_s_vip_4.spriteName = ("vip_icon_4_" + (playerModel.playerVO.vipMonthCard & playerModel.playerVO.vipWeekCard & playerModel.playerVO.vipExperienceCard));
         m_s_vip_5.spriteName = ("vip_icon_5_" + playerModel.playerVO.vipNoviceCard);
     }
 

@@ -5,7 +5,7 @@ using UnityEngine;
 using Game.FrameWork.Interfaces;
 
 /// <summary>
-/// Welfare window; numWelfare counts the unclaimed rows in the last list built.
+/// Welfare window; numWelfare counts the rows of the last list built that are still unclaimed.
 /// </summary>
 public class WelfareMediator : GWindow, INoticeResponder
 {
@@ -148,6 +148,7 @@ public class WelfareMediator : GWindow, INoticeResponder
 		// pending selection hits a null selectItem.
 		selectItem.setStatus();
 		selectItem=null;
+		numWelfare--;
 	}
 	
 	#endregion

@@ -56,7 +56,8 @@ public class Player
 		Build();
 	}
 
-	// The start scene: the GameInit object with the managers its Start looks up, and the UI root with its layers.
+	// The start scene: the GameInit object with the managers its Start looks up, the UI root with its layers, and
+	// the MsdkCallBack object that the Android side's sign-in messages go to.
 	void Build()
 	{
 		GameObject uiRoot = new GameObject("UI Root");
@@ -84,6 +85,7 @@ public class Player
 		ui.sysTopLayer = Child(cam, "sysTopLayer");
 		ui.guideLayer = Child(cam, "guideLayer");
 		ui.PreLoadWin = Resources.Load("UI/Common/PreLoadWin") as GameObject;
+		new GameObject("MsdkCallBack").AddComponent<MsdkCallBack>();
 		GameInit init = go.AddComponent<GameInit>();
 		init.num_font = font;
 		init.isBattleTest = battleTest;

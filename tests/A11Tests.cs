@@ -14,6 +14,7 @@ public class A11Tests
 			Assert.Contains("m_txt_name \"老王\"", shown);
 			Assert.Contains("m_txt_guild \"海盗帮\"", shown);
 			Assert.Contains("m_txt_num \"2/14\"", shown);
+			Assert.DoesNotContain("m_btn_chat", shown);
 			Assert.Contains(run.ServerLog, l => l.StartsWith("<- 300"));
 		}
 	}

@@ -29,6 +29,8 @@ public class A14Tests
 			string shown = run.Play(Ladder + "click m_btn_three\nclick m_btn_1v1\nwait 0.3\nshow\nclick m_btn_apply\nwait 0.3\nshow\nclick m_btn_giveup\nwait 0.3\nshow\nclick m_btn_apply\nshow");
 			string[] shows = shown.Split("> show");
 			Assert.Contains("m_txt_num \"5 人\"", shows[1]);
+			Assert.DoesNotContain("m_btn_giveup", shows[1]);
+			Assert.DoesNotContain("m_btn_config", shows[1]);
 			Assert.Contains("m_txt_num \"6 人\"", shows[2]);
 			Assert.Contains("m_txt_num \"5 人\"", shows[3]);
 			// The giveup reply is followed by the pushed state "match running": sign-up is closed.
@@ -83,6 +85,7 @@ public class A14Tests
 			string[] shows = shown.Split("> show");
 			Assert.Contains("m_txt_status \"队长\"", shows[1]);
 			Assert.Contains("m_txt_name \"队友\"", shows[1]);
+			Assert.Matches("\n\\s+m_btn_kick", shows[1]);
 			Assert.Contains("<- 614 [10002]", run.ServerLog);
 			Assert.DoesNotContain("队友", shows[2]);
 			Assert.Contains("<- 618 []", run.ServerLog);
@@ -91,6 +94,7 @@ public class A14Tests
 			shown = run.Play(Team + "show\nclick m_btn_quit\nclick Alert(Clone)/m_btn_ok\nwait 0.3\nshow");
 			shows = shown.Split("> show");
 			Assert.Contains("m_txt_status \"成员\"", shows[1]);
+			Assert.DoesNotMatch("\n\\s+m_btn_kick", shows[1]);
 			Assert.Contains("<- 613 []", run.ServerLog);
 			Assert.Contains("RankGroupList(Clone)", shows[2]);
 		}

@@ -6,12 +6,12 @@ using Xunit;
 public class A1Tests
 {
 	// A patch folder as the resource host serves it: the version file, and the registry and one patch pack
-	// (zip archives whose entry names are asset paths) when withPacks.
-	static string ResFolder(GameRun run, string clientVersion, bool withPacks)
+	// (zip archives whose entry names are asset paths) when withPacks; tencentPay 1 is the QQ/WeChat login build.
+	static string ResFolder(GameRun run, string clientVersion, bool withPacks, int tencentPay = 0)
 	{
 		string dir = run.Prefs + "-res";
 		Directory.CreateDirectory(dir);
-		File.WriteAllText(Path.Combine(dir, "clientver_android_1000.txt"), "[\"" + clientVersion + "\",2,\"http://store.example/app\",0,\"127.0.0.1\"," + run.Port + ",0]");
+		File.WriteAllText(Path.Combine(dir, "clientver_android_1000.txt"), "[\"" + clientVersion + "\",2,\"http://store.example/app\",0,\"127.0.0.1\"," + run.Port + "," + tencentPay + "]");
 		if (withPacks)
 		{
 			using (ZipArchive z = ZipFile.Open(Path.Combine(dir, "registry_android_1000_2.pkg"), ZipArchiveMode.Create))
@@ -32,6 +32,19 @@ public class A1Tests
 			Assert.Contains("m_txt_res \"res:1_2\"", shown);
 			Assert.Contains("m_btn_login_dev", shown);
 			Assert.DoesNotContain("无法获取资源: Assets/Resources/xmls/tip", shown);
+		}
+	}
+
+	[Fact]
+	public void QqLoginSignsInThroughTheActivityAndEntersGame()
+	{
+		using (GameRun run = new GameRun())
+		{
+			string shown = run.Play("wait 2\nclick m_btn_login_qq\nwait 2\nshow", "--res " + ResFolder(run, "1.0.0.0", true, 1));
+			string openId = System.Text.RegularExpressions.Regex.Match(shown, @"\[msdk\] qq signed in: (\w+)").Groups[1].Value;
+			Assert.NotEmpty(openId);
+			Assert.Contains(run.ServerLog, l => l.StartsWith("<- 3 [\"yyb\",\"" + openId + "\""));
+			Assert.Contains("txt_playerName \"船长\"", shown);
 		}
 	}
 
@@ -148,13 +161,13 @@ public class A1Tests
 	}
 
 	[Fact]
-	public void CreateRoleSendsFactionNickAndEmptyCode()
+	public void CreateRoleSendsFactionAndTypedNickAndCode()
 	{
 		using (GameRun run = new GameRun("A1_newrole.json"))
 		{
-			string shown = run.Play(NewRole + "show\nclick m_btn_luoli\nclick m_btn_select\ntype m_input_code 输入【好友邀请码】得大礼\nclick m_btn_create\nwait 1\nshow");
-			Assert.Contains("m_txt_name \"阿一\"", shown);
-			Assert.Contains(run.ServerLog, l => l == "<- 24 [\"阿二\",\"\",1]");
+			string shown = run.Play(NewRole + "show\nclick m_btn_luoli\nclick m_btn_select\ntype m_input_name 小船长\ntype m_input_code FRIEND7\nclick m_btn_create\nwait 1\nshow");
+			Assert.Contains("label \"阿一\"", shown);
+			Assert.Contains(run.ServerLog, l => l == "<- 24 [\"小船长\",\"FRIEND7\",1]");
 			Assert.Contains("ChooseCardWin(Clone)", shown);
 		}
 	}
@@ -166,6 +179,7 @@ public class A1Tests
 		{
 			string shown = run.Play(NewRole + "click m_btn_create\nwait 1\nclick m_btn_choose\nwait 2\nclick LotteryCard(Clone)\nwait 1\nshow\nclick BigCardAlert(Clone)\nwait 1.5\nshow");
 			Assert.Contains("txt_name \"[ffffff]火枪手[-]\"", shown);
+			Assert.Contains(run.ServerLog, l => l == "<- 24 [\"阿一\",\"\",0]");
 			Assert.Contains(run.ServerLog, l => l == "<- 23 []");
 			Assert.Contains("txt_playerName \"船长\"", shown.Substring(shown.LastIndexOf("> show")));
 		}

@@ -27,6 +27,7 @@ public class A5Tests
 		using (GameRun run = new GameRun("A5_skill.json"))
 		{
 			string shown = run.Play(GameRun.Login + SkillWin + PickCard + "show\nclick m_btn_skill\nwait 0.5\nshow");
+			Assert.Contains("txt_name \"[9c00ff]紫晶海妖[-]\"", shown.Split("> show")[1]);
 			Assert.Contains("m_txt_name2 \"重击III（需要技能点:4)\"", shown);
 			Assert.Contains("<- 684 [31,0,103]", run.ServerLog);
 			Assert.Contains("m_txt_content \"技能升级成功！\"", shown);

@@ -15,19 +15,27 @@ namespace UnityEngine
 		public UnityException(string message) : base(message) { }
 	}
 
-	// This is not Android: making a bridge object fails, as the callers expect off the phone.
+	// This is not Android: UnityPlayer's currentActivity is the stand-in activity (AndroidActivity.cs); any other
+	// bridge call fails, as the callers expect off the phone.
 	public class AndroidJavaObject : IDisposable
 	{
-		protected AndroidJavaObject() { throw new Exception("not Android"); }
-		public T Call<T>(string methodName, params object[] args) { throw new Exception("not Android"); }
-		public void Call(string methodName, params object[] args) { throw new Exception("not Android"); }
+		protected AndroidJavaObject() { }
+		public virtual T Call<T>(string methodName, params object[] args) { throw new Exception("not Android"); }
+		public virtual void Call(string methodName, params object[] args) { throw new Exception("not Android"); }
 		public void Dispose() { }
 	}
 
 	public class AndroidJavaClass : AndroidJavaObject
 	{
-		public AndroidJavaClass(string className) { }
-		public T GetStatic<T>(string fieldName) { throw new Exception("not Android"); }
+		readonly string className;
+
+		public AndroidJavaClass(string className) { this.className = className; }
+
+		public T GetStatic<T>(string fieldName)
+		{
+			if (className == "com.unity3d.player.UnityPlayer" && fieldName == "currentActivity") return (T)(object)AndroidActivity.current;
+			throw new Exception("not Android");
+		}
 	}
 
 	public class RequireComponent : Attribute

@@ -3,7 +3,8 @@
 // in prefabs.txt -> a placeholder prefab; an image (any other path) -> a blank Texture2D.
 //
 // prefabs.txt, one prefab a line (# comments): `path: Component, Component; field=value; list=N; child/Component.field=value;
-// field=@child/path` (a link to that child, or its component, set after filling).
+// field=@child/path` (a link to that child, or its component, set after filling); `child/Component` (a component
+// that the child holds) and `child.active=false` (a child held inactive), both after filling.
 // The prefab is a GameObject named after the last path segment with those components (found by type name)
 // and fields set (a number, bool or string; N entries for a list or array field; a field of a component of
 // a child, set after filling). It is a placeholder:
@@ -88,6 +89,8 @@ namespace UnityEngine
 					string[] kv = parts[i].Split('=', 2);
 					string key = kv[0].Trim();
 					int dot = key.LastIndexOf('.'), slash = key.LastIndexOf('/');
+					if (pass == 1 && kv.Length < 2 && slash > 0) { go.transform.Find(key.Substring(0, slash)).gameObject.GetComponent(key.Substring(slash + 1)); continue; }
+					if (pass == 1 && key.EndsWith(".active")) { go.transform.Find(key.Substring(0, dot)).gameObject.SetActive(bool.Parse(kv[1].Trim())); continue; }
 					if (kv.Length < 2 || (dot > 0 || kv[1].Trim().StartsWith("@")) != (pass == 1)) continue;
 					Component owner = dot < 0 ? comps.Find(c => c.GetType().GetField(key) != null)
 						: go.transform.Find(key.Substring(0, slash)).gameObject.GetComponent(key.Substring(slash + 1, dot - slash - 1));

@@ -79,10 +79,20 @@ public class CustomJsonMsgParser
 						break;
 					}
 
-					// The loop bound is the outer data count, not the count of data[json_i], so
-					// the two counts must agree or indexing fails or elements are missed.
-					for (int i = 0; i < data.Count; i++) { 
-						tempIList.Add(data [json_i][i]);
+					// The loop bound is the element count of data[json_i]; int and double items are
+					// cast to the list's element type before adding.
+					for (int i = 0; i < data [json_i].Count; i++) { 
+						switch (pvalueta[1]) {
+						case "int":
+							tempIList.Add((int)data [json_i][i]);
+							break;
+						case "double":
+							tempIList.Add((double)data [json_i][i]);
+							break;
+						default:
+							tempIList.Add((string)data [json_i][i]);
+							break;
+						}
 					}
 
 					rstruct.elementDic [key] = tempIList;

@@ -71,7 +71,7 @@ public class ActivityAwardMediator : GWindow,INoticeResponder
 
                 UIEventListener.Get(mDayList.m_card_head).onClick += onCardClick;
 
-                if (i == (mActivityModel.awardList.Count - 1))
+                if (i == mActivityModel.awardList.Count)
                 {
                     grid.GetComponent<UIGrid>().repositionNow = true;
                 }

@@ -316,9 +316,9 @@ public class AdventureMediator : GWindow, INoticeResponder
     {
         m_s_dice.gameObject.SetActive(false);
         mAdventureModel.DoGetAdventDataAsk();
-        // Started by reference, so StopCoroutine("RefreshCD") in OnHide may not stop it; a fresh
-        // start each OnShow could leave several loops running.
-        StartCoroutine(RefreshCD());
+        // Started by name, so StopCoroutine("RefreshCD") in OnHide stops it before the next
+        // OnShow starts a fresh loop.
+        StartCoroutine("RefreshCD");
         Common.facade.SendNotification("gevent", EGuideEvent.GhostShipDes);
     }
 

@@ -58,6 +58,12 @@ public class A1Tests
 			Assert.Contains("[ie] http://store.example/app", shown);
 			shown = run.Play("wait 1\nshow", "--res " + ResFolder(run, "1.0.0.0", false));
 			Assert.Contains("资源比对文件更新出错,请稍后再试", shown);
+			// A patch pack that fails to download ends the update there: nothing loads from the missing pack.
+			string dir = ResFolder(run, "1.0.0.0", true);
+			File.Delete(Path.Combine(dir, "pkg_android_2.pkg"));
+			shown = run.Play("wait 1\nshow", "--res " + dir);
+			Assert.Contains("资源更新出错,请稍后再试：pkg_android_2.pkg", shown);
+			Assert.DoesNotContain("Exception", shown);
 		}
 	}
 

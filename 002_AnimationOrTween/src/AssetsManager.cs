@@ -160,12 +160,14 @@ public class AssetsManager:MonoBehaviour,INoticeResponder{
 				Common.ui.PreLoadBar.value = www.progress;
 				yield return null;
 			}
-			// A failed patch only raises the notice; the loop goes on and stores whatever bundle
-			// the request holds, and PRE_LOAD_OK is still sent at the end.
+			// A failed patch raises the notice, unloads the packs loaded so far and ends the
+			// update without sending PRE_LOAD_OK.
 			if (!string.IsNullOrEmpty(www.error)) {
 
 				Common.facade.SendNotification(GameNotify.NETWORK_ERROR,"资源更新出错,请稍后再试："+PkgName(pkgVersion));
 			    Debug.LogError("更新补丁失败："+PkgName(pkgVersion) + "/"+www.error+":"+www.url);
+				foreach (var b in temp.Values) { if (b != null) b.Unload(true); }
+				yield break;
 			}else
 			{
 				Common.ui.PreLoadBar.value = 1;	
@@ -291,9 +293,9 @@ public class AssetsManager:MonoBehaviour,INoticeResponder{
 				}
 				m_resLoading = true;
 			    var assetBundle = mBundlsDic[res.version];
-				// This assumes the pack for this version loaded; a null entry left by a failed
-				// download makes this call throw.
-				UnityEngine.Object asset = assetBundle.Load(fullName,type);
+				// A null entry, left when the pack for this version did not load, falls back to
+				// the copy built into Resources.
+				UnityEngine.Object asset = assetBundle != null ? assetBundle.Load(fullName,type) : localLoad(resName,type);
 				m_resLoading = false;
 			    if (call != null && call.Target.ToString() != "null")
 			    {

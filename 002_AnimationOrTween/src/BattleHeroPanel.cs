@@ -13,7 +13,6 @@ public class BattleHeroPanel : MonoBehaviour {
 	public GameObject m_effect_layer;
 
 	bool mlimitlessHp;
-	MyTools.CallBack mCallFunc;
 	void Awake () {
 	}
 	
@@ -33,20 +32,18 @@ public class BattleHeroPanel : MonoBehaviour {
 		}
 		else
 		{
-			mCallFunc = callBack;
-			StartCoroutine(afterCall());
+			StartCoroutine(afterCall(callBack));
 		}
 		// The bar ratio is computed in double. A hpMax of 0 gives NaN or infinity.
 		m_hp_bar.value = (float)(mvo.hp * 1d /mvo.hpMax);
 		FlyNumber.create(m_effect_layer, offset, FlyNumber.NType.hp);
 	}
 
-	IEnumerator afterCall()
+	IEnumerator afterCall(MyTools.CallBack callBack)
 	{
 		yield return new WaitForSeconds(EBattle.t_num_fly);
-		if (mCallFunc != null)
-			mCallFunc();
-		mCallFunc = null;
+		if (callBack != null)
+			callBack();
 	}
 
 	public BtlHeroVO vo

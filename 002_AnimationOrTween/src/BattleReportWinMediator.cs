@@ -75,6 +75,7 @@ public class BattleReportWinMediator : GWindow, INoticeResponder
                 // The handlers find the report through the button's parent, so the buttons must
                 // stay direct children of the item root.
                 UIEventListener.Get(itemgo.transform.Find("btn_push").gameObject).onClick += onPushClick;
+                grid.GetComponent<UIGrid>().repositionNow = true;
             });
             
         }

@@ -23,6 +23,7 @@ public class BtlCard : MonoBehaviour
     /// </summary>
     private Dictionary<int, SkillEffect> mBuffDic;
     private Dictionary<int, int> mBuffCount;
+    private static Dictionary<AnimationClip, float> sBaseFrameRate = new Dictionary<AnimationClip, float>();
 
     public GameObject m_supercard;
     public float xpos;
@@ -64,6 +65,11 @@ public class BtlCard : MonoBehaviour
             Common.res.GetBuffFX(buffId, (asset) =>
             {
                 SkillEffect effect = (asset as GameObject).GetComponent<SkillEffect>();
+                if (mBuffDic.ContainsKey(buffId) == false || mBuffDic[buffId] != null)
+                {
+                    MyTools.Destroy(effect.gameObject);
+                    return;
+                }
                 effect.transform.parent = m_effect_layer.transform;
                 effect.transform.localPosition = Vector3.zero;
                 effect.playEffect(null);
@@ -106,9 +112,14 @@ public class BtlCard : MonoBehaviour
 
     public void PlayAttack()
     {
-        // The clip's frame rate is divided on every call, so the change builds up. With speed 2 a
-        // 30 fps clip becomes 15 after the first attack and 7.5 after the second.
-        transform.Find("anim").animation.clip.frameRate = transform.Find("anim").animation.clip.frameRate / EBattle.t_battle_speed;
+        // The clip's frame rate is derived from its first-seen value on every call, so the change
+        // does not build up. With speed 2 a 30 fps clip stays at 15 after every attack.
+        AnimationClip clip = transform.Find("anim").animation.clip;
+        if (sBaseFrameRate.ContainsKey(clip) == false)
+        {
+            sBaseFrameRate[clip] = clip.frameRate;
+        }
+        clip.frameRate = sBaseFrameRate[clip] / EBattle.t_battle_speed;
         transform.Find("anim").animation.Play();
     }
 

@@ -91,7 +91,7 @@ public class CardHead : MonoBehaviour {
 				m_btn_close.gameObject.SetActive(true);
 				m_t_face.gameObject.SetActive(true);
 				m_txt_suo.gameObject.SetActive(false);
-				if (mvo.superLv > 0) {
+				if (mvo.superLv > 0 && m_supercard != null) {
 					if (mvo.localVO.color == 2) {
 						GameObject go = Common.res.AddChildLocal(m_supercard, "UI/Supercard/supercard_purple_card");
 						go.transform.localScale = ECard.fx_super_head_scale;

@@ -424,6 +424,8 @@ public class ChatMediator : GWindow , INoticeResponder
 		UILabel label = item.GetComponent<UILabel>();
 
 		string str = chatvo.content;
+		while (Regex.IsMatch(str, @"\[(0d92e7|700000|03a616|ffe931)\]"))
+			str = Regex.Replace(str, @"\[(0d92e7|700000|03a616|ffe931)\]", string.Empty);
 		string strName = chatvo.nick;
 		string sysStr = string.Empty;
 		string inviteStr = string.Empty;
@@ -539,10 +541,11 @@ public class ChatMediator : GWindow , INoticeResponder
 		labelText = sysStr;
 		if(chatvo.type == 1)
 		{
-			// System lines also go to the main UI tip list with everything up to the first
+			// System lines also go to the main UI tip list, once, with everything up to the first
 			// full-width colon removed.
 			inviteStr = sysStr.Substring(sysStr.IndexOf('：') + 1);
-			mChatModel.mainUITipList.Add(inviteStr);
+			if(!mChatModel.mainUITipList.Contains(inviteStr))
+				mChatModel.mainUITipList.Add(inviteStr);
 		}
 		label.text = labelText;
 		// Lines stack downward: each is placed at the running height, which then drops by its

@@ -87,7 +87,8 @@ public class ChipExchangePopSpecialMediator: GWindow, INoticeResponder {
 		// Clears old rows first because OnShow can run again without OnHide.
 		MyTools.DestroyChildren (grid);
 
-		// Requires key 0 in dic; a missing key throws.
+		// Key 0 may be absent when its condition list is empty; no rows are added then.
+		if (mvo.dic.ContainsKey (0))
 		foreach (StoreConditionVO scvo in mvo.dic[0]) {
 				GameObject go = Common.res.AddChildLocal (grid, "UI/Chip/ExchangeSpecialItem", true);
 				ExchangeSpecialItem item = go.GetComponent<ExchangeSpecialItem> ();

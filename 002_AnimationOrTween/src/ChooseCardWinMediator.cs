@@ -64,6 +64,8 @@ public class ChooseCardWinMediator : GWindow, INoticeResponder
 	{
 		lotteryCardlist.Clear ();
 		MyTools.DestroyChildren (grid);
+		m_btn_back.SetActive (true);
+		m_btn_choose.SetActive (true);
 		for (int i = 0; i < mLoginModel.idList.Count; i++) {
 			GameObject go = Common.res.AddChildLocal (grid,"UI/Card/LotteryCard");
 			LotteryCard lotteryCard = go.GetComponent<LotteryCard>() as LotteryCard;
@@ -131,9 +133,10 @@ public class ChooseCardWinMediator : GWindow, INoticeResponder
 		float tx0 = grid.GetComponent<UIGrid> ().cellWidth;
 		float ty0 = grid.GetComponent<UIGrid> ().cellHeight;
 		// Divides the count by maxPerLine. For example, 12 cards with maxPerLine 3 give a stride
-		// of 4, which gives 3 rows of 4. A count below maxPerLine gives 0 and a divide by zero in
-		// the loop.
-		int column = lotteryCardlist.Count / grid.GetComponent<UIGrid> ().maxPerLine;
+		// of 4, which gives 3 rows of 4. The stride is never below 1.
+		int maxPerLine = grid.GetComponent<UIGrid> ().maxPerLine;
+		int column = maxPerLine > 0 ? lotteryCardlist.Count / maxPerLine : lotteryCardlist.Count;
+		if (column < 1) column = 1;
 		for (int i = 0; i < lotteryCardlist.Count; i++) {
 			Vector3 target = new Vector3 (tx0 * (i % column), -ty0 * (i / column), 1);
 			lotteryCardlist[i].transform.localPosition = target;

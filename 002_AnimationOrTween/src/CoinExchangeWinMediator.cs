@@ -322,7 +322,8 @@ public class CoinExchangeWinMediator : GWindow, INoticeResponder
         // The carousel starts only with two or more real cards; a single card stays still.
         if (this.listCard.Count > 1)
         {
-            base.StartCoroutine(this.ShowCard());
+            base.StopCoroutine("ShowCard");
+            base.StartCoroutine("ShowCard");
         }
     }
 
@@ -434,6 +435,7 @@ public class CoinExchangeWinMediator : GWindow, INoticeResponder
     /// </summary>
     private IEnumerator addLink(UILabel label)
     {
+        List<ECollider> links = this.listECollider;
         string content = label.text;
         string node = string.Empty;
         string newStr = string.Empty;
@@ -441,7 +443,7 @@ public class CoinExchangeWinMediator : GWindow, INoticeResponder
         UILabel label_start = itemruler.GetComponent<UILabel>();
         GameObject itemruler2 = Common.res.AddChildLocal(this.grid, "UI/Chat/ruler");
         UILabel label_end = itemruler2.GetComponent<UILabel>();
-        string pattern = "\\[0d92e7\\]\\S+\\[-\\]";
+        string pattern = "\\[0d92e7\\]\\S+?\\[-\\]";
         ECollider ecVo = new ECollider();
         MatchCollection mc = Regex.Matches(content, pattern);
         int i = 0;
@@ -449,9 +451,10 @@ public class CoinExchangeWinMediator : GWindow, INoticeResponder
         {
             node += content.Substring(0, content.IndexOf(mc[i].Value));
             label_start.text = node;
-            ecVo = this.listECollider[i];
+            ecVo = links[i];
             newStr = mc[i].Value;
             node += newStr;
+            content = content.Substring(content.IndexOf(newStr) + newStr.Length);
             label_end.text = node;
             yield return 0;
             MyTools.pushLink(label, label_start, label_end, ecVo, new UIEventListener.VoidDelegate(this.onItemClick));
@@ -519,8 +522,8 @@ public class CoinExchangeWinMediator : GWindow, INoticeResponder
 
     public override void OnHide()
     {
-        // Only the name form of StopCoroutine is called here, so a ShowCard started from an
-        // IEnumerator may keep running; the tween is disabled separately below.
+        // ShowCard is started by name, so the name form of StopCoroutine stops it; the tween is
+        // disabled separately below.
         base.StopCoroutine("ShowCard");
         if (this.cgrid.gameObject.GetComponent<TweenPosition>() != null)
         {

@@ -619,7 +619,7 @@ public class ConfigCardWinMediator : GWindow, Game.FrameWork.Interfaces.INoticeR
 		mAllCardVODic.Clear();
 		mSelectedCardDic.Clear();
 		m_looper.Clear();
-		mAllVOList.Clear();
+		if (mAllVOList != null) mAllVOList.Clear();
 		Resources.UnloadUnusedAssets();
 	}
 

@@ -140,8 +140,12 @@ public class A2Tests
 	{
 		using (GameRun run = new GameRun())
 		{
-			string shown = run.Play(GameRun.Login + "click m_btn_menu\nwait 0.5\nclick m_btn_fan\nwait 0.5\nshow\nclick m_btn_activity\nwait 0.5\nshow");
+			string shown = run.Play(GameRun.Login + "click m_btn_menu\nwait 0.5\nclick m_btn_fan\nwait 0.5\nshow\nclick m_weibo_tieba\nclick m_weibo_tencent\nclick m_weibo_sina\n"
+				+ "click m_btn_activity\nwait 0.5\nshow");
 			Assert.Contains("FanWin(Clone)", shown);
+			Assert.Contains("[ie] http://forum.example/game/bbs", shown);
+			Assert.Contains("[share] tencent", shown);
+			Assert.Contains("[share] weibo", shown);
 			Assert.Contains("ActivityWin(Clone)", shown);
 			Assert.Contains(run.ServerLog, l => l.StartsWith("<- 400"));
 		}

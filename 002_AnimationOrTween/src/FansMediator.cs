@@ -15,6 +15,9 @@ public class FansMediator : GWindow {
 	{
 		UIEventListener.Get(m_btn_back).onClick+=new UIEventListener.VoidDelegate(onBackClick);
 		UIEventListener.Get(m_btn_activity).onClick+=new UIEventListener.VoidDelegate(onActivityClick);
+		UIEventListener.Get(m_weibo_tieba).onClick+=new UIEventListener.VoidDelegate(onTiebaClick);
+		UIEventListener.Get(m_weibo_tencent).onClick+=new UIEventListener.VoidDelegate(onTencentClick);
+		UIEventListener.Get(m_weibo_sina).onClick+=new UIEventListener.VoidDelegate(onSinaClick);
 
 		
 	}

@@ -95,11 +95,13 @@ public class A8Tests
 	{
 		using (GameRun run = new GameRun())
 		{
-			string shown = run.Play("wait 6\nshow", "--battle-test");
+			string shown = run.Play("wait 16\nshow", "--battle-test");
 			Assert.Contains("m_txt_name \"毒牙诺兹\"", shown);
 			Assert.Contains("m_txt_name \"[ffffff]巨人守卫[-]\"", shown);
 			Assert.Contains("m_txt_hp_max \"/24040\"", shown);
-			Assert.Matches("m_txt_round \"([5-9]|1[0-5])\"", shown);
+			// The report's effects on card 95, still in the hand, find no fight card; the playback goes on to its last round.
+			Assert.Contains("m_txt_round \"15\"", shown);
+			Assert.Contains("m_txt_dead \"2\"", shown);
 			Assert.DoesNotContain("[error]", shown);
 			Assert.DoesNotContain(run.ServerLog, l => l.StartsWith("<-"));
 		}

@@ -121,13 +121,14 @@ public class FightArea : MonoBehaviour {
 		isHolding = false;
 
 		MyTools.DestroyChildren (m_runeList.gameObject);
-		// Rune slots are keyed 1 to 4. The closure reads the shared loop variable i, so its value
-		// depends on when AddChild invokes the callback.
+		// Rune slots are keyed 1 to 4. The closure reads a per-iteration copy of the loop
+		// variable, so each callback gets its own slot.
 		for(int i=1;i<=4;i++)
 		{
+			int pos=i;
 			Common.res.AddChild(m_runeList.gameObject,"UI/Battle/BtlRune",(GameObject go)=>{
-				runesDic.Add(i,go.GetComponent<BtlRune>());
-				if(i==4)
+				runesDic.Add(pos,go.GetComponent<BtlRune>());
+				if(pos==4)
 				{
 					m_runeList.repositionNow=true;
 				}
@@ -165,8 +166,8 @@ public class FightArea : MonoBehaviour {
 		TweenPosition tp=m_fightList.GetComponent<TweenPosition>();
 		tp.to = new Vector3((5-toNum)*m_fightList.cellWidth,0 ,0);
 		tp.duration=EBattle.t_card_move;
-		// Adds to onFinished rather than replacing it, so callbacks from earlier calls stay
-		// attached.
+		// Replaces onFinished, so callbacks from earlier calls do not stay attached.
+		tp.onFinished.Clear();
 		tp.onFinished.Add(new EventDelegate(call));
 		tp.Play();
 	}
@@ -360,6 +361,11 @@ public class FightArea : MonoBehaviour {
 	public void CardDie(BtlCardVO cardvo)
 	{
 		BtlCard card=getFightCardByIdx(cardvo.idx);
+		if(card==null)
+		{
+			OnArrive();
+			return;
+		}
 		Common.res.AddChild(m_dead_area,RES_BtlDeadCard,(go)=>{
 			GameObject deadcard=go;
 			deadcard.GetComponent<BtlDeadCard>().vo=cardvo;
@@ -527,19 +533,21 @@ public class FightArea : MonoBehaviour {
 	}
 
 	/// <summary>
-	/// Only the first index in the list carries the OnArrive callback, so one director step is
-	/// taken per effect. If that first card is missing, no callback fires.
+	/// Only the first card found carries the OnArrive callback, so one director step is
+	/// taken per effect. If none of the listed cards is found, OnArrive fires at once.
 	/// </summary>
 	public void PlayEffectOnCard(JsonData toIdxs, int skillId)
 	{
+		bool hasCall=false;
 		for (int i=0; i<toIdxs.Count; i++) {
 			BtlCard otherCard=getFightCardByIdx((int)toIdxs[i]);
 			if(otherCard==null)
 			{
 				continue;
 			}
-			if(i==0)
+			if(!hasCall)
 			{
+				hasCall=true;
 				otherCard.PlayEffect(skillId, new MyTools.CallBack(OnArrive));
 			}
 			else
@@ -547,24 +555,34 @@ public class FightArea : MonoBehaviour {
 				otherCard.PlayEffect(skillId, null);
 			}
 		}
+		if(!hasCall&&toIdxs.Count>0)
+		{
+			OnArrive();
+		}
 	}
 
 	public void PlayEffectOnHandCard(JsonData toIdxs, int skillId)
 	{
+		bool hasCall=false;
 		for (int i=0; i<toIdxs.Count; i++) {
 			BtlCardHead otherCard=getHandCardByIdx((int)toIdxs[i]);
 			if(otherCard==null)
 			{
 				continue;
 			}
-			if(i==0)
+			if(!hasCall)
 			{
+				hasCall=true;
 				otherCard.PlayEffect(skillId, new MyTools.CallBack(OnArrive));
 			}
 			else
 			{
 				otherCard.PlayEffect(skillId, null);
 			}
+		}
+		if(!hasCall&&toIdxs.Count>0)
+		{
+			OnArrive();
 		}
 	}
 
@@ -649,12 +667,20 @@ public class FightArea : MonoBehaviour {
 		{
 			card.AtChange(offset,new MyTools.CallBack(OnArrive));
 		}
+		else
+		{
+			OnArrive();
+		}
 	}
 	public void CardHPChange(int idx,int offset)
 	{
 		BtlCard card=getFightCardByIdx(idx);
 		if(card!=null){
 			card.HpChange(offset,new MyTools.CallBack(OnArrive));
+		}
+		else
+		{
+			OnArrive();
 		}
 	}
 	public void RuneStart(int runePos)

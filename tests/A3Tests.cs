@@ -34,10 +34,12 @@ public class A3Tests
 	{
 		using (GameRun run = new GameRun("A3_firstpay.json"))
 		{
-			string shown = run.Play(GameRun.Login + "click m_btn_fristChongzhi\nwait 0.5\nshow\nclick m_btn_pay\nwait 0.5\nshow");
+			string shown = run.Play(GameRun.Login + "click m_btn_fristChongzhi\nwait 0.5\nshow\nclick emptyCollider(Clone)#2\nwait 0.5\nshow\nclick BigCardWin(Clone)\nwait 0.3\nclick m_btn_pay\nwait 0.5\nshow");
 			Assert.Contains("m_txt_title \"首充豪礼\"", shown);
 			Assert.Contains("m_txt_info \"单笔充值达到[ff0000]6元[-]，即可获得\\n价值20000魔晶的过关五星神卡\"", shown);
-			Assert.Contains("StoreLabelItem(Clone) \"首充即送[0d92e7]黄金船长[-]一张\"", shown);
+			Assert.Contains("StoreLabelItem(Clone) \"首充即送[0d92e7]黄金船长[-]和[0d92e7]巨人守卫[-]各一张\"", shown);
+			// Each of the two names in the line is its own link: the second opens its own card.
+			Assert.Contains("txt_name \"[ffffff]巨人守卫[-]\"", shown.Split("> show")[2]);
 			Assert.Contains("MallBuyWin(Clone)", shown);
 		}
 	}

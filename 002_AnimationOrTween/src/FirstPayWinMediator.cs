@@ -102,7 +102,7 @@ public class FirstPayWinMediator : GWindow, INoticeResponder {
         cgrid.GetComponent<UIGrid>().repositionNow = true;
         // The carousel only scrolls with two or more cards; with zero or one the grid stays still.
         if (listCard.Count > 1) {
-            StartCoroutine(ShowCard());
+            StartCoroutine("ShowCard");
         }
     }
 
@@ -210,6 +210,7 @@ public class FirstPayWinMediator : GWindow, INoticeResponder {
     /// </summary>
     IEnumerator addLink(UILabel label) {
         string content = label.text;
+        List<ECollider> colliders = listECollider;
 
         string str = string.Empty;
         string newStr = string.Empty;
@@ -218,17 +219,18 @@ public class FirstPayWinMediator : GWindow, INoticeResponder {
         GameObject itemruler1 = Common.res.AddChildLocal(grid, "UI/Chat/ruler");
         UILabel label_end = itemruler1.GetComponent<UILabel>();
 
-        string pattern = @"\[0d92e7\]\S+\[-\]";
+        string pattern = @"\[0d92e7\]\S+?\[-\]";
         ECollider ecVo = new ECollider();
         MatchCollection mc = Regex.Matches(content, pattern);
 
         for (int i = 0; i < mc.Count; i++) {
             str += content.Substring(0, content.IndexOf(mc[i].Value));
             label_start.text = str;
-            ecVo = listECollider[i];
+            ecVo = colliders[i];
 
             newStr = mc[i].Value;
             str += newStr;
+            content = content.Substring(content.IndexOf(newStr) + newStr.Length);
             label_end.text = str;
             // Waits one frame so the rulers have laid out their new text before they are measured.
             yield return 0;

@@ -142,8 +142,8 @@ public class GayModel : Model, INoticeResponder
     }
 
     /// <summary>
-    /// Card group reply for one partner; st.id must already be in mGayDic, or the indexer throws
-    /// KeyNotFoundException, so the partner list has to be loaded first.
+    /// Card group reply for one player; when st.id is not in mGayDic the cards go on a separate
+    /// GayVO that is not added to the partner list.
     /// </summary>
     private void onGetGayCardGroupBack(RemoteMessageVO data)
     {
@@ -152,18 +152,24 @@ public class GayModel : Model, INoticeResponder
         {
             // A fresh list replaces any earlier cards, so the following Clear has no effect.
             // InitCardVO results are added even when null, unlike in EvoModel.
-            mGayDic[st.id].cards = new List<CardVO>();
-            mGayDic[st.id].cards.Clear();
+            GayVO gay;
+            if (!mGayDic.TryGetValue(st.id, out gay))
+            {
+                gay = new GayVO();
+                gay.id = st.id;
+            }
+            gay.cards = new List<CardVO>();
+            gay.cards.Clear();
             for (int i = 0; i < st.cards.Count; i++)
             {
                 CardVO card =  mStaticModel.InitCardVO(st.cards[i]);
-                mGayDic[st.id].cards.Add(card);
+                gay.cards.Add(card);
             } 
             // slotNum is model-wide and holds the value of the last card group reply, whichever
             // partner it was for.
             slotNum = st.num;
 
-            Common.facade.SendNotification("mv_gay_cardgroup_succ", mGayDic[st.id]);
+            Common.facade.SendNotification("mv_gay_cardgroup_succ", gay);
         }
     }
 
@@ -316,7 +322,7 @@ public class GayModel : Model, INoticeResponder
 
     /// <summary>
     /// Cleared before the error check: a failed reply empties the partner list, and later card
-    /// group replies for those ids will throw.
+    /// group replies for those ids are kept outside it.
     /// </summary>
     private void onGetGayListBack(RemoteMessageVO data)
     {

@@ -93,19 +93,28 @@ public class GaySlot : MonoBehaviour
 
     IEnumerator coolDown()
     {
+        GayVO cdVo = mvo;
         m_s_cd.gameObject.SetActive(true);
         m_txt_cd.gameObject.SetActive(true);
         while (Time.realtimeSinceStartup - mCDStartTime < mCDTotalCd)
         {
+            if (mvo != cdVo)
+            {
+                yield return 0;
+                continue;
+            }
             // Substring(3) drops the hours of "hh:mm:ss", e.g. 125 seconds shows "02:05".
             m_txt_cd.text = System.TimeSpan.FromSeconds((int)(mCDTotalCd - (Time.realtimeSinceStartup - mCDStartTime))).ToString().Substring(3);
             // The fill shrinks from remaining/total, e.g. 60 of 120 seconds left gives 0.5.
             m_s_cd.fillAmount = (mCDTotalCd - (Time.realtimeSinceStartup - mCDStartTime)) / mCDTotalTime;
             yield return 0;
         }
-        m_s_cd.gameObject.SetActive(false);
-        m_txt_cd.gameObject.SetActive(false);
-        mvo.isInCd = false;
+        if (mvo == cdVo)
+        {
+            m_s_cd.gameObject.SetActive(false);
+            m_txt_cd.gameObject.SetActive(false);
+        }
+        cdVo.isInCd = false;
     }
 
     public bool IsShowSuoTxt

@@ -145,10 +145,11 @@ public class A7Tests
 	{
 		using (GameRun run = new GameRun("A7_hunt.json"))
 		{
-			string shown = run.Play(GameRun.Login + "click m_btn_ship\nwait 0.5\nclick m_btn_fight\nwait 0.5\nclick m_btn_fight#2\nwait 0.3\nshow\n"
+			string shown = run.Play(GameRun.Login + "click m_btn_ship\nwait 0.5\nclick m_btn_fight\nwait 0.5\nclick m_btn_fight\nwait 0.3\nshow\n"
 				+ "click ShowTip(Clone)\nclick GhostShipWin(Clone)/m_btn_back\nwait 0.3\nclick m_btn_ship\nwait 0.5\nshow");
 			string[] s = shown.Split("> show");
-			Assert.Contains("m_txt_power \"300/800\"", s[1]);
+			// Push 291 (power 0) refreshes the beaten ship's row, whose fight button goes.
+			Assert.Contains("m_txt_power \"0/800\"", s[1]);
 			Assert.Contains("m_txt_nick \"小白\"", s[1]);
 			Assert.Contains("m_txt_cd \"09:5", s[1]);
 			Assert.Contains("m_txt_content \"休息中，请耐心等待！您也可以使用魔晶立即结束冷却时间！\"", s[1]);

@@ -150,6 +150,7 @@ public class GhostShipModel : Model, INoticeResponder
                 MinusPrompt(); 
                 isShipGameover = true;
             }
+            Common.facade.SendNotification("mv_cur_ship_succ", val);
         }
     }
 

@@ -221,8 +221,11 @@ public class GuildMediator : GWindow, INoticeResponder
     public override void OnHide()
     {
         Resources.UnloadUnusedAssets();
-        // m_cur_win is null until a tab has loaded, so hiding before then throws here.
-        m_cur_win.OnHide();
+        // m_cur_win is null until a tab has loaded, so it is hidden only when present.
+        if (m_cur_win != null)
+        {
+            m_cur_win.OnHide();
+        }
         MyTools.DestroyChildren(m_tab_object);
     }
 

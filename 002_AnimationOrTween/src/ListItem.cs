@@ -12,14 +12,15 @@ public class ListItem : MonoBehaviour {
         get { return mlist; }
         set {
             mlist = value;
-            // Each row is placed 30 units lower, starting at -45. The lambda captures i, so with
-            // asynchronous loads the rows' positions and labels depend on when each callback runs.
+            // Each row is placed 30 units lower, starting at -45. The lambda captures a per-row copy
+            // of the index, so each row keeps its own position and label however the loads complete.
             for (int i = 0; i < mlist.Count; i++) {
+                int index = i;
                 Common.res.AddChild(gameObject, "UI/Casino/LabelItem", true, (GameObject go) => {
                     GameObject item = go;
-                    item.transform.localPosition = new Vector3(0, -45 - 30 * i, 0);
+                    item.transform.localPosition = new Vector3(0, -45 - 30 * index, 0);
                     UILabel label = item.GetComponent<UILabel>();
-                    label.text = mlist[i].name + " ×" + mlist[i].num;
+                    label.text = mlist[index].name + " ×" + mlist[index].num;
                 });
             }
         }

@@ -55,7 +55,7 @@ public class LoginPanelMediator : GWindow, INoticeResponder {
 		}
 		// "输入账号" is the placeholder text, so nothing is sent while the name field still shows it.
 		if(m_input_name.label.text != "输入账号"){
-			loginModel.DoDevLoginAsk("acc",m_input_name.label.text,m_input_pwd.label.text,new List<string>());
+			loginModel.DoDevLoginAsk("acc",m_input_name.label.text,m_input_pwd.value,new List<string>());
 		}
 	}
 	

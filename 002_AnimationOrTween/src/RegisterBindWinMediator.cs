@@ -52,16 +52,16 @@ public class RegisterBindWinMediator : GWindow,INoticeResponder
             ShowTip.CallShowTip(null, Lang.Get(Lang.register_tip_2), false);
             return;
         }
-        if (m_txt_pwd2.text != m_txt_pwd1.text)
+        if (m_input_pwd2.value != m_input_pwd1.value)
         {
             ShowTip.CallShowTip(null, Lang.Get(Lang.register_tip_3), false);
             return;
         }
 
         PlayerPrefs.SetString("username", m_txt_name.text);
-        PlayerPrefs.SetString("pwd", m_txt_pwd1.text);
+        PlayerPrefs.SetString("pwd", m_input_pwd1.value);
 
-        mAccountBindModel.DoGetDevBindAsk(m_txt_name.text, m_txt_pwd1.text);
+        mAccountBindModel.DoGetDevBindAsk(m_txt_name.text, m_input_pwd1.value);
     }
 
     #region INoticeResponder

@@ -56,13 +56,13 @@ public class RegisterWinMediator : GWindow , INoticeResponder
 			ShowTip.CallShowTip(null,Lang.Get(Lang.register_tip_2),false);
 			return;
 		}
-		if(m_txt_pwd2.text != m_txt_pwd1.text)
+		if(m_input_pwd2.value != m_input_pwd1.value)
 		{
 			ShowTip.CallShowTip(null,Lang.Get(Lang.register_tip_3),false);
 			return;
 		}
 
-		mLoginModel.DoRegisterAsk(m_txt_name.text,m_txt_pwd1.text);
+		mLoginModel.DoRegisterAsk(m_txt_name.text,m_input_pwd1.value);
 	}
 	
 	#region INoticeResponder implementation

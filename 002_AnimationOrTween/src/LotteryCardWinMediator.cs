@@ -57,9 +57,8 @@ public class LotteryCardWinMediator : GWindow, INoticeResponder
                 indexRandom.Add(index);
             }
         }
-        // Ten random swaps within the candidates; with none left Range returns 0 and
-        // indexRandom[0] throws.
-        for (int i = 0; i < 10; i++)
+        // Ten random swaps within the candidates; with none left no swap is made.
+        for (int i = 0; indexRandom.Count > 0 && i < 10; i++)
         {
             ran = UnityEngine.Random.Range(0, indexRandom.Count);
             int r = UnityEngine.Random.Range(0, indexRandom.Count);
@@ -302,8 +301,8 @@ public class LotteryCardWinMediator : GWindow, INoticeResponder
     {
         float gridx = grid.GetComponent<UIGrid>().cellWidth;
         float gridy = grid.GetComponent<UIGrid>().cellHeight;
-        // A maxPerLine below or above Count can make lines zero and throw DivideByZeroException.
-        int lines = lotteryCardDic.Count / grid.GetComponent<UIGrid>().maxPerLine;
+        // At least one column is used even when maxPerLine exceeds Count.
+        int lines = Mathf.Max(1, lotteryCardDic.Count / grid.GetComponent<UIGrid>().maxPerLine);
         int idx = 0;
         foreach (LotteryCard card in lotteryCardDic.Values)
         {

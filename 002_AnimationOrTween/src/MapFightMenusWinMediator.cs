@@ -166,7 +166,7 @@ public class MapFightMenusWinMediator : GWindow, INoticeResponder
         else if (staticvo.nodeType == 5)//特殊事件章节
         {
             m_normal.SetActive(true);
-            if (staticvo.passType1 == 1)
+            if (staticvo.passType1 != -1)
             {
                 m_txt_n_info.text = mStaticModel.conditionsDic[staticvo.passType1].condDisc;
             }

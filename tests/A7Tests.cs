@@ -115,11 +115,15 @@ public class A7Tests
 	{
 		using (GameRun run = new GameRun("A7_ghost.json"))
 		{
-			string shown = run.Play(Ship + "click m_btn_fight\nwait 0.2\nshow\nclick MobilityWin(Clone)/m_btn_back\nwait 0.5\nclick m_btn_fright\nwait 0.5\nclick m_btn_fight\nwait 1.5\nshow");
+			string shown = run.Play(Ship + "click m_btn_fight\nwait 0.2\nshow\nclick MobilityWin(Clone)/m_btn_back\nwait 0.5\nclick m_btn_fright\nwait 0.5\nshow\nclick m_btn_fight\nwait 1.5\nshow");
 			string[] s = shown.Split("> show");
 			Assert.Contains("m_txt_name \"幽灵船\"", shown);
-			Assert.Contains("AdventureWin(Clone)", s[2]);
-			Assert.DoesNotContain("BattleGround", s[2]);
+			// The second friend list is empty: no heads, none chosen, the limit still shown.
+			Assert.DoesNotContain("GayHead1", s[2]);
+			Assert.Contains("m_txt_cur \"0\"", s[2]);
+			Assert.Contains("m_txt_max \"3\"", s[2]);
+			Assert.Contains("AdventureWin(Clone)", s[3]);
+			Assert.DoesNotContain("BattleGround", s[3]);
 			Assert.Contains("m_txt_num \"800/800\"", shown);
 			Assert.Contains("m_txt_content \"休息中，请耐心等待！您也可以使用魔晶立即结束冷却时间！\"", shown);
 			Assert.Contains(run.ServerLog, l => l == "<- 282 [10001,\"gs1\"]");

@@ -180,7 +180,7 @@ public class MapGhostShipMediator : GWindow, INoticeResponder {
 		// This aliases the caller's list, so the shuffle works in place. It does ten random swaps,
 		// which may repeat or swap an item with itself, so the order is not uniformly random.
 		List<GayVO> newlist = gaylist;
-		for(int i =0;i < 10;i++){
+		for(int i =0;i < 10 && newlist.Count > 1;i++){
 			int n = UnityEngine.Random.Range(0,newlist.Count);
 			int m = UnityEngine.Random.Range(0,newlist.Count);
 			GayVO vo = newlist[n];

@@ -17,6 +17,9 @@ public class A7Tests
 			Assert.Contains("m_txt_name \"灯塔\"", s[1]);
 			Assert.Contains("m_txt_mapname \"新手海湾\"", s[1]);
 			Assert.Contains("m_txt_mapname \"迷雾群岛\"", s[2]);
+			// Map 2, opened by push 252, loses its lock; map 3 stays locked.
+			Assert.DoesNotContain("m_s_lock\n            m_txt_mapnum \"2\"", s[1]);
+			Assert.Contains("m_s_lock\n            m_txt_mapnum \"3\"", s[1]);
 			Assert.Contains(run.ServerLog, l => l == "<- 240 [1]");
 		}
 	}

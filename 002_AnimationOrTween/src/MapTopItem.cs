@@ -57,12 +57,12 @@ public class MapTopItem : MonoBehaviour
 				{
 					m_s_success.SetActive(false);
 				}
-				// The lock mark is shown when isOpen is true, overriding the earlier hide.
-				if(mvo.isOpen)//开启状态
+				// The lock mark is shown when isOpen is false, overriding the earlier hide.
+				if(!mvo.isOpen)//未打开状态
 				{
 					//显示红叉
 					m_s_lock.SetActive(true);
-				}else//未打开状态
+				}else//开启状态
 				{
 					//显示绿勾
 					m_s_lock.SetActive(false);

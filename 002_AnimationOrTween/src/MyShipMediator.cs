@@ -214,8 +214,9 @@ public class MyShipMediator : GWindow, Game.FrameWork.Interfaces.INoticeResponde
 				emptyCard = (SmallCard)mCardsList[i];
 				if(i < len)
 				{
-					// += runs on every update, so a slot that stays filled gains another listener
-					// each time.
+					// This runs on every update, so the listener is removed before it is added to
+					// keep a slot that stays filled at one listener.
+					UIEventListener.Get(emptyCard.gameObject).onClick -= onSmallCardClick;
 					UIEventListener.Get(emptyCard.gameObject).onClick += onSmallCardClick;
 					
 					emptyCard.vo = this.mCardModel.groupCardList[i];

@@ -84,8 +84,8 @@ public class MyTools
 
     public static int GMT()
     {
-        // Seconds since 1970-1-1 measured with the local clock, truncated to int.
-        var timeDif = DateTime.Now - DateTime.Parse("1970-1-1");
+        // Seconds since 1970-1-1 measured with the UTC clock, truncated to int.
+        var timeDif = DateTime.UtcNow - DateTime.Parse("1970-1-1");
         return (int)timeDif.TotalSeconds;
     }
 

@@ -237,7 +237,7 @@ public class OpBossInfoWinMediator : GWindow,INoticeResponder {
 		// Example: 30/120 gives 0.25.
 		m_s_lvbar.value = (float)(mTreasureModel.bossVO.curAtk*1.0/mTreasureModel.bossVO.allAtk);
 		
-		time_cd =(int)( mTreasureModel.bossCD - (Time.realtimeSinceStartup - mTreasureModel.curtimeCd));	
+		time_cd =Math.Max(0,(int)( mTreasureModel.bossCD - (Time.realtimeSinceStartup - mTreasureModel.curtimeCd)));	
 		isUpdate_cd = time_cd>0?true:false;		
 		m_txt_cd.text = TimeSpan.FromSeconds(time_cd).ToString().Substring(3);
 		

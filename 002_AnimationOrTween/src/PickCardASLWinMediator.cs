@@ -275,18 +275,20 @@ public class PickCardASLWinMediator : GWindow, INoticeResponder
 
         // Must match the color markup AddLabel writes; the i-th match is paired with
         // listECollider[i].
-        string pattern = "\\[0d92e7\\]\\S+\\[-\\]";
+        string pattern = "\\[0d92e7\\]\\S+?\\[-\\]";
 
         ECollider ecVo = new ECollider();
+        List<ECollider> colliders = listECollider;
         MatchCollection mc = Regex.Matches(content, pattern);
         for (int i = 0; i < mc.Count; i++)
         {
             str += content.Substring(0, content.IndexOf(mc[i].Value));
             label_start.text = str;
 
-            ecVo = listECollider[i];
+            ecVo = colliders[i];
             newStr = mc[i].Value;
             str += newStr;
+            content = content.Substring(content.IndexOf(newStr) + newStr.Length);
             label_end.text = str;
 
             yield return 0;

@@ -198,13 +198,16 @@ public class A6Tests
 	{
 		using (GameRun run = new GameRun("A6_prestige.json"))
 		{
-			string shown = run.Play(GameRun.Login + "click m_btn_ship\nwait 1\nclick m_btn_exchange\nwait 1\nclick PrestigeCard(Clone)\nwait 0.5\nshow\nclick m_btn_exchange\nwait 1\nshow");
+			string shown = run.Play(GameRun.Login + "click m_btn_ship\nwait 1\nclick m_btn_exchange\nwait 1\nclick PrestigeCard(Clone)\nwait 0.5\nshow\nclick m_btn_exchange\nwait 1\nshow\n"
+				+ "click PrestigeCard(Clone)#2\nwait 0.5\nclick m_btn_exchange\nwait 1");
 			int after = shown.LastIndexOf("PrestigeWin");
 			Assert.Contains("m_txt_prestige_num \"1200\"", shown);
 			Assert.Contains("m_txt_need \"200威望+3000金币\"", shown.Substring(0, after));
 			Assert.Contains("m_txt_num \"800威望点兑换\"", shown.Substring(after));
 			Assert.DoesNotContain("PrestigePopWin", shown.Substring(after));
 			Assert.Contains("<- 641 [93,0]", run.ServerLog);
+			// Card 94 has only its second condition set, and that set is the one bought.
+			Assert.Contains("<- 641 [94,1]", run.ServerLog);
 		}
 	}
 

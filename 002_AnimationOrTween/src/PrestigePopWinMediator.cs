@@ -60,7 +60,7 @@ public class PrestigePopWinMediator : GWindow, Game.FrameWork.Interfaces.INotice
             GameObject g = Common.res.AddChildLocal(this.grid, "UI/Store/PrestigeItem", true);
             PrestigeItem pi = g.GetComponent<PrestigeItem>();
             pi.List = kvp.Value;
-            pi.pos = pos;
+            pi.pos = kvp.Key;
             UIEventListener.Get(pi.m_btn_exchange.gameObject).onClick += this.OnPrestigeClick;
             // Rows are stacked downward 70 units apart, matching the offset above.
             Vector3 v = new Vector3(0, -70 * pos);

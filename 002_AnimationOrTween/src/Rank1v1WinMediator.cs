@@ -116,6 +116,8 @@ public class Rank1v1WinMediator : GWindow, INoticeResponder {
 		// num, but num is overwritten just after.
 		if(this.mArenaModel.pvpId == this.mArenaModel.pathId){
 			this.JoinGame();
+		}else{
+			this.GiveupGame();
 		}
 		// The remaining seconds are pvpcd minus the real time elapsed since curTime. For example,
 		// with pvpcd 300 and 20 s elapsed, cd is 280.
@@ -123,9 +125,9 @@ public class Rank1v1WinMediator : GWindow, INoticeResponder {
 		this.timeupdate = true;
 		this.num = this.mArenaModel.pvpnum;
 		this.m_txt_num.text = this.num + " 人";
-		// The texture is set to null before unloading, so the unload receives null.
-		this.m_t_face.mainTexture = null;
+		// The current texture is unloaded before it is cleared.
 		Common.res.UnloadAsset(this.m_t_face.mainTexture);
+		this.m_t_face.mainTexture = null;
 		Common.res.GetHeadL(this.mPlayerModel.playerVO.headlId,(UnityEngine.Object asset)=>{
 			this.m_t_face.mainTexture = asset as Texture;
 		});

@@ -99,6 +99,10 @@ public class ConfigCardWinMediator : GWindow, Game.FrameWork.Interfaces.INoticeR
 	{
 		var sortOpt = (ECardSortOpt)opt;
 		Debug.Log(sortOpt);
+		if (mAllVOList == null)
+		{
+			return;
+		}
 		// Picking the current sort again does nothing. Otherwise the list is resorted in place and
 		// the active filter is reapplied, so the filter survives a new sort.
 		if (mCurrentSort == sortOpt)
@@ -169,6 +173,10 @@ public class ConfigCardWinMediator : GWindow, Game.FrameWork.Interfaces.INoticeR
 
 	private void onFilterOpt(int key)
 	{
+		if (mAllVOList == null)
+		{
+			return;
+		}
 		int forceValue = -1;
 		mCurrentFilter = (ECardFilterOpt)key;
 		switch (((ECardFilterOpt)key))

@@ -92,6 +92,9 @@ public class ConfigRuneWdhWinMediator : GWindow, INoticeResponder {
 	/// combine, only one of filterQuality or filterForce is set.
 	/// </summary>
 	private void onFilterOpt(int key) {
+		if (mAllVOList == null) {
+			return;
+		}
 		int filterQuality = -1;
 		int filterForce = -1;
 		mCurrentFilter = (ERuneFilterOpt)key;
@@ -180,6 +183,9 @@ public class ConfigRuneWdhWinMediator : GWindow, INoticeResponder {
 	private void resortRunes(int key) {
 		var enumKey = (ERuneSortOpt)key;
 		Debug.Log (enumKey);
+		if (mAllVOList == null) {
+			return;
+		}
 		// Picking the active sort again does nothing, which also skips the looper rebuild.
 		if (mCurrentSort == enumKey) {
 			return;

@@ -98,6 +98,10 @@ public class ConfigRuneWinMediator : GWindow, INoticeResponder
     ERuneFilterOpt mCurrentFilter;
     private void onFilterOpt(int key)
     {
+        if (mAllVOList == null)
+        {
+            return;
+        }
         // Both start at -1 so only one branch below runs: show_1..show_5 set a star,
         // show_force_1..4 set a faction, show_all sets neither above zero.
         int selectStar = -1;
@@ -231,6 +235,10 @@ public class ConfigRuneWinMediator : GWindow, INoticeResponder
         ERuneSortOpt key2 = (ERuneSortOpt)key;
 
         Debug.Log(key2);
+        if (mAllVOList == null)
+        {
+            return;
+        }
 
         // Picking the active sort again does nothing, which leaves the looper and the list
         // untouched.

@@ -100,6 +100,10 @@ public class RuneConfigMediator : GWindow, INoticeResponder
 
 	private void onFilterOpt(int key){
 
+		if(mAllVOList == null){
+			return;
+		}
+
 		int qulity = -1;
 		int force = -1;
 
@@ -201,6 +205,9 @@ public class RuneConfigMediator : GWindow, INoticeResponder
 	private void resortRunes(int key){
 		ERuneSortOpt opt = (ERuneSortOpt)key;
 		Debug.Log(opt);
+		if(mAllVOList == null){
+			return;
+		}
 		// Choosing the current sort again does nothing, so the list is not rebuilt.
 		if(mCurrentSort == opt){
 			return;

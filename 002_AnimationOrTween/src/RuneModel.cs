@@ -80,9 +80,11 @@ public class RuneModel : Model , INoticeResponder
     /// <param name="data"></param>
     private void onGetAllRuneBack(RemoteMessageVO data)
     {
-        // The list is cleared before the ErrorCode is read, and the reply is used whatever the
-        // code. A reply with no payload therefore leaves the list empty and throws on
-        // msgData.runes.
+        // Only a successful reply (ErrorCode 1) clears and refills the list.
+        if (data.ErrorCode != 1)
+        {
+            return;
+        }
         mRuneList.Clear();
 
         GS2CGetAllRuneBack msgData = data.MsgData as GS2CGetAllRuneBack;

@@ -103,9 +103,10 @@ public class RuneStrenthWinMediator:GWindow, INoticeResponder
 
     private void onRuneStrenthSucc(RuneVO targetRuneVO)
     {
-        // Materials are used up by the upgrade, so their slots are removed, although mFoodIdxList
-        // is not cleared here.
+        // Materials are used up by the upgrade, so their slots are removed and mFoodIdxList
+        // is cleared here.
         MyTools.DestroyChildren(this.grid);
+        this.mFoodIdxList.Clear();
         this.dog = targetRuneVO;
         Common.ui.TxtWarning("强化成功");
     }

@@ -116,7 +116,7 @@ public class SmallCardHire: UIDraggableLooperElement {
 					break;
 				}
 				
-				// Colours other than 2 and 3 leave the effect state set by the previous card on
+				// Colours other than 2 and 3 hide the effect set by the previous card on
 				// this reused cell.
 				if(mvo.superLv>0 && m_supercard != null){		//SuperLv if > 0
 					
@@ -133,6 +133,13 @@ public class SmallCardHire: UIDraggableLooperElement {
 						
 						supercardgold.transform.localScale = ECard.fx_super_small_card_scale;
 						supercardpurple.transform.localScale = Vector3.zero;
+					}
+					else{
+						supercardgold.GetComponent<SuperCard>().isActiveAnimator = false;
+						supercardpurple.GetComponent<SuperCard>().isActiveAnimator = false;
+						
+						supercardpurple.transform.localScale = Vector3.zero;
+						supercardgold.transform.localScale = Vector3.zero;
 					}
 				}
 				else if(mvo.superLv == 0 && m_supercard != null){

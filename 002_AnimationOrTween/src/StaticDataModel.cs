@@ -423,7 +423,7 @@ public class StaticDataModel : Model, INoticeResponder
     /// <summary>
     /// Reads a battle card from the JSON array at data[2]: id, idx, lvl, cd, at and hp at indexes 0
     /// to 5, and the super info array at index 6. The super array holds superLv, then skillPoint,
-    /// then skill ids. Unlike InitCardVO, a zero skill id here is not skipped and throws.
+    /// then skill ids. As in InitCardVO, a zero skill id marks an empty slot and is skipped.
     /// </summary>
     public BtlCardVO InitBtlCardVO(JsonData data)
     {
@@ -441,7 +441,11 @@ public class StaticDataModel : Model, INoticeResponder
             st.superSkills = new List<CardSkillBaseStaticVO>();
             for (int i = 2; i < data[2][6].Count; i++)
             {
-                st.superSkills.Add(skillInfoDic[(int)data[2][6][i]]);
+                var sid = (int)data[2][6][i];
+                if (sid != 0)
+                {
+                    st.superSkills.Add(skillInfoDic[sid]);
+                }
             }
         }
 

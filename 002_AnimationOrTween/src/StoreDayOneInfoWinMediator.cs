@@ -307,8 +307,8 @@ public class StoreDayOneInfoWinMediator : GWindow, INoticeResponder
     /// </summary>
     void AddLabel(string info)
     {
-        // Replaced on every line, so it only ever holds the current line's links. addLink reads it
-        // after a frame's delay, so its pairing relies on this order.
+        // Replaced on every line, so it only ever holds the current line's links. addLink keeps its
+        // own reference to this line's list before waiting, so its pairing relies on this order.
         listECollider = new List<ECollider>();
         GameObject itemGm = Common.res.AddChildLocal(grid, "UI/Store/StoreLabelItem");
         UILabel itemLabel = itemGm.GetComponent<UILabel>();
@@ -358,6 +358,7 @@ public class StoreDayOneInfoWinMediator : GWindow, INoticeResponder
     /// </summary>
     private IEnumerator addLink(UILabel label)
     {
+        List<ECollider> links = listECollider;
         string content = label.text;
         string str = string.Empty;
         string newStr = string.Empty;
@@ -367,14 +368,14 @@ public class StoreDayOneInfoWinMediator : GWindow, INoticeResponder
         UILabel label_end = itemruler1.GetComponent<UILabel>();
         // \S+ matches only names without whitespace. A name with a space is not matched, and the
         // later ids in listECollider would then pair with the wrong name.
-        string pattern = "\\[0d92e7\\]\\S+\\[-\\]";
+        string pattern = "\\[0d92e7\\]\\S+?\\[-\\]";
         ECollider ecVo = new ECollider();
         MatchCollection mc = Regex.Matches(content, pattern);
         for (int i = 0; i < mc.Count; i++)
         {
-            str += content.Substring(0, content.IndexOf(mc[i].Value));
+            str += content.Substring(str.Length, content.IndexOf(mc[i].Value, str.Length) - str.Length);
             label_start.text = str;
-            ecVo = listECollider[i];
+            ecVo = links[i];
             newStr = mc[i].Value;
             str += newStr;
             label_end.text = str;

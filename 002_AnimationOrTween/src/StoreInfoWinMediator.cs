@@ -384,6 +384,7 @@ public class StoreInfoWinMediator : GWindow, INoticeResponder
     private IEnumerator addLink(UILabel label)
     {
         string content = label.text;
+        List<ECollider> lineColliders = listECollider;
         string str = string.Empty;
         string newStr = string.Empty;
         GameObject itemruler = Common.res.AddChildLocal(grid, "UI/Chat/ruler");
@@ -392,16 +393,17 @@ public class StoreInfoWinMediator : GWindow, INoticeResponder
         UILabel label_end = itemruler1.GetComponent<UILabel>();
         // Names containing whitespace are not matched, which would shift the pairing with
         // listECollider.
-        string pattern = "\\[0d92e7\\]\\S+\\[-\\]";
+        string pattern = "\\[0d92e7\\]\\S+?\\[-\\]";
         ECollider ecVo = new ECollider();
         MatchCollection mc = Regex.Matches(content, pattern);
         for (int i = 0; i < mc.Count; i++)
         {
             str += content.Substring(0, content.IndexOf(mc[i].Value));
             label_start.text = str;
-            ecVo = listECollider[i];
+            ecVo = lineColliders[i];
             newStr = mc[i].Value;
             str += newStr;
+            content = content.Substring(content.IndexOf(newStr) + newStr.Length);
             label_end.text = str;
             yield return 0;
             MyTools.pushLink(label, label_start, label_end, ecVo, onItemClick);

@@ -372,7 +372,7 @@ public class StoreItemByBeiliInfoWin : GWindow, INoticeResponder
 
 		// Matches the blue names written by AddLabel; a card name with whitespace would not match
 		// and would shift the pairing with linkList.
-		string pattern = @"\[0d92e7\]\S+\[-\]";
+		string pattern = @"\[0d92e7\]\S+?\[-\]";
 
 		ECollider ecVo = new ECollider();
 		MatchCollection mc = Regex.Matches(content, pattern);
@@ -386,6 +386,7 @@ public class StoreItemByBeiliInfoWin : GWindow, INoticeResponder
 			newStr = mc[i].Value;
 
 			str += newStr;
+			content = content.Substring(content.IndexOf(mc[i].Value) + mc[i].Value.Length);
 			label_end.text = str;
 			// Waits one frame so the two ruler labels have measured the text before and through
 			// the link, from which pushLink takes the link bounds.

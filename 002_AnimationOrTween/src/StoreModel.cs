@@ -208,8 +208,9 @@ public class StoreModel : Model, INoticeResponder
 	
 	private void onGetStoreMainBack(RemoteMessageVO data) {
 		GS2CGetStoreMainBack msg = data.MsgData as GS2CGetStoreMainBack;
-		// Unlike the other handlers, this one does not check ErrorCode; the list is rebuilt from
-		// the reply and views are notified in every case.
+		// As in the other handlers, the list is rebuilt from the reply and views are notified
+		// only when ErrorCode is 1.
+		if(data.ErrorCode == 1) {
 		mStoreList.Clear();
 		for(int i = 0; i < msg.storeList.Count; i++) {
 			StoreVO vo = StoreVO.Parse(msg.storeList[i]);
@@ -217,6 +218,7 @@ public class StoreModel : Model, INoticeResponder
 			mStoreList.Add(vo);
 		}
 		Common.facade.SendNotification("mv_get_store_main_succ");
+		}
 	}
 	
 	public void DoGetStoreMainAsk(){

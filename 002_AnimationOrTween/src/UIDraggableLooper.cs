@@ -192,8 +192,8 @@ public class UIDraggableLooper : MonoBehaviour
         else
         {
             float off = index * this.m_element_grid.cellWidth;
-            this.m_scroll_panel.transform.localPosition = mPrePanelPos + new Vector3(off, 0);
-            m_scroll_panel.clipRange = mPrePanelClip + new Vector4(-off, 0,0,0);
+            this.m_scroll_panel.transform.localPosition = mPrePanelPos + new Vector3(-off, 0);
+            m_scroll_panel.clipRange = mPrePanelClip + new Vector4(off, 0,0,0);
         }
     }
 
@@ -338,9 +338,9 @@ public class UIDraggableLooper : MonoBehaviour
         // Horizontal x is negated because scrolling forward moves the panel left.
         float localOffidx = 0;
         if (this.m_element_grid.arrangement == UIGrid.Arrangement.Vertical)
-            localOffidx = this.m_scroll_panel.transform.localPosition.y / this.m_element_grid.cellHeight;
+            localOffidx = (this.m_scroll_panel.transform.localPosition.y - mPrePanelPos.y) / this.m_element_grid.cellHeight;
         else
-            localOffidx = -this.m_scroll_panel.transform.localPosition.x / this.m_element_grid.cellWidth;
+            localOffidx = -(this.m_scroll_panel.transform.localPosition.x - mPrePanelPos.x) / this.m_element_grid.cellWidth;
         int temp_pid = Mathf.RoundToInt(localOffidx);
         pid = temp_pid;
 

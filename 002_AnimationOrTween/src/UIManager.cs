@@ -663,11 +663,11 @@ public class UIManager : MonoBehaviour {
 						Vector3 center = bcs[i].center;
 						adjustedDepth = center.z + adjustment;
 						bcs[i].center = new Vector3(center.x, center.y, adjustedDepth);
-						if (minDepth >= center.z) {
+						if (minDepth >= adjustedDepth) {
 								minDepth = adjustedDepth;
 						}
 				}
-				return minDepth;
+				return bcs.Length > 0 ? minDepth : adjustment;
 		}
 
 		/// <summary>
@@ -738,6 +738,10 @@ public class UIManager : MonoBehaviour {
 				mNetModalNum++;
 				if (mNetModal == null) {
 						Common.res.AddChild(topLayer, "UI/Common/NetModal", delegate(GameObject go) {
+								if (mNetModal != null) {
+										UnityEngine.Object.Destroy(go);
+										return;
+								}
 								mNetModal = go;
 								// The overlay loads asynchronously. If every wait ended before it
 								// arrived, it is removed at once; the extra decrement is clamped

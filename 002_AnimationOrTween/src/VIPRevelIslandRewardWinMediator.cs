@@ -90,9 +90,8 @@ public class VIPRevelIslandRewardWinMediator : GWindow, INoticeResponder
 
     private void onBuyBoxBack(List<VIPMonthRewardVO> list)
     {
-        // This label is built from the month-box counters, while the page build uses the revel-box
-        // counters.
-        m_text_tips.text = "花费魔晶直接开宝箱，每日魔晶最多购买" + mActivityModel.monthBoxBuyNum + "/" + mActivityModel.monthBoxBuyMaxNum + "个宝箱";
+        // This label is built from the revel-box counters, as in the page build.
+        m_text_tips.text = "花费魔晶直接开宝箱，每日魔晶最多购买" + mActivityModel.revelBoxBuyNum + "/" + mActivityModel.revelBoxBuyMaxNum + "个宝箱";
 
         Common.ui.SwitchWin("UI/Activity/CommonRewardWin", list);
     }

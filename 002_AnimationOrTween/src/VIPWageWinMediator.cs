@@ -66,9 +66,9 @@ public class VIPWageWinMediator : GWindow, INoticeResponder
 
     void onGetVipWageSucc()
     {
-        // Only the grid is destroyed, not vipDic; a second list answer while shown adds the same
-        // ids again and throws.
+        // The grid and vipDic are both emptied before the rows are rebuilt.
         MyTools.DestroyChildren(grid);
+        vipDic.Clear();
 
         foreach (VIPWageVO vo in mActivityModel.vipWageList)
         {

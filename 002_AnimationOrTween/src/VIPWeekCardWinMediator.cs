@@ -25,6 +25,7 @@ public class VIPWeekCardWinMediator: GWindow, INoticeResponder
     public GameObject m_modal;
 
     GameObject effect;
+    Coroutine rewardAnim;
 	// Use this for initialization
 	private void Awake () {
         // The model holds the server data and the local timestamps that the countdowns in Update
@@ -182,6 +183,12 @@ public class VIPWeekCardWinMediator: GWindow, INoticeResponder
         isRefUpdate = true;
         resettime = (int)(mActivityModel.vipWeekCardVO.resettime - (Time.realtimeSinceStartup - mActivityModel.resetCurtime));
         isReSetUpdate = true;
+        if (rewardAnim != null)
+        {
+            StopCoroutine(rewardAnim);
+            rewardAnim = null;
+            m_modal.SetActive(false);
+        }
         MyTools.DestroyChildren(grid);
         mWeekRewardDic.Clear();
         foreach (VIPWeekCardRewardVO vo in mActivityModel.vipWeekCardVO.rewardList)
@@ -223,7 +230,7 @@ public class VIPWeekCardWinMediator: GWindow, INoticeResponder
         // lines up with the items.
         effect = Common.res.localLoad("Effect/other/fx_cardSelect", null) as GameObject;
         effect.transform.parent = grid.transform;
-        StartCoroutine(startRewardAnim(pos)); 
+        rewardAnim = StartCoroutine(startRewardAnim(pos)); 
     }
 
 

@@ -19,6 +19,8 @@ namespace UnityEngine
 
 		public void StopCoroutine(string methodName) { Engine.StopRoutines(this, methodName); }
 
+		public void StopCoroutine(Coroutine routine) { if (routine != null) routine.done = true; }
+
 		public static void print(object message) { Debug.Log(message); }
 	}
 

@@ -66,7 +66,7 @@ public class WelfareMediator : GWindow, INoticeResponder
 		switch (note.Type)
 		{
 		case "mv_get_welfare_succ":
-			onGetWelfareSucc ();
+			onGetWelfareSucc (note.Body as string);
 			break;
 		case "mv_get_welfare_list_succ":
 			onGetWelfareListSucc ();
@@ -131,7 +131,7 @@ public class WelfareMediator : GWindow, INoticeResponder
 
 	/// <summary>
 	/// Only status 0 sends a claim; selectItem keeps one pending row, so a second click before the
-	/// reply replaces it.
+	/// reply replaces it, and each reply finds its own row by id.
 	/// </summary>
 	private void onWelfareExchangeClick(GameObject go)
 	{
@@ -142,10 +142,17 @@ public class WelfareMediator : GWindow, INoticeResponder
 		}
 	}
 	
-	private void onGetWelfareSucc ()
+	private void onGetWelfareSucc (string id)
 	{
-		// Assumes a claim request came from this window; a "mv_get_welfare_succ" notice with no
-		// pending selection hits a null selectItem.
+		// The reply carries the claimed id, so the row is looked up by it rather than taken from
+		// the last click.
+		foreach (WelfareItem item in grid.GetComponentsInChildren<WelfareItem>())
+		{
+			if (item.vo.Id == id)
+			{
+				selectItem = item;
+			}
+		}
 		selectItem.setStatus();
 		selectItem=null;
 		numWelfare--;

@@ -277,7 +277,6 @@ public class WudaohuiModel : Model, INoticeResponder
             cd = _msg.cd;
             deftime = _msg.deftime;
             occtime = _msg.occtime;
-            // occtype is set from the occtype field of the message.
             occtype = _msg.occtype;
             rewards = _msg.rewards;
 

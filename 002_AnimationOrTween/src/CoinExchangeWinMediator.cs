@@ -313,8 +313,7 @@ public class CoinExchangeWinMediator : GWindow, INoticeResponder
                 GameObject gameObject = Common.res.AddChildLocal(this.cgrid, "UI/Card/SmallCardBase");
                 SmallCardBase component = gameObject.GetComponent<SmallCardBase>();
                 component.vo = vo;
-                UIEventListener listener = UIEventListener.Get(gameObject);
-                listener.onClick = (UIEventListener.VoidDelegate)Delegate.Combine(listener.onClick, new UIEventListener.VoidDelegate(this.onGetCardClick));
+                UIEventListener.Get(gameObject).onClick += this.onGetCardClick;
                 this.listCard.Add(component);
             }
         }
@@ -336,7 +335,7 @@ public class CoinExchangeWinMediator : GWindow, INoticeResponder
     {
         while (true)
         {
-            Vector3 lastVer = new Vector3((float)(-(float)(160 * (this.curpos + 1))), 0f, 0f);
+            Vector3 lastVer = new Vector3(-160 * (this.curpos + 1), 0f, 0f);
             TweenPosition tween = TweenPosition.Begin(this.cgrid, 5f, lastVer);
             yield return new WaitForSeconds(5f);
             this.curpos++;

@@ -22,8 +22,7 @@ public class HonorStoreWinMediator : GWindow, INoticeResponder
 	{
 		this.mHonorModel = (Common.facade.RetrieveModel("HonorModel") as HonorModel);
 		this.honorCardDic = new Dictionary<int, HonorCard>();
-		UIEventListener backListener = UIEventListener.Get(this.m_btn_back);
-		backListener.onClick = (UIEventListener.VoidDelegate)Delegate.Combine(backListener.onClick, new UIEventListener.VoidDelegate(this.onBackClick));
+		UIEventListener.Get(this.m_btn_back).onClick += this.onBackClick;
 	}
 
     public IList<string> NotificationList()
@@ -79,8 +78,7 @@ public class HonorStoreWinMediator : GWindow, INoticeResponder
 				gameObject.AddComponent<UIDragPanelContents>();
 				component.UpDateVO(current);
 				this.honorCardDic.Add(current.id, component);
-				UIEventListener cardListener = UIEventListener.Get(component.gameObject);
-				cardListener.onClick = (UIEventListener.VoidDelegate)Delegate.Combine(cardListener.onClick, new UIEventListener.VoidDelegate(this.onGetHonorExchangeClick));
+				UIEventListener.Get(component.gameObject).onClick += this.onGetHonorExchangeClick;
 			}
 		}
 		this.grid.GetComponent<UIGrid>().repositionNow = true;

@@ -119,7 +119,7 @@ public class A14Tests
 	{
 		using (GameRun run = new GameRun("A14_deck.json"))
 		{
-			string shown = run.Play(Ladder + "click m_btn_three\nclick m_btn_2v2\nwait 0.3\nclick m_btn_config\nwait 0.5\nclick m_btn_saveback\nshow\nclick SmallCardHire(Clone)\nclick m_btn_saveback\nshow\n"
+			string shown = run.Play(Ladder + "click m_btn_three\nclick m_btn_2v2\nwait 0.3\nclick m_btn_config\nwait 0.5\nclick m_btn_sort\nclick OptSelectItem(Clone)#2\nclick m_btn_saveback\nshow\nclick SmallCardHire(Clone)\nclick m_btn_saveback\nshow\n"
 				+ "click m_btn_config\nwait 0.5\nclick m_btn_saveback\nshow\nclick CardHead(Clone)CardHead0/m_btn_close\nclick m_btn_saveback\nwait 0.3\nshow");
 			string[] shows = shown.Split("> show");
 			Assert.Contains("<- 120 [0,0,0,13,6,2,0]", run.ServerLog);
@@ -138,7 +138,7 @@ public class A14Tests
 	{
 		using (GameRun run = new GameRun("A14_rune.json"))
 		{
-			string shown = run.Play(Ladder + "click m_btn_three\nclick m_btn_2v2\nwait 0.3\nclick m_btn_config\nwait 0.5\nclick m_btn_rune_config\nshow\nclick Alert(Clone)/m_btn_ok\nwait 0.5\nshow\nclick SmallRune(Clone)\nclick ConfigRuneWin(Clone)/m_btn_saveback\nwait 0.3\nshow");
+			string shown = run.Play(Ladder + "click m_btn_three\nclick m_btn_2v2\nwait 0.3\nclick m_btn_config\nwait 0.5\nclick m_btn_rune_config\nshow\nclick Alert(Clone)/m_btn_ok\nwait 0.5\nclick ConfigRuneWin(Clone)/m_btn_sort\nclick OptSelectItem(Clone)#2\nshow\nclick SmallRune(Clone)\nclick ConfigRuneWin(Clone)/m_btn_saveback\nwait 0.3\nshow");
 			string[] shows = shown.Split("> show");
 			Assert.Contains("m_txt_content \"需要保存卡牌设置吗？\"", shows[1]);
 			Assert.Contains("<- 621 [[1]]", run.ServerLog);

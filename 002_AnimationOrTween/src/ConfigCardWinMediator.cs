@@ -91,7 +91,7 @@ public class ConfigCardWinMediator : GWindow, Game.FrameWork.Interfaces.INoticeR
 	{
 		OptSelectVO vo = new OptSelectVO(resortCards, OptSelectVO.cardSortDic);
 		vo.isPos = (int)mCurrentSort;
-		Common.ui.SwitchWin(R.optSelectWin, vo);
+		Common.ui.SwitchWin(R.optSelectWin, vo, false);
 	}
 
 	private ECardSortOpt mCurrentSort;
@@ -168,7 +168,7 @@ public class ConfigCardWinMediator : GWindow, Game.FrameWork.Interfaces.INoticeR
 	{
 		OptSelectVO vo = new OptSelectVO(onFilterOpt, OptSelectVO.cardForceDic);
 		vo.isPos = (int)mCurrentFilter;
-		Common.ui.SwitchWin(R.optSelectWin, vo);
+		Common.ui.SwitchWin(R.optSelectWin, vo, false);
 	}
 
 	private void onFilterOpt(int key)

@@ -74,7 +74,7 @@ public class ConfigRuneWinMediator : GWindow, INoticeResponder
         // choice.
         opt.isPos = (int)mCurrentFilter;
 
-        Common.ui.SwitchWin("UI/OptSelect/OptSelectWin", opt);
+        Common.ui.SwitchWin("UI/OptSelect/OptSelectWin", opt, false);
     }
 
     /// <summary>
@@ -212,7 +212,7 @@ public class ConfigRuneWinMediator : GWindow, INoticeResponder
         OptSelectVO opt = new OptSelectVO(resortRunes, OptSelectVO.runeSortDic);
         opt.isPos = (int)mCurrentSort;
 
-        Common.ui.SwitchWin("UI/OptSelect/OptSelectWin", opt);
+        Common.ui.SwitchWin("UI/OptSelect/OptSelectWin", opt, false);
     }
 
     /// <summary>

@@ -77,8 +77,10 @@ public class A6Tests
 	{
 		using (GameRun run = new GameRun("A6_coin.json"))
 		{
-			string shown = run.Play(Mall + "click MallItem(Clone)\nwait 1\nclick m_btn_all\nwait 0.5\nshow\nclick m_btn_cancel\nclick m_btn_one\nwait 0.5\nshow");
-			Assert.Contains("m_txt_des \"单抽次数不限\\n每日连抽限制[ff0000]2/5次[-]\"", shown);
+			string shown = run.Play(Mall + "click MallItem(Clone)\nwait 1\nclick m_btn_all\nwait 0.5\nshow\nclick m_btn_cancel\nclick m_btn_one\nwait 0.5\nshow\n"
+				+ "click m_btn_ok\nclick CoinExchangeWin(Clone)/m_btn_back\nwait 0.5\nclick MallItem(Clone)\nwait 1\nshow");
+			Assert.Contains("m_txt_des \"单抽次数不限\\n每日连抽限制[ff0000]2/5次[-]\"", shown.Split("> show")[3]);
+			Assert.DoesNotContain("[error]", shown);
 			Assert.Contains("m_txt_content \"魔晶不足，获得更多资源！\"", shown);
 			Assert.Contains("m_txt_content \"恭喜你获得了1000金币\"", shown);
 			Assert.Contains("<- 391 [4,0]", run.ServerLog);

@@ -177,7 +177,7 @@ public class CoinExchangeWinMediator : GWindow, INoticeResponder
     {
         if (isOk == 1)
         {
-            Common.ui.SwitchWin("UI/Store/MallBuyWin", null, false);
+            Common.ui.SwitchWin("UI/Store/MallBuyWin");
         }
     }
 
@@ -195,12 +195,12 @@ public class CoinExchangeWinMediator : GWindow, INoticeResponder
 
     private void onPayClick(GameObject go)
     {
-        Common.ui.SwitchWin("UI/Store/MallBuyWin", null, false);
+        Common.ui.SwitchWin("UI/Store/MallBuyWin");
     }
 
     private void onBackClick(GameObject go)
     {
-        Common.ui.SwitchWin("UI/Store/MallWin", null, false);
+        Common.ui.SwitchWin("UI/Store/MallWin");
     }
 
     public IList<string> NotificationList()

@@ -152,15 +152,16 @@ public class A7Tests
 	{
 		using (GameRun run = new GameRun("A7_hunt.json"))
 		{
-			string shown = run.Play(GameRun.Login + "click m_btn_ship\nwait 0.5\nclick m_btn_fight\nwait 0.5\nclick m_btn_fight\nwait 0.3\nshow\n"
-				+ "click ShowTip(Clone)\nclick GhostShipWin(Clone)/m_btn_back\nwait 0.3\nclick m_btn_ship\nwait 0.5\nshow");
+			string shown = run.Play(GameRun.Login + "click m_btn_ship\nwait 0.5\nclick m_btn_fight\nwait 1.5\nshow\n"
+				+ "click ShowTip(Clone)\nclick m_btn_fight\nwait 0.3\nshow");
 			string[] s = shown.Split("> show");
-			// Push 291 (power 0) refreshes the beaten ship's row, whose fight button goes.
-			Assert.Contains("m_txt_power \"0/800\"", s[1]);
-			Assert.Contains("m_txt_nick \"小白\"", s[1]);
-			Assert.Contains("m_txt_cd \"09:5", s[1]);
-			Assert.Contains("m_txt_content \"休息中，请耐心等待！您也可以使用魔晶立即结束冷却时间！\"", s[1]);
-			Assert.Contains("m_txt_content \"恭喜你击败了触手，奖励在宝箱查收！\"", s[2]);
+			// Push 291 brings the ship's power to 0; once the fight's battle has played, the window is back without an error.
+			Assert.DoesNotContain("[error]", shown);
+			Assert.Contains("m_txt_content \"恭喜你击败了触手，奖励在宝箱查收！\"", s[1]);
+			Assert.Contains("m_txt_power \"0/800\"", s[2]);
+			Assert.Contains("m_txt_nick \"小白\"", s[2]);
+			Assert.Contains("m_txt_cd \"09:5", s[2]);
+			Assert.Contains("m_txt_content \"休息中，请耐心等待！您也可以使用魔晶立即结束冷却时间！\"", s[2]);
 			Assert.Contains(run.ServerLog, l => l == "<- 282 [11,\"gs1\"]");
 		}
 	}
@@ -181,8 +182,8 @@ public class A7Tests
 	{
 		using (GameRun run = new GameRun("A7_hunt.json"))
 		{
-			string shown = run.Play(GameRun.Login + "click m_btn_ship\nwait 0.5\nclick GhostShipWin(Clone)/m_btn_cd\nwait 0.3\nclick m_btn_fight\nwait 0.5\n"
-				+ "click GhostShipWin(Clone)/m_btn_cd\nwait 0.3\nshow\nclick m_btn_ok\nwait 0.3\nshow");
+			string shown = run.Play(GameRun.Login + "click m_btn_ship\nwait 0.5\nclick GhostShipWin(Clone)/m_btn_cd\nwait 0.3\nclick m_btn_fight\nwait 1.5\n"
+				+ "click ShowTip(Clone)\nclick GhostShipWin(Clone)/m_btn_cd\nwait 0.3\nshow\nclick m_btn_ok\nwait 0.3\nshow");
 			string[] s = shown.Split("> show");
 			Assert.Contains("m_txt_content \"【冷却时间清零】\"", s[1]);
 			Assert.Contains("m_txt_cost \"需要花费 30\"", s[1]);

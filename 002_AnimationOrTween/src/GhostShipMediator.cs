@@ -155,8 +155,12 @@ public class GhostShipMediator : GWindow, INoticeResponder {
 
     private void clearShip()
     {
-        // Throws if the beaten ship's row is gone, e.g. after OnHide cleared the map.
-        GhostShipItem mItem = mShipDic[mshipvo.pushnick + "_" + mshipvo.id];
+        mIsOk = false;
+        GhostShipItem mItem;
+        if (!mShipDic.TryGetValue(mshipvo.pushnick + "_" + mshipvo.id, out mItem))
+        {
+            return;
+        }
         mShipDic.Remove(mshipvo.pushnick + "_" + mshipvo.id);
         MyTools.Destroy( mItem.gameObject);
         m_drag_panel.ResetPos();

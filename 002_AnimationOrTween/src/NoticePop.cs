@@ -10,7 +10,7 @@ using WandaoSDK;
 /// Notice popup that shows a web view over the game. It listens for mv_close_webview so other
 /// windows can close it.
 /// </summary>
-public class NoticePop : GWindow {
+public class NoticePop : GWindow, INoticeResponder {
 
     private IList<string> _noticeList = new string[] { 
         "mv_close_webview", 

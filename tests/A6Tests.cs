@@ -50,7 +50,9 @@ public class A6Tests
 	{
 		using (GameRun run = new GameRun("A6_mall.json"))
 		{
-			string shown = run.Play(Mall + "show");
+			// Opened from the map, the store's Back goes back to the map.
+			string shown = run.Play(GameRun.Login + "click m_btn_map\nwait 1\nclick MapWin(Clone)/m_btn_mall\nwait 1\nshow\nclick MallWin(Clone)/m_btn_back\nwait 1\nshow");
+			Assert.Contains("MapWin(Clone)", shown.Split("> show")[2]);
 			Assert.Contains("m_txt_title \"英雄卡包\"", shown);
 			Assert.Contains("m_txt_time \"剩余1天1小时1分钟\"", shown);
 			Assert.Contains("m_txt_time \"剩余30秒\"", shown);

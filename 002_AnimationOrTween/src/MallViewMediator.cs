@@ -67,7 +67,10 @@ public class MallViewMediator : GWindow, Game.FrameWork.Interfaces.INoticeRespon
     }
     void onBackClick(GameObject go)
     {
-        Common.ui.SwitchWin("UI/MainUI/MainUI");
+        // A stored previous window overrides the main window as the back target, once.
+        string back = mStoreModel.preWinName != string.Empty ? mStoreModel.preWinName : "UI/MainUI/MainUI";
+        mStoreModel.preWinName = string.Empty;
+        Common.ui.SwitchWin(back);
     }
     void onGetStoreList()
     {

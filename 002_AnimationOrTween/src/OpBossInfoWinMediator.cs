@@ -270,9 +270,7 @@ public class OpBossInfoWinMediator : GWindow,INoticeResponder {
 		if(isUpdate_remain){
 			if(time_remain > 0){
 				time_remain =(int)(mTreasureModel.bossVO.runtime - (Time.realtimeSinceStartup - mTreasureModel.curtimeCd));
-				// This label keeps the full "hh:mm:ss", unlike the trimmed text setState writes at
-				// first.
-				m_txt_time.text = TimeSpan.FromSeconds(time_remain).ToString()+"后逃跑";		
+				m_txt_time.text = TimeSpan.FromSeconds(time_remain).ToString().Substring(3)+"后逃跑";		
 			}
 			else{
 				m_txt_time.text ="已逃跑";

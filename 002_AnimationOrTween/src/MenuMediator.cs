@@ -141,11 +141,11 @@ public class MenuMediator : GWindow, INoticeResponder{
 	//发送通知成功状态
 	private void onTimePushSucc()
 	{
-		// A CD of -1 means no countdown is active, so the tip stays hidden and Update does
-		// nothing.
+		// A CD of -1 means no countdown is active: the tip stays hidden and Update stops.
 		if(mTimeRewardModel.CD==-1)
 		{
 			m_tip_zadb.SetActive(false);
+			isUpdate=false;
 			return;
 		}
 		// Remaining seconds are CD minus the time elapsed since curtimeCd was recorded, e.g. CD

@@ -310,12 +310,10 @@ public class MazeMediator : GWindow,  INoticeResponder
 	{
 		mIsPlayNext=false;
 		
-		// The texture is cleared before unloading, so the unload of m_t_enemy.mainTexture receives
-		// null.
+		Common.res.UnloadAsset(m_t_bg.mainTexture);
+		Common.res.UnloadAsset(m_t_enemy.mainTexture);
 		m_t_enemy.mainTexture = null;
 		m_t_enemy.width = 0;
 		m_t_enemy.height = 0;
-		Common.res.UnloadAsset(m_t_bg.mainTexture);
-		Common.res.UnloadAsset(m_t_enemy.mainTexture);
 	}
 }

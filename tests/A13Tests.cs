@@ -228,7 +228,9 @@ public class A13Tests
 			Assert.Contains("m_txt_condition \"5级奖励\"", shown);
 			Assert.Contains("label \"领取\"", shown);
 			Assert.Contains("m_txt_name \"见习水手\"", shown);
+			// The reply to the tap is followed by the answer to a second claim (lv_10): each marks its own row.
 			Assert.DoesNotContain("label \"领取\"", After(shown, "> show"));
+			Assert.DoesNotContain("[error]", shown);
 			Assert.Single(run.ServerLog, l => l.StartsWith("<- 551"));
 			Assert.Contains(run.ServerLog, l => l.StartsWith("<- 551 [\"lv_5\"]"));
 		}

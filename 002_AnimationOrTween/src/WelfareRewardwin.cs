@@ -52,7 +52,7 @@ public class WelfareRewardwin : GWindow, INoticeResponder
 		switch (note.Type)
 		{
 		case "mv_get_welfare_succ":
-			onGetWelfareSucc ();
+			onGetWelfareSucc (note.Body as string);
 			break;
 		}
 	}
@@ -89,8 +89,6 @@ public class WelfareRewardwin : GWindow, INoticeResponder
 
 	private void onWelfareExchangeLvClick(GameObject go)
 	{
-		// selectItem is set even for a row that is already claimed; only status 0 sends the
-		// request.
 		selectItem=go.transform.parent.GetComponent<WelfareRewardItem>();
 		WelfareRewardVO vo=selectItem.vo as WelfareRewardVO;
 		if (vo.status==0)
@@ -99,9 +97,18 @@ public class WelfareRewardwin : GWindow, INoticeResponder
 		}
 	}
 	
-	private void onGetWelfareSucc ()
+	private void onGetWelfareSucc (string id)
 	{
-		selectItem.setStatus();
+		// The reply carries the claimed id, so the row is looked up by it rather than taken from
+		// the last tap.
+		foreach (GameObject element in m_looper.elementsList)
+		{
+			WelfareRewardItem item = element.GetComponent<WelfareRewardItem>();
+			if ((item.vo as WelfareRewardVO).Id == id)
+			{
+				item.setStatus();
+			}
+		}
 		selectItem=null;
 	}
 	

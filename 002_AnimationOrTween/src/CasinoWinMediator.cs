@@ -52,14 +52,14 @@ public class CasinoWinMediator : GWindow, INoticeResponder {
         // Ten fixed slots are created once in Awake and reused; onOpenCasino fills them and clears
         // the rest.
         for (int i = 0; i < 10; i++) {
+            int index = i;
             Common.res.AddChild(m_grid_item.gameObject, "UI/Casino/CasinoItem", (go) => {
                 item = go;
                 mItemSlot.Add(item.GetComponent<CasinoItemSlot>());
                 UIEventListener.Get(item).onClick += new UIEventListener.VoidDelegate(onItemClick);
-                // The callback captures the loop variable i itself, not a per-iteration copy. If
-                // loading completes after the loop ends, i is 10 in every callback, so this check
-                // never fires; it only fires when the ninth load runs synchronously.
-                if (i == 9) { m_grid_item.repositionNow = true; }
+                // The callback reads a per-iteration copy of the index, so the last slot repositions
+                // the grid however the loads complete.
+                if (index == 9) { m_grid_item.repositionNow = true; }
             });
         }
     }

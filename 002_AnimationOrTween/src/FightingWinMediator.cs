@@ -50,6 +50,7 @@ public class FightingWinMediator : GWindow , INoticeResponder
 		MyTools.DestroyChildren (grid.gameObject);
 		for (int i = 0; i < mBattleRecordModel.battleRecordList.Count; i++) {
 			BattleRecordVO vo = mBattleRecordModel.battleRecordList [i];
+			int index = i;
 			// The row arrives through a callback, so the grid is repositioned only from the
 			// callback of the last index, after all earlier rows have been added.
 			Common.res.AddChild (grid, "UI/BattleRecord/FightingItem", delegate (GameObject go) {
@@ -60,9 +61,7 @@ public class FightingWinMediator : GWindow , INoticeResponder
 				UIEventListener.Get (item.transform.Find ("btn_open").gameObject).onClick += this.onFightClick;
 				UIEventListener.Get (item.transform.Find ("btn_push").gameObject).onClick += this.onPushClick;
 
-				// This reads the loop variable, which the delegate shares with the loop, so the
-				// comparison depends on when the callback runs relative to the loop.
-				if (i ==  mBattleRecordModel.battleRecordList.Count - 1) {
+				if (index ==  mBattleRecordModel.battleRecordList.Count - 1) {
 					grid.GetComponent<UIGrid> ().repositionNow = true;
 				}
 			});

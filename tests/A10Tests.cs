@@ -165,13 +165,15 @@ public class A10Tests
 	{
 		using (GameRun run = new GameRun("A10_merit.json"))
 		{
-			string shown = run.Play(Merit + "click m_btn_lottery\nwait 0.5\nshow\nclick m_btn_lot1\nwait 0.3\nclick m_btn_lot2\nwait 0.3\nshow");
+			string shown = run.Play(Merit + "click m_btn_lottery\nwait 0.5\nshow\nclick m_btn_lot1\nwait 0.3\nclick m_btn_lot2\nwait 0.3\nclick m_card_bet2\nwait 0.3\nshow");
 			Assert.Contains("m_txt_times2 \"4\"", shown);
 			Assert.Contains("m_txt_cost2 \"300\"", shown);
 			Assert.Contains("m_txt_name \"金币x2000\"", shown);
 			Assert.Contains("m_txt_name \"[fbd834]黄金船长[-]\"", shown);
 			Assert.Contains("m_txt_times2 \"2\"", shown);
 			Assert.Contains("m_txt_total_merit \"2700\"", shown);
+			// Tapping the drawn card opens it large.
+			Assert.Contains("BigCardWin(Clone)", shown);
 		}
 	}
 

@@ -37,6 +37,8 @@ public class MeritLottlyWin : GWindow, INoticeResponder
         UIEventListener.Get(m_btn_back).onClick += onBackClick;
         UIEventListener.Get(m_btn_lot1).onClick += onDayLottly1Click;
         UIEventListener.Get(m_btn_lot2).onClick += onDayLottly2Click;
+        UIEventListener.Get(m_card_bet1.gameObject).onClick += onBigCardClick;
+        UIEventListener.Get(m_card_bet2.gameObject).onClick += onBigCardClick;
     }
 
     void onDayLottly2Click(GameObject go)

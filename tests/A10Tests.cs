@@ -71,6 +71,8 @@ public class A10Tests
 			string shown = run.Play(Boss + "click m_btn_freeRef\nwait 0.3\nshow\nclick m_btn_coinRef\nwait 0.3\nclick m_btn_at1\nwait 0.3\nshow\nclick m_btn_ok\nwait 0.3\nclick m_s_check\nclick m_btn_force1\nwait 0.3\nshow");
 			Assert.Contains("m_txt_force1 \"萌幼\"", shown);
 			Assert.Contains("m_txt_at1 \"攻击+20%\"", shown);
+			// Force 5 reads the same in the popup as in the hegemony window behind it.
+			Assert.Contains("CoinRefPOP(Clone)\n        m_txt_force1 \"萌幼\"\n        m_txt_force2 \"御兄\"", shown.Replace("\r", ""));
 			Assert.Contains("m_txt_content \"【重置加成状态】\"", shown);
 			Assert.Contains("m_txt_cost \"需要花费 20\"", shown);
 			Assert.Contains("m_txt_force1 \"御兄\"", shown);

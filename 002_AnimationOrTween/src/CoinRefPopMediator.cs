@@ -118,7 +118,7 @@ public class CoinRefPopMediator : GWindow, INoticeResponder
                 m_txt_force2.text = "乙女";
                 break;
             case 5:
-                m_txt_force2.text = "隐藏势力";
+                m_txt_force2.text = "御兄";
                 break;
         }
     }
@@ -269,7 +269,7 @@ public class CoinRefPopMediator : GWindow, INoticeResponder
                 m_txt_force2.text = "乙女";
                 break;
             case 5:
-                m_txt_force2.text = "隐藏势力";
+                m_txt_force2.text = "御兄";
                 break;
         }
     }

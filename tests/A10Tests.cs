@@ -82,6 +82,20 @@ public class A10Tests
 	}
 
 	[Fact]
+	public void HegemonyReopenedForAnEarlierFightCountsDownThatFight()
+	{
+		// The third open gets an error reply, so the window runs on the fight it cached before.
+		using (GameRun run = new GameRun("A10_hegemony_two.json"))
+		{
+			string back = "click StarCraftWin(Clone)/m_btn_back\nwait 0.5\n";
+			string shown = run.Play(Schedule + "click m_btn_enter\nwait 0.5\n" + back + "click m_btn_enter#2\nwait 0.5\n" + back + "click m_btn_enter\nwait 1.5\nshow\nclick m_btn_freeRef\nwait 0.3");
+			Assert.Contains("m_txt_energy \"600/1000\"", shown);
+			Assert.Contains("m_txt_time \"00:59:5", shown);
+			Assert.Contains(run.ServerLog, l => l.StartsWith("<- 445 [1,0]"));
+		}
+	}
+
+	[Fact]
 	public void HegemonyRankRewards()
 	{
 		using (GameRun run = new GameRun("A10_hegemony.json"))

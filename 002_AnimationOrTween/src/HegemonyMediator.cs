@@ -118,7 +118,7 @@ public class HegemonyMediator : GWindow, INoticeResponder
             if (time_remain > 0)
             {
                 // Throws KeyNotFoundException if id is not yet in DicHegemony, so id must be set
-                // from a notice before time_remain becomes positive.
+                // by initHonor or a notice before time_remain becomes positive.
                 time_remain = (int)(mHegemonyModel.DicHegemony[id].time - (Time.realtimeSinceStartup - mHegemonyModel.remainTime));
                 // Shown in full "hh:mm:ss" form, unlike the cooldown, because the remaining fight
                 // time can exceed an hour.
@@ -423,6 +423,7 @@ public class HegemonyMediator : GWindow, INoticeResponder
         // it in later.
         if (mHegemonyModel.DicHegemony.ContainsKey(curId))
         {
+            id = curId;
             time_remain = (int)(mHegemonyModel.DicHegemony[curId].time - (Time.realtimeSinceStartup - mHegemonyModel.remainTime));
             isUpdate_remain = true;
             m_txt_energy.text = mHegemonyModel.DicHegemony[curId].curenergy + "/" + mHegemonyModel.DicHegemony[curId].maxenergy;

@@ -389,9 +389,9 @@ public class WudaohuiModel : Model, INoticeResponder
     /// </summary>
     public void DoGetAllRuneAsk()
     {
-        // This sends the same message with the same arguments as DoGetAllCardsAsk, so its reply is
-        // handled as a card list.
-        C2GSGetAllCardsAsk msg = new C2GSGetAllCardsAsk(0, 0, 0, 0, 1, -1,0);
+        // The same rune list request as RuneModel.DoGetAllRuneAsk, so its reply is handled as a
+        // rune list.
+        C2GSGetAllRuneAsk msg = new C2GSGetAllRuneAsk((int)TypeItemTableID.HeroRuneType, 0, 0, 0, 1, -1);
         Common.gserver.Send(msg);
     }
 
